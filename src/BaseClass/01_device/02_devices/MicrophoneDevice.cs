@@ -1,0 +1,15 @@
+using Crestron.SimplSharp;
+using Crestron.DeviceDrivers.API.EntityModel;
+
+namespace SOLNOTEC.BaseClass.EntityModel.AV
+{  
+    public class SOLNOTECMicrophoneDevice : SOLNOTECBaseDevice
+    {
+        public SOLNOTECMicrophoneDevice()
+        {
+
+            Capabilities.audioLevel = new SOLNOTECAudioLevel();
+            Capabilities.mediaDevice = new SOLNOTECMediaDevice();
+        }
+    }
+}

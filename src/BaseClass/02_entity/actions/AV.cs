@@ -1,0 +1,1006 @@
+using System;
+using System.Collections.Generic;
+namespace SOLNOTEC.BaseClass.EntityModel.AV
+{
+    [SOLNOTECApi("mediaBridging")]
+    public class SOLNOTECMediaBridging
+    {
+        public SOLNOTECMediaBridging() { }
+        bool _hasBridgeableOutputSets = true;
+        public bool hasBridgeableOutputSets
+        {
+            get { return _hasBridgeableOutputSets; }
+            set
+            {
+                _hasBridgeableOutputSets = value;
+            }
+        }
+        List<SOLNOTECMediaBridgingBridgeableOutputSet> _bridgeableOutputSets = new List<SOLNOTECMediaBridgingBridgeableOutputSet>();
+        public List<SOLNOTECMediaBridgingBridgeableOutputSet> bridgeableOutputSets
+        {
+            get { return _bridgeableOutputSets; }
+            set
+            {
+                _bridgeableOutputSets = value;
+            }
+        }
+        bool _hasBridges = true;
+        public bool hasBridges
+        {
+            get { return _hasBridges; }
+            set
+            {
+                _hasBridges = value;
+            }
+        }
+        Dictionary<string, SOLNOTECMediaBridgingBridge> _bridges = new Dictionary<string, SOLNOTECMediaBridgingBridge>();
+        public Dictionary<string, SOLNOTECMediaBridgingBridge> bridges
+        {
+            get { return _bridges; }
+            set
+            {
+                _bridges = value;
+            }
+        }
+        bool _hasCompatibilityIds = true;
+        public bool hasCompatibilityIds
+        {
+            get { return _hasCompatibilityIds; }
+            set
+            {
+                _hasCompatibilityIds = value;
+            }
+        }
+        List<string> _compatibilityIds = new List<string>();
+        public List<string> compatibilityIds
+        {
+            get { return _compatibilityIds; }
+            set
+            {
+                _compatibilityIds = value;
+            }
+        }
+        bool _hasMaximumNumberOfBridges = true;
+        public bool hasMaximumNumberOfBridges
+        {
+            get { return _hasMaximumNumberOfBridges; }
+            set
+            {
+                _hasMaximumNumberOfBridges = value;
+            }
+        }
+        long _maximumNumberOfBridges;
+        public long maximumNumberOfBridges
+        {
+            get { return _maximumNumberOfBridges; }
+            set
+            {
+                _maximumNumberOfBridges = value;
+            }
+        }
+        public Action<string, SOLNOTECMediaBridgingBridgeOutput> onAddToBridge;
+        bool _hasAddToBridge = true;
+        public bool hasAddToBridge
+        {
+            get { return _hasAddToBridge; }
+            set
+            {
+                _hasAddToBridge = value;
+            }
+        }
+        public Func<SOLNOTECMediaBridgingBridgeOutput, SOLNOTECMediaBridgingBridgeOutput, bool> onCanBridge;
+        bool _hasCanBridge = true;
+        public bool hasCanBridge
+        {
+            get { return _hasCanBridge; }
+            set
+            {
+                _hasCanBridge = value;
+            }
+        }
+        public Func<List<SOLNOTECMediaBridgingBridgeOutput>, string> onCreateBridge;
+        bool _hasCreateBridge = true;
+        public bool hasCreateBridge
+        {
+            get { return _hasCreateBridge; }
+            set
+            {
+                _hasCreateBridge = value;
+            }
+        }
+        public Action<string> onDeleteBridge;
+        bool _hasDeleteBridge = true;
+        public bool hasDeleteBridge
+        {
+            get { return _hasDeleteBridge; }
+            set
+            {
+                _hasDeleteBridge = value;
+            }
+        }
+        public Action<string, SOLNOTECMediaBridgingBridgeOutput> onRemoveFromBridge;
+        bool _hasRemoveFromBridge = true;
+        public bool hasRemoveFromBridge
+        {
+            get { return _hasRemoveFromBridge; }
+            set
+            {
+                _hasRemoveFromBridge = value;
+            }
+        }
+    }
+
+    ///// <summary>
+    /// Tags: mediaBridging entityType
+    /// Attribute tags: bridgeableOutputSets, bridges, compatibilityIds, maximumNumberOfBridges
+    /// Command tags: addToBridge, canBridge, createBridge, deleteBridge, removeFromBridge
+    /// </summary>
+
+    [SOLNOTECApi("mediaBridging:Bridge")]
+    public class SOLNOTECMediaBridgingBridge
+    {
+        public SOLNOTECMediaBridgingBridge() { }
+        List<SOLNOTECMediaBridgingBridgeOutput> _Outputs = new List<SOLNOTECMediaBridgingBridgeOutput>();
+        public List<SOLNOTECMediaBridgingBridgeOutput> Outputs
+        {
+            get { return _Outputs; }
+            set
+            {
+                _Outputs = value;
+            }
+        }
+    }
+
+    ///// <summary>
+    /// Tags: mediaBridging:Bridge dataType
+    /// </summary>
+
+    [SOLNOTECApi("mediaBridging:BridgeOutput")]
+    public class SOLNOTECMediaBridgingBridgeOutput
+    {
+        public SOLNOTECMediaBridgingBridgeOutput() { }
+        string _OutputOwnerId = string.Empty;
+        public string OutputOwnerId
+        {
+            get { return _OutputOwnerId; }
+            set
+            {
+                _OutputOwnerId = value;
+            }
+        }
+        string _OutputNodeId = string.Empty;
+        public string OutputNodeId
+        {
+            get { return _OutputNodeId; }
+            set
+            {
+                _OutputNodeId = value;
+            }
+        }
+    }
+
+    ///// <summary>
+    /// Tags: mediaBridging:BridgeOutput dataType
+    /// </summary>
+
+    [SOLNOTECApi("mediaBridging:BridgeableOutputSet")]
+    public class SOLNOTECMediaBridgingBridgeableOutputSet
+    {
+        public SOLNOTECMediaBridgingBridgeableOutputSet() { }
+        List<SOLNOTECMediaBridgingBridgeOutput> _Outputs = new List<SOLNOTECMediaBridgingBridgeOutput>();
+        public List<SOLNOTECMediaBridgingBridgeOutput> Outputs
+        {
+            get { return _Outputs; }
+            set
+            {
+                _Outputs = value;
+            }
+        }
+        bool _CanBridgeRequired;
+        public bool CanBridgeRequired
+        {
+            get { return _CanBridgeRequired; }
+            set
+            {
+                _CanBridgeRequired = value;
+            }
+        }
+    }
+
+    ///// <summary>
+    /// Tags: mediaBridging:BridgeableOutputSet dataType
+    /// </summary>
+
+    [SOLNOTECApi("mediaChannel")]
+    public class SOLNOTECMediaChannel
+    {
+        public SOLNOTECMediaChannel() { }
+        bool _hasCurrent = true;
+        public bool hasCurrent
+        {
+            get { return _hasCurrent; }
+            set
+            {
+                _hasCurrent = value;
+            }
+        }
+        string _current = string.Empty;
+        public string current
+        {
+            get { return _current; }
+            set
+            {
+                _current = value;
+            }
+        }
+        bool _hasName = true;
+        public bool hasName
+        {
+            get { return _hasName; }
+            set
+            {
+                _hasName = value;
+            }
+        }
+        string _name = string.Empty;
+        public string name
+        {
+            get { return _name; }
+            set
+            {
+                _name = value;
+            }
+        }
+        public Action<SOLNOTECCommandFunction> onDown;
+        bool _hasDown = true;
+        public bool hasDown
+        {
+            get { return _hasDown; }
+            set
+            {
+                _hasDown = value;
+            }
+        }
+        public Action<SOLNOTECCommandFunction> onLast;
+        bool _hasLast = true;
+        public bool hasLast
+        {
+            get { return _hasLast; }
+            set
+            {
+                _hasLast = value;
+            }
+        }
+        public Action<string> onSet;
+        bool _hasSet = true;
+        public bool hasSet
+        {
+            get { return _hasSet; }
+            set
+            {
+                _hasSet = value;
+            }
+        }
+        public Action<SOLNOTECCommandFunction> onUp;
+        bool _hasUp = true;
+        public bool hasUp
+        {
+            get { return _hasUp; }
+            set
+            {
+                _hasUp = value;
+            }
+        }
+    }
+
+    ///// <summary>
+    /// Tags: mediaChannel entityType
+    /// Attribute tags: current, name
+    /// Command tags: down, last, set, up
+    /// </summary>
+
+    [SOLNOTECApi("mediaMenuButton")]
+    public class SOLNOTECMediaMenuButton
+    {
+        public SOLNOTECMediaMenuButton() { }
+        bool _hasAudio = true;
+        public bool hasAudio
+        {
+            get { return _hasAudio; }
+            set
+            {
+                _hasAudio = value;
+            }
+        }
+        bool _hasColorButtonBlue = true;
+        public bool hasColorButtonBlue
+        {
+            get { return _hasColorButtonBlue; }
+            set
+            {
+                _hasColorButtonBlue = value;
+            }
+        }
+        bool _hasColorButtonGreen = true;
+        public bool hasColorButtonGreen
+        {
+            get { return _hasColorButtonGreen; }
+            set
+            {
+                _hasColorButtonGreen = value;
+            }
+        }
+        bool _hasColorButtonRed = true;
+        public bool hasColorButtonRed
+        {
+            get { return _hasColorButtonRed; }
+            set
+            {
+                _hasColorButtonRed = value;
+            }
+        }
+        bool _hasColorButtonYellow = true;
+        public bool hasColorButtonYellow
+        {
+            get { return _hasColorButtonYellow; }
+            set
+            {
+                _hasColorButtonYellow = value;
+            }
+        }
+        bool _hasGuide = true;
+        public bool hasGuide
+        {
+            get { return _hasGuide; }
+            set
+            {
+                _hasGuide = value;
+            }
+        }
+        bool _hasLetterButtonA = true;
+        public bool hasLetterButtonA
+        {
+            get { return _hasLetterButtonA; }
+            set
+            {
+                _hasLetterButtonA = value;
+            }
+        }
+        bool _hasLetterButtonB = true;
+        public bool hasLetterButtonB
+        {
+            get { return _hasLetterButtonB; }
+            set
+            {
+                _hasLetterButtonB = value;
+            }
+        }
+        bool _hasLetterButtonC = true;
+        public bool hasLetterButtonC
+        {
+            get { return _hasLetterButtonC; }
+            set
+            {
+                _hasLetterButtonC = value;
+            }
+        }
+        bool _hasLetterButtonD = true;
+        public bool hasLetterButtonD
+        {
+            get { return _hasLetterButtonD; }
+            set
+            {
+                _hasLetterButtonD = value;
+            }
+        }
+        bool _hasOnDemand = true;
+        public bool hasOnDemand
+        {
+            get { return _hasOnDemand; }
+            set
+            {
+                _hasOnDemand = value;
+            }
+        }
+        bool _hasSubtitle = true;
+        public bool hasSubtitle
+        {
+            get { return _hasSubtitle; }
+            set
+            {
+                _hasSubtitle = value;
+            }
+        }
+        bool _hasVideo = true;
+        public bool hasVideo
+        {
+            get { return _hasVideo; }
+            set
+            {
+                _hasVideo = value;
+            }
+        }
+        public Action<SOLNOTECCommandFunction> onAudio;
+        public Action<SOLNOTECCommandFunction> onColorButtonBlue;
+        public Action<SOLNOTECCommandFunction> onColorButtonGreen;
+        public Action<SOLNOTECCommandFunction> onColorButtonRed;
+        public Action<SOLNOTECCommandFunction> onColorButtonYellow;
+        public Action<SOLNOTECCommandFunction> onGuide;
+        public Action<SOLNOTECCommandFunction> onLetterButtonA;
+        public Action<SOLNOTECCommandFunction> onLetterButtonB;
+        public Action<SOLNOTECCommandFunction> onLetterButtonC;
+        public Action<SOLNOTECCommandFunction> onLetterButtonD;
+        public Action<SOLNOTECCommandFunction> onOnDemand;
+        public Action<SOLNOTECCommandFunction> onSubtitle;
+        public Action<SOLNOTECCommandFunction> onVideo;
+    }
+
+    ///// <summary>
+    /// Tags: mediaMenuButton entityType
+    /// Command tags: audio, colorButtonBlue, colorButtonGreen, colorButtonRed, colorButtonYellow, guide, letterButtonA, letterButtonB, letterButtonC, letterButtonD, onDemand, subtitle, video
+    /// </summary>
+
+    [SOLNOTECApi("mediaPlayback")]
+    public class SOLNOTECMediaPlayback
+    {
+        public SOLNOTECMediaPlayback() { }
+        bool _hasChapterPosition = true;
+        public bool hasChapterPosition
+        {
+            get { return _hasChapterPosition; }
+            set
+            {
+                _hasChapterPosition = value;
+            }
+        }
+        SOLNOTECMediaPlaybackPlaybackPosition _chapterPosition;
+        public SOLNOTECMediaPlaybackPlaybackPosition chapterPosition
+        {
+            get { return _chapterPosition; }
+            set
+            {
+                _chapterPosition = value;
+            }
+        }
+        bool _hasContentInfo = true;
+        public bool hasContentInfo
+        {
+            get { return _hasContentInfo; }
+            set
+            {
+                _hasContentInfo = value;
+            }
+        }
+        SOLNOTECMediaPlaybackContentInfo _contentInfo;
+        public SOLNOTECMediaPlaybackContentInfo contentInfo
+        {
+            get { return _contentInfo; }
+            set
+            {
+                _contentInfo = value;
+            }
+        }
+        bool _hasPosition = true;
+        public bool hasPosition
+        {
+            get { return _hasPosition; }
+            set
+            {
+                _hasPosition = value;
+            }
+        }
+        SOLNOTECMediaPlaybackPlaybackPosition _position;
+        public SOLNOTECMediaPlaybackPlaybackPosition position
+        {
+            get { return _position; }
+            set
+            {
+                _position = value;
+            }
+        }
+        bool _hasRepeatMode = true;
+        public bool hasRepeatMode
+        {
+            get { return _hasRepeatMode; }
+            set
+            {
+                _hasRepeatMode = value;
+            }
+        }
+        SOLNOTECMediaPlaybackRepeatMode _repeatMode;
+        public SOLNOTECMediaPlaybackRepeatMode repeatMode
+        {
+            get { return _repeatMode; }
+            set
+            {
+                _repeatMode = value;
+            }
+        }
+        bool _hasShuffleMode = true;
+        public bool hasShuffleMode
+        {
+            get { return _hasShuffleMode; }
+            set
+            {
+                _hasShuffleMode = value;
+            }
+        }
+        string _shuffleMode = string.Empty;
+        public string shuffleMode
+        {
+            get { return _shuffleMode; }
+            set
+            {
+                _shuffleMode = value;
+            }
+        }
+        bool _hasStatus = true;
+        public bool hasStatus
+        {
+            get { return _hasStatus; }
+            set
+            {
+                _hasStatus = value;
+            }
+        }
+        SOLNOTECMediaPlaybackPlaybackStatus _status;
+        public SOLNOTECMediaPlaybackPlaybackStatus status
+        {
+            get { return _status; }
+            set
+            {
+                _status = value;
+            }
+        }
+        List<string> _supportedShuffleModes = new List<string>();
+        public List<string> supportedShuffleModes
+        {
+            get { return _supportedShuffleModes; }
+            set
+            {
+                _supportedShuffleModes = value;
+            }
+        }
+        bool _hasEject = true;
+        public bool hasEject
+        {
+            get { return _hasEject; }
+            set
+            {
+                _hasEject = value;
+            }
+        }
+        bool _hasFavorite = true;
+        public bool hasFavorite
+        {
+            get { return _hasFavorite; }
+            set
+            {
+                _hasFavorite = value;
+            }
+        }
+        bool _hasFirst = true;
+        public bool hasFirst
+        {
+            get { return _hasFirst; }
+            set
+            {
+                _hasFirst = value;
+            }
+        }
+        bool _hasForwardScan = true;
+        public bool hasForwardScan
+        {
+            get { return _hasForwardScan; }
+            set
+            {
+                _hasForwardScan = value;
+            }
+        }
+        bool _hasForwardSkip = true;
+        public bool hasForwardSkip
+        {
+            get { return _hasForwardSkip; }
+            set
+            {
+                _hasForwardSkip = value;
+            }
+        }
+        bool _hasLast = true;
+        public bool hasLast
+        {
+            get { return _hasLast; }
+            set
+            {
+                _hasLast = value;
+            }
+        }
+        bool _hasLive = true;
+        public bool hasLive
+        {
+            get { return _hasLive; }
+            set
+            {
+                _hasLive = value;
+            }
+        }
+        bool _hasNext = true;
+        public bool hasNext
+        {
+            get { return _hasNext; }
+            set
+            {
+                _hasNext = value;
+            }
+        }
+        bool _hasNextDisc = true;
+        public bool hasNextDisc
+        {
+            get { return _hasNextDisc; }
+            set
+            {
+                _hasNextDisc = value;
+            }
+        }
+        bool _hasPause = true;
+        public bool hasPause
+        {
+            get { return _hasPause; }
+            set
+            {
+                _hasPause = value;
+            }
+        }
+        bool _hasPlay = true;
+        public bool hasPlay
+        {
+            get { return _hasPlay; }
+            set
+            {
+                _hasPlay = value;
+            }
+        }
+        bool _hasPrevious = true;
+        public bool hasPrevious
+        {
+            get { return _hasPrevious; }
+            set
+            {
+                _hasPrevious = value;
+            }
+        }
+        bool _hasPreviousDisc = true;
+        public bool hasPreviousDisc
+        {
+            get { return _hasPreviousDisc; }
+            set
+            {
+                _hasPreviousDisc = value;
+            }
+        }
+        bool _hasRecord = true;
+        public bool hasRecord
+        {
+            get { return _hasRecord; }
+            set
+            {
+                _hasRecord = value;
+            }
+        }
+        bool _hasRepeat = true;
+        public bool hasRepeat
+        {
+            get { return _hasRepeat; }
+            set
+            {
+                _hasRepeat = value;
+            }
+        }
+        bool _hasReplay = true;
+        public bool hasReplay
+        {
+            get { return _hasReplay; }
+            set
+            {
+                _hasReplay = value;
+            }
+        }
+        bool _hasReverseScan = true;
+        public bool hasReverseScan
+        {
+            get { return _hasReverseScan; }
+            set
+            {
+                _hasReverseScan = value;
+            }
+        }
+        bool _hasReverseSkip = true;
+        public bool hasReverseSkip
+        {
+            get { return _hasReverseSkip; }
+            set
+            {
+                _hasReverseSkip = value;
+            }
+        }
+        bool _hasSelectItem = true;
+        public bool hasSelectItem
+        {
+            get { return _hasSelectItem; }
+            set
+            {
+                _hasSelectItem = value;
+            }
+        }
+        bool _hasSetRepeatMode = true;
+        public bool hasSetRepeatMode
+        {
+            get { return _hasSetRepeatMode; }
+            set
+            {
+                _hasSetRepeatMode = value;
+            }
+        }
+        bool _hasSetShuffleMode = true;
+        public bool hasSetShuffleMode
+        {
+            get { return _hasSetShuffleMode; }
+            set
+            {
+                _hasSetShuffleMode = value;
+            }
+        }
+        bool _hasShuffle = true;
+        public bool hasShuffle
+        {
+            get { return _hasShuffle; }
+            set
+            {
+                _hasShuffle = value;
+            }
+        }
+        bool _hasSpeedSlow = true;
+        public bool hasSpeedSlow
+        {
+            get { return _hasSpeedSlow; }
+            set
+            {
+                _hasSpeedSlow = value;
+            }
+        }
+        bool _hasStop = true;
+        public bool hasStop
+        {
+            get { return _hasStop; }
+            set
+            {
+                _hasStop = value;
+            }
+        }
+        bool _hasTogglePlayPause = true;
+        public bool hasTogglePlayPause
+        {
+            get { return _hasTogglePlayPause; }
+            set
+            {
+                _hasTogglePlayPause = value;
+            }
+        }
+        bool _hasUserFeedbackNegative = true;
+        public bool hasUserFeedbackNegative
+        {
+            get { return _hasUserFeedbackNegative; }
+            set
+            {
+                _hasUserFeedbackNegative = value;
+            }
+        }
+        bool _hasUserFeedbackPositive = true;
+        public bool hasUserFeedbackPositive
+        {
+            get { return _hasUserFeedbackPositive; }
+            set
+            {
+                _hasUserFeedbackPositive = value;
+            }
+        }
+        public Action<SOLNOTECCommandFunction> onEject;
+        public Action<SOLNOTECCommandFunction> onFavorite;
+        public Action<SOLNOTECCommandFunction> onFirst;
+        public Action<SOLNOTECCommandFunction> onForwardScan;
+        public Action<SOLNOTECCommandFunction> onForwardSkip;
+        public Action<SOLNOTECCommandFunction> onLast;
+        public Action<SOLNOTECCommandFunction> onLive;
+        public Action<SOLNOTECCommandFunction> onNext;
+        public Action<SOLNOTECCommandFunction> onNextDisc;
+        public Action<SOLNOTECCommandFunction> onPause;
+        public Action<SOLNOTECCommandFunction> onPlay;
+        public Action<SOLNOTECCommandFunction> onPrevious;
+        public Action<SOLNOTECCommandFunction> onPreviousDisc;
+        public Action<SOLNOTECCommandFunction> onRecord;
+        public Action<SOLNOTECCommandFunction> onRepeat;
+        public Action<SOLNOTECCommandFunction> onReplay;
+        public Action<SOLNOTECCommandFunction> onReverseScan;
+        public Action<SOLNOTECCommandFunction> onReverseSkip;
+        public Action<long> onSelectItem;
+        public Action<SOLNOTECMediaPlaybackRepeatMode> onSetRepeatMode;
+        public Action<string> onSetShuffleMode;
+        public Action<SOLNOTECCommandFunction> onShuffle;
+        public Action<SOLNOTECCommandFunction> onSpeedSlow;
+        public Action<SOLNOTECCommandFunction> onStop;
+        public Action<SOLNOTECCommandFunction> onTogglePlayPause;
+        public Action<SOLNOTECCommandFunction> onUserFeedbackNegative;
+        public Action<SOLNOTECCommandFunction> onUserFeedbackPositive;
+    }
+
+    ///// <summary>
+    /// Tags: mediaPlayback entityType
+    /// Attribute tags: chapterPosition, contentInfo, position, repeatMode, shuffleMode, status, supportedShuffleModes
+    /// Command tags: eject, favorite, first, forwardScan, forwardSkip, last, live, next, nextDisc, pause, play, previous, previousDisc, record, repeat, replay, reverseScan, reverseSkip, selectItem, setRepeatMode, setShuffleMode, shuffle, speedSlow, stop, togglePlayPause, userFeedbackNegative, userFeedbackPositive
+    /// </summary>
+
+    [SOLNOTECApi("mediaPlayback:ContentInfo")]
+    public class SOLNOTECMediaPlaybackContentInfo
+    {
+        public SOLNOTECMediaPlaybackContentInfo() { }
+        string _Title = string.Empty;
+        public string Title
+        {
+            get { return _Title; }
+            set
+            {
+                _Title = value;
+            }
+        }
+        string _Description = string.Empty;
+        public string Description
+        {
+            get { return _Description; }
+            set
+            {
+                _Description = value;
+            }
+        }
+        string _Artist = string.Empty;
+        public string Artist
+        {
+            get { return _Artist; }
+            set
+            {
+                _Artist = value;
+            }
+        }
+        string _Album = string.Empty;
+        public string Album
+        {
+            get { return _Album; }
+            set
+            {
+                _Album = value;
+            }
+        }
+        string _Chapter = string.Empty;
+        public string Chapter
+        {
+            get { return _Chapter; }
+            set
+            {
+                _Chapter = value;
+            }
+        }
+        long _Number;
+        public long Number
+        {
+            get { return _Number; }
+            set
+            {
+                _Number = value;
+            }
+        }
+        long _TotalCount;
+        public long TotalCount
+        {
+            get { return _TotalCount; }
+            set
+            {
+                _TotalCount = value;
+            }
+        }
+        long _Part;
+        public long Part
+        {
+            get { return _Part; }
+            set
+            {
+                _Part = value;
+            }
+        }
+        string _Feed = string.Empty;
+        public string Feed
+        {
+            get { return _Feed; }
+            set
+            {
+                _Feed = value;
+            }
+        }
+        List<SOLNOTECIcon> _Images = new List<SOLNOTECIcon>();
+        public List<SOLNOTECIcon> Images
+        {
+            get { return _Images; }
+            set
+            {
+                _Images = value;
+            }
+        }
+        List<SOLNOTECIcon> _ArtistImages = new List<SOLNOTECIcon>();
+        public List<SOLNOTECIcon> ArtistImages
+        {
+            get { return _ArtistImages; }
+            set
+            {
+                _ArtistImages = value;
+            }
+        }
+        double _Rating;
+        public double Rating
+        {
+            get { return _Rating; }
+            set
+            {
+                _Rating = value;
+            }
+        }
+        SOLNOTECRange _RatingRange;
+        public SOLNOTECRange RatingRange
+        {
+            get { return _RatingRange; }
+            set
+            {
+                _RatingRange = value;
+            }
+        }
+        SOLNOTECMediaPlaybackRatingType _RatingType;
+        public SOLNOTECMediaPlaybackRatingType RatingType
+        {
+            get { return _RatingType; }
+            set
+            {
+                _RatingType = value;
+            }
+        }
+    }
+
+    ///// <summary>
+    /// Tags: mediaPlayback:ContentInfo dataType
+    /// Attribute tags: Title, Description, Artist, Album, Chapter, Number, TotalCount, Part, Feed, Images, Rating, RatingRange, RatingType, ArtistImages
+    /// </summary>
+
+    [SOLNOTECApi("mediaPlayback:PlaybackPosition")]
+    public class SOLNOTECMediaPlaybackPlaybackPosition
+    {
+        public SOLNOTECMediaPlaybackPlaybackPosition() { }
+        long _Elapsed;
+        public long Elapsed
+        {
+            get { return _Elapsed; }
+            set
+            {
+                _Elapsed = value;
+            }
+        }
+        long _Duration;
+        public long Duration
+        {
+            get { return _Duration; }
+            set
+            {
+                _Duration = value;
+            }
+        }
+    }
+
+    ///// <summary>
+    /// Tags: mediaPlayback:PlaybackPosition dataType
+    /// </summary>
+}

@@ -1,0 +1,30 @@
+namespace SOLNOTEC.BaseClass.EntityModel
+{
+    using System;
+    using Crestron.DeviceDrivers.EntityModel;
+    using Crestron.DeviceDrivers.EntityModel.Data;
+
+    public class SOLNOTECPowerBank
+    {
+        #region Member Properties
+        public Action<string> onConsole { get; set; }
+        public Action<bool> onIsOn { get; set; }
+        public Action onCyclePower { get; set; }
+        public Action onOff { get; set; }
+        public Action onOn { get; set; }
+        public Action onToggle { get; set; }
+        public bool isOn { get; set; }
+        public bool hasCyclePower { get; set; }
+        public bool hasIsOn { get; set; }
+        public bool hasOff { get; set; }
+        public bool hasOn { get; set; }
+        public bool hasToggle { get; set; }
+        #endregion
+        #region public void invoke methods---------------------
+        public void invokeonIsOn(bool param)
+        {
+            onIsOn?.Invoke(param);
+        }
+        #endregion-----------------------------------------
+    }
+}

@@ -1,0 +1,32 @@
+namespace SOLNOTEC.BaseClass.EntityModel
+{
+    using System;
+    using System.Collections.Generic;
+    using Crestron.DeviceDrivers.EntityModel;
+    using Crestron.DeviceDrivers.EntityModel.Data;
+
+    /// <summary>
+    /// Container for multiple SOLNOTECPowerBank nodes.
+    /// </summary>
+    public class SOLNOTECPowerBankContainer
+    {
+        #region Member Properties
+
+        /// <summary>
+        /// Collection of power banks within this container.
+        /// </summary>
+        public Dictionary<int, SOLNOTECPowerBank> powerBanks { get; set; } = new Dictionary<int, SOLNOTECPowerBank>();
+
+        /// <summary>
+        /// Logging action for console output.
+        /// </summary>
+        public Action<string> onConsole { get; set; }
+
+        /// <summary>
+        /// Indicates availability per index.
+        /// </summary>
+        public bool hasPowerBanks { get; set; }
+
+        #endregion
+    }
+}

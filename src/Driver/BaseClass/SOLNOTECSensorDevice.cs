@@ -1,0 +1,51 @@
+namespace SOLNOTEC.BaseClass
+{
+    using Crestron.DeviceDrivers.EntityModel;
+    using Crestron.DeviceDrivers.SDK.EntityModel;
+    using SOLNOTEC.BaseClass;
+
+    public class SOLNOTECSensorDevice : SOLNOTECBaseDevice
+    {
+        /// <summary>
+        /// Gets the currently configured POC key.
+        /// </summary>
+        public int POCKey { get; private set; }
+
+        /// <summary>
+        /// Capability objects.
+        /// </summary>
+        public SOLNOTECPowerMeter PowerMeter { get; set; }
+
+        /// <summary>
+        /// Call when the attribute power changes. Invokes both SDK and high-level events.
+        /// </summary>
+        public void setPower(double newPower)
+        {
+            this.powerAttribute.SetValue(newPower);
+        }
+
+        /// <summary>
+        /// Call when the attribute power mode changes. Invokes both SDK and high-level events.
+        /// </summary>
+        public void setPowerMode(string newPowerMode)
+        {
+            this.powerModeAttribute.SetValue(newPowerMode);
+        }
+
+        /// <summary>
+        /// Call when the  energy consumed changes. Invokes both SDK and high-level events.
+        /// </summary>
+        public void setEnergyConsumed(double newEnergyConsumed)
+        {
+            this.energyConsumedAttribute.SetValue(newEnergyConsumed);
+        }
+
+        /// <summary>
+        /// Call when you reset the energy. Invokes both SDK and high-level events.
+        /// </summary>
+        public void setResetEnergy()
+        {
+            this.setEnergyConsumed(0);
+        }
+    }
+}

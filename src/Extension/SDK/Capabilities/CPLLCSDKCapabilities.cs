@@ -1,0 +1,1192 @@
+using Crestron.DeviceDrivers.EntityModel.Data;
+using Crestron.DeviceDrivers.SDK.EntityModel;
+using SOLNOTEC.BaseClass;
+using SOLNOTEC.BaseClass.EntityModel;
+
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+
+using SOLNOTEC.SDK.Extension;
+
+namespace SOLNOTEC.SDK.EntityModel
+{
+  /// <summary>
+  /// Base class for SDK capability handlers.
+  /// </summary>
+  public partial class CPLLCSDKCapabilities : IDisposable
+  {
+    // use composition: for each entity type we define SDK-specific behavior such as,
+    // property creation, action creation...
+    // specific entity type implementations inherit from this base type.
+
+    #region Public Accessors
+
+    /// <summary>
+    /// Allows the bridge to provide console messages that users may want
+    /// to see, but are not the same as exceptions are expected behavior in
+    /// some cases based on the state of the CIO.
+    /// </summary>
+    public Action<string> onConsole
+    {
+      get { return (cyn?.isTesting ?? true) ? cym : null; }
+      set { cym = value; }
+    }
+
+    /// <summary>
+    /// Convenience accessor for the device name.
+    /// This value is used in the custom UI window as well as
+    /// the SmartGraphics tree.
+    /// </summary>
+    public string Name { get { return cyo?.Name ?? string.Empty; } }
+
+    #endregion
+
+    #region Internal Accessors
+
+    /// <summary>
+    /// The owning CPLM.
+    /// </summary>
+    /// <returns>the owner</returns>
+    internal ICPLLCOwner getOwner()
+    {
+      return cyn;
+    }
+
+    /// <summary>
+    /// Sets the owning CPLM.
+    /// </summary>
+    /// <param name="owner">the owner</param>
+    internal void setOwner(ICPLLCOwner owner)
+    {
+      cyn = owner;
+    }
+
+    /// <summary>
+    /// The device that backs this capability handler.
+    /// </summary>
+    /// <returns>the backing device</returns>
+    internal SOLNOTECBaseDevice getBaseDevice()
+    {
+      return cyo;
+    }
+
+    /// <summary>
+    /// Sets the device that backs this capability handler.
+    /// </summary>
+    /// <param name="device">the backing device</param>
+    internal void setBaseDevice(SOLNOTECBaseDevice device)
+    {
+      cyo = device;
+    }
+
+    #endregion
+
+    #region Public Methods
+
+    /// <summary>
+    /// Called by the extension after construction completes.
+    /// This sets up the links between parent and children devices.
+    /// </summary>
+    public void Link()
+    {
+      onConsole?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": linking with device handlers");
+
+      try
+      {
+        // must have a parent
+        SOLNOTECCapabilities capabilities = cyo.Capabilities;
+        if (capabilities == null)
+        {
+          return;
+        }
+
+        // link this entity with other related entities
+        this.cyw(capabilities);
+
+        // force a property update
+        if (capabilities.powerMetering != null)
+        {
+          this.link(capabilities.powerMetering);
+        }
+      }
+      catch (Exception ex)
+      {
+        onException?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": linking with device handlers", ex);
+      }
+    }
+
+    /// <summary>
+    /// Called by the bridge when a capability value has changed.
+    /// The bridge takes care of updating all sub-devices since they
+    /// are also updated, so this value only needs to worry about
+    /// the single capability that will publish data.
+    /// </summary>
+    public void Update()
+    {
+      onConsole?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": updating initial device handlers");
+
+      try
+      {
+        // must have a parent
+        SOLNOTECCapabilities capabilities = cyo.Capabilities;
+        if (capabilities == null)
+        {
+          return;
+        }
+
+        // update this entity with other related entities
+        this.real_update(capabilities);
+
+        // force a property update
+        if (capabilities.powerMetering != null)
+        {
+          this.real_update(capabilities.powerMetering);
+        }
+
+        // update all child devices
+        foreach (CPLLCSDKDeviceChild pooled in cys.Values.ToList())
+        {
+          pooled.isTesting = cyn.isTesting;
+          pooled.Update();
+        }
+      }
+      catch (Exception ex)
+      {
+        onException?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": updating initial device handlers", ex);
+      }
+    }
+
+    /// <summary>
+    /// Called when user enters valid/invalid license value.
+    /// </summary>
+    /// <param name="state">true if license is providded</param>
+    public void licenseStateChanged(bool state)
+    {
+      // console messages sent regardless of test mode
+      onConsole?.Invoke($"{SOLNOTECEntityConvert.Tag}{Name}: licensed = {state}");
+
+      // update all child devices
+      foreach (CPLLCSDKDeviceChild pooled in cys.Values.ToList())
+      {
+        pooled.licenseStateChanged(state);
+      }
+    }
+
+    /// <summary>
+    /// Called by the extension when device is being disposed.
+    /// </summary>
+    public void Dispose()
+    {
+      // console message sent regardless of test mode
+      onConsole?.Invoke($"{SOLNOTECEntityConvert.Tag}{Name}: dispose child, pool = {cys.Count}");
+
+      // none to remove
+      if (cys.Count == 0)
+      {
+        return;
+      }
+
+      // collect entities to remove from the SDK
+      List<string> removedControllers = cys.Values.Select(c => c.Child.ID).ToList();
+
+      // all are removed
+      foreach (CPLLCSDKDeviceChild capability in cys.Values)
+      {
+        capability.Remove();
+      }
+      cys.Clear();
+
+      // remove all the entities in this capability
+      partial_updateEntity(new List<ConfigurableDriverEntity>(), removedControllers);
+    }
+
+    #endregion
+
+    #region Private Methods
+
+    /// <summary>
+    /// Updates the properties of every capability present on the device.
+    /// </summary>
+    /// <param name="capabilities">The capabilities of the backing device.</param>
+    private void real_update(SOLNOTECCapabilities capabilities)
+    {
+      onConsole?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": updating capabilities");
+
+      if (capabilities.batteryInformation != null)
+      {
+        this.cyv(capabilities.batteryInformation);
+      }
+      if (capabilities.cameraBrightness != null)
+      {
+        this.cyv(capabilities.cameraBrightness);
+      }
+      if (capabilities.cameraExposure != null)
+      {
+        this.cyv(capabilities.cameraExposure);
+      }
+      if (capabilities.cameraPrivacy != null)
+      {
+        this.cyv(capabilities.cameraPrivacy);
+      }
+      if (capabilities.cameraTrackingFraming != null)
+      {
+        this.cyv(capabilities.cameraTrackingFraming);
+      }
+      if (capabilities.controlPanel != null)
+      {
+        this.cyv(capabilities.controlPanel);
+      }
+      if (capabilities.customCommand != null)
+      {
+        this.cyv(capabilities.customCommand);
+      }
+      if (capabilities.deviceAutoPowerOff != null)
+      {
+        this.cyv(capabilities.deviceAutoPowerOff);
+      }
+      if (capabilities.deviceComponentLabel != null)
+      {
+        this.cyv(capabilities.deviceComponentLabel);
+      }
+      if (capabilities.deviceConfiguration != null)
+      {
+        this.cyv(capabilities.deviceConfiguration);
+      }
+      if (capabilities.deviceIdentification != null)
+      {
+        this.cyv(capabilities.deviceIdentification);
+      }
+      if (capabilities.deviceInformation != null)
+      {
+        this.cyv(capabilities.deviceInformation);
+      }
+      if (capabilities.deviceName != null)
+      {
+        this.cyv(capabilities.deviceName);
+      }
+      if (capabilities.devicePower != null)
+      {
+        this.cyv(capabilities.devicePower);
+      }
+      if (capabilities.devicePowerSaving != null)
+      {
+        this.cyv(capabilities.devicePowerSaving);
+      }
+      if (capabilities.errorIndicator != null)
+      {
+        this.cyv(capabilities.errorIndicator);
+      }
+      if (capabilities.imageConfiguration != null)
+      {
+        this.cyv(capabilities.imageConfiguration);
+      }
+      if (capabilities.imageFocus != null)
+      {
+        this.cyv(capabilities.imageFocus);
+      }
+      if (capabilities.imageZoom != null)
+      {
+        this.cyv(capabilities.imageZoom);
+      }
+      if (capabilities.indicatorLight != null)
+      {
+        this.cyv(capabilities.indicatorLight);
+      }
+      if (capabilities.lightDimmerConfiguration != null)
+      {
+        this.cyv(capabilities.lightDimmerConfiguration);
+      }
+      if (capabilities.mediaContentContext != null)
+      {
+        this.cyv(capabilities.mediaContentContext);
+      }
+      if (capabilities.mediaDevice != null)
+      {
+        this.cyv(capabilities.mediaDevice);
+      }
+      if (capabilities.mediaSignal != null)
+      {
+        this.cyv(capabilities.mediaSignal);
+      }
+      if (capabilities.mediaStream != null)
+      {
+        this.cyv(capabilities.mediaStream);
+      }
+      if (capabilities.menuButton != null)
+      {
+        this.cyv(capabilities.menuButton);
+      }
+      if (capabilities.networkAdapterInformation != null)
+      {
+        this.cyv(capabilities.networkAdapterInformation);
+      }
+      if (capabilities.networkPort != null)
+      {
+        this.cyv(capabilities.networkPort);
+      }
+      if (capabilities.networkPortContainer != null)
+      {
+        this.cyv(capabilities.networkPortContainer);
+      }
+      if (capabilities.numericKeypad != null)
+      {
+        this.cyv(capabilities.numericKeypad);
+      }
+      if (capabilities.occupancySensorConfiguration != null)
+      {
+        this.cyv(capabilities.occupancySensorConfiguration);
+      }
+      if (capabilities.pingDeviceMonitoring != null)
+      {
+        this.cyv(capabilities.pingDeviceMonitoring);
+      }
+      if (capabilities.platformEthernetController != null)
+      {
+        this.cyv(capabilities.platformEthernetController);
+      }
+      if (capabilities.platformPairing != null)
+      {
+        this.cyv(capabilities.platformPairing);
+      }
+      if (capabilities.platformWirelessController != null)
+      {
+        this.cyv(capabilities.platformWirelessController);
+      }
+      if (capabilities.pool != null)
+      {
+        this.cyv(capabilities.pool);
+      }
+      if (capabilities.poolController != null)
+      {
+        this.cyv(capabilities.poolController);
+      }
+      if (capabilities.poolPart != null)
+      {
+        this.cyv(capabilities.poolPart);
+      }
+      if (capabilities.powerBank != null)
+      {
+        this.cyv(capabilities.powerBank);
+      }
+      if (capabilities.powerBankContainer != null)
+      {
+        this.cyv(capabilities.powerBankContainer);
+      }
+      if (capabilities.powerFaults != null)
+      {
+        this.cyv(capabilities.powerFaults);
+      }
+      if (capabilities.powerOverEthernetPort != null)
+      {
+        this.cyv(capabilities.powerOverEthernetPort);
+      }
+      if (capabilities.rebootController != null)
+      {
+        this.cyv(capabilities.rebootController);
+      }
+      if (capabilities.reporting != null)
+      {
+        this.cyv(capabilities.reporting);
+      }
+      if (capabilities.sceneController != null)
+      {
+        this.cyv(capabilities.sceneController);
+      }
+      if (capabilities.schedulingService != null)
+      {
+        this.cyv(capabilities.schedulingService);
+      }
+      if (capabilities.securitySystem != null)
+      {
+        this.cyv(capabilities.securitySystem);
+      }
+      if (capabilities.securitySystemArea != null)
+      {
+        this.cyv(capabilities.securitySystemArea);
+      }
+      if (capabilities.securitySystemAreaContainer != null)
+      {
+        this.cyv(capabilities.securitySystemAreaContainer);
+      }
+      if (capabilities.securitySystemZone != null)
+      {
+        this.cyv(capabilities.securitySystemZone);
+      }
+      if (capabilities.shadeAdvancedMotorControls != null)
+      {
+        this.cyv(capabilities.shadeAdvancedMotorControls);
+      }
+      if (capabilities.shadeErrorStatus != null)
+      {
+        this.cyv(capabilities.shadeErrorStatus);
+      }
+      if (capabilities.shadeLimitAutomaticAdjustment != null)
+      {
+        this.cyv(capabilities.shadeLimitAutomaticAdjustment);
+      }
+      if (capabilities.shadeLimitJog != null)
+      {
+        this.cyv(capabilities.shadeLimitJog);
+      }
+      if (capabilities.shadeLimitSettings != null)
+      {
+        this.cyv(capabilities.shadeLimitSettings);
+      }
+      if (capabilities.shadeTiltLimitJog != null)
+      {
+        this.cyv(capabilities.shadeTiltLimitJog);
+      }
+      if (capabilities.shadeTiltLimitSettings != null)
+      {
+        this.cyv(capabilities.shadeTiltLimitSettings);
+      }
+      if (capabilities.shadeTiltPosition != null)
+      {
+        this.cyv(capabilities.shadeTiltPosition);
+      }
+      if (capabilities.signalStrength != null)
+      {
+        this.cyv(capabilities.signalStrength);
+      }
+      if (capabilities.softwareUpdate != null)
+      {
+        this.cyv(capabilities.softwareUpdate);
+      }
+      if (capabilities.systemDiagnostics != null)
+      {
+        this.cyv(capabilities.systemDiagnostics);
+      }
+      if (capabilities.webConfigurable != null)
+      {
+        this.cyv(capabilities.webConfigurable);
+      }
+
+      // the entity type specific properties
+      this.cyv(capabilities);
+    }
+
+    /// <summary>
+    /// Defines a new property with the name and other info given.
+    /// Updates of properties are skipped/ignored once this is called,
+    /// until the extension is reset (usually a new license).
+    /// </summary>
+    /// <param name="name">The name of the property to define.</param>
+    /// <returns>false if property was registered already</returns>
+    private bool allocateProperty(string name)
+    {
+      // skip if already defined
+      if (cyn.Properties.ContainsKey(name) || cyn.Actions.ContainsKey(name))
+      {
+        return false;
+      }
+
+      // otherwise add to the defined properties
+      cyp.Add(name);
+      return true;
+    }
+
+    /// <summary>
+    /// Allocate a single value property.
+    ///
+    /// The value type determines the UX and messaging with the DS.
+    /// The typeName is required for enum like types to define a valid range set from
+    /// either default or specification defined lookup tables. Both the typeName and
+    /// range value set can be defined and the specification will be authoritative.
+    /// It is expected that at least one authority exists, so not providing either or both
+    /// will hide the property from view.
+    /// </summary>
+    /// <typeparam name="T">Type of the property being allocated.</typeparam>
+    /// <param name="name">The property name being allocated.</param>
+    /// <param name="display">The name of the property provided to the SDK.</param>
+    /// <param name="color">The color of the property visual in the XPanel and PC-UI.</param>
+    /// <param name="icon">The icon of the property visual in the XPanel and PC-UI.</param>
+    /// <param name="guid">The GUID of the property visual in the XPanel and PC-UI.</param>
+    /// <param name="help">The help text string for the property.</param>
+    /// <param name="range">Describes the range of valid values for the property as defined by a custom data entity.</param>
+    private void allocateProperty<T>(string name, string display, string color, string icon, string guid, string help, DriverEntityValueRange range)
+    {
+      onConsole?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Allocate " + name);
+
+      // skip if already defined
+      if (allocateProperty(name) == false)
+      {
+        return;
+      }
+
+      // discover the type of the value, this must be a value type or string at this point
+      string typeName = null;
+
+      Type type = SOLNOTECEntityConvert.keyValueType(typeof(T));
+      if (type != null)
+      {
+        // enums need a specific type registration, object can be JSON encoded as a string
+        if (type.IsEnum || SOLNOTECEntityConvert.isObject(type))
+        {
+          typeName = SOLNOTECTypeDefinition.FromType(cyn, type, null);
+        }
+      }
+
+      // all is required capabilities are defined
+      cyn.Properties[name] = new SOLNOTECProperty<T>(cyn, name, display, icon, guid, null, false, true, false, typeName, color, help, range);
+    }
+
+    
+    /// <summary>
+    /// Allocate a range property.
+    /// </summary>
+    /// <param name="name">The property name being allocated.</param>
+    /// <param name="range">The range/capabilities for the property.</param>
+    private void allocateProperty(string name, SOLNOTEC.BaseClass.SOLNOTECRange range)
+    {
+      onConsole?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Allocate " + name);
+
+      // skip if already defined
+      if (allocateProperty(name) == false)
+      {
+        return;
+      }
+
+      // all is required capabilities are defined
+      cyn.Properties[name] = new SOLNOTECProperty<DriverEntityValueRange>(cyn, name, null, null, null, null, false, true, false, null, null, null, null);
+      real_updateRange(name, range);
+    }
+
+    /// <summary>
+    /// Allocate a relative range property.
+    /// </summary>
+    /// <param name="name">The property name being allocated.</param>
+    /// <param name="range">The range/capabilities for the property.</param>
+    private void allocateRelativeProperty(string name, SOLNOTEC.BaseClass.SOLNOTECRange range)
+    {
+      onConsole?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Allocate " + name);
+
+      // skip if already defined
+      if (allocateProperty(name) == false)
+      {
+        return;
+      }
+
+      // all is required capabilities are defined
+      cyn.Properties[name] = new SOLNOTECProperty<DriverEntityValueRelativeRange>(cyn, name, null, null, null, null, false, true, false, null, null, null, null);
+      real_updateRelativeRange(name, range);
+    }
+
+    /// <summary>
+    /// Allocate a available value list property.
+    /// </summary>
+    /// <param name="name">The property name being allocated.</param>
+    /// <param name="allowed">The range/capabilities for the property.</param>
+    private void allocateProperty(string name, List<string> allowed)
+    {
+      onConsole?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Allocate " + name);
+
+      // skip if already defined
+      if (allocateProperty(name) == false)
+      {
+        return;
+      }
+
+      // all is required capabilities are defined
+      cyn.Properties[name] = new SOLNOTECProperty<IEnumerable<DriverEntityAvailableValue>>(cyn, name, null, null, null, null, false, true, false, null, null, null, null);
+      real_updateAvailableValues(name, allowed);
+    }
+
+    /// <summary>
+    /// Allocate an action method.
+    /// </summary>
+    /// <param name="action">The name of the action to allocate.</param>
+    /// <param name="setup">The optional callback to configure the action.</param>
+    /// <param name="func">The method to use to process the action on behalf of the CPLM.</param>
+    private void allocateAction(string action, Action<SOLNOTECAction> setup, Func<IDictionary<string, DriverEntityValue>, object> func)
+    {
+      onConsole?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Allocate " + action);
+
+      // skip if already defined
+      if (allocateProperty(action) == false)
+      {
+        return;
+      }
+
+      SOLNOTECAction act = new SOLNOTECAction(cyn, action, null);
+      act.onConsole = cym;
+      act.onException = onException;
+
+      // configure the entity properties
+      setup?.Invoke(act);
+
+      act.onExecute = (actionName, param) =>
+        {
+          return func(param);
+        };
+
+      // finalize this action definition
+      act.Create(false, false);
+
+      // showtime
+      cyn.Actions[action] = act;
+    }
+
+    /// <summary>
+    /// Ensures only licensed devices are enabled.
+    /// </summary>
+    /// <returns>true if enabled</returns>
+    private bool isEnabled()
+    {
+      // terminal licensing rule
+      return cyn.isLicensed && cyo.isAvailable;
+    }
+
+    /// <summary>
+    /// Helper method to get typed value out of a parameter value.
+    /// </summary>
+    /// <typeparam name="T">C# type to deserialize</typeparam>
+    /// <param name="parameters">Action parameter values.</param>
+    /// <param name="name">Action parameter.</param>
+    /// <returns>The cast default version.</returns>
+    private static T getType<T>(IDictionary<string, DriverEntityValue> parameters, string name)
+    {
+      return SOLNOTECAction.getType<T>(parameters, name);
+    }
+
+    /// <summary>
+    /// Create a CDPH range instance from the .NET parameters.
+    ///
+    /// If values are null, then capability is not available so not set.
+    /// </summary>
+    /// <param name="min">The minimum allowed value</param>
+    /// <param name="max">The maximum allowed value</param>
+    /// <returns>A new instance that can be set to the DS</returns>
+    private static DriverEntityValueRange range_create(double? min, double? max)
+    {
+      return new DriverEntityValueRange(min, max, null);
+    }
+
+    /// <summary>
+    /// Simple type deduction to find a helper method for value setting.
+    /// This prevents duplicate code.
+    /// </summary>
+    /// <typeparam name="T">input type to help deduce T</typeparam>
+    /// <param name="name">property name</param>
+    /// <param name="value">value to potentially set</param>
+    private void real_update<T>(string name, T value)
+    {
+      // ignore
+      if (cyp.Contains(name) == false)
+      {
+        return;
+      }
+
+      // generic helper method resolves the visually different calls
+      var prop = cyn.Properties[name] as SOLNOTECProperty<T>;
+      if (prop == null)
+      {
+        onException?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Cast from " + name, new InvalidCastException(name + " is not a " + typeof(T).Name + "."));
+        return;
+      }
+
+      // do not pass to the DS if the value as not changed, the conversion
+      // to an easy to compare string representation is pretty cheap
+      // same method is used by the BL for update comparisons
+      if (this.isChanged(name, value))
+      {
+        // set the property with the provided value
+        prop.Value = value;
+      }
+    }
+
+    /// <summary>
+    /// Simple type deduction to find a helper method for value setting.
+    /// This prevents duplicate code.
+    ///
+    /// This method handles the conversion of null values to a missing range.
+    /// </summary>
+    /// <param name="name">property name</param>
+    /// <param name="range">.NET representation of a range to update.</param>
+    private void real_updateRange(string name, SOLNOTEC.BaseClass.SOLNOTECRange range)
+    {
+      // ignore
+      if (cyp.Contains(name) == false || this.isChanged(name, range) == false)
+      {
+        return;
+      }
+
+      // generic helper method resolves the visually different calls
+      var prop = cyn.Properties[name] as SOLNOTECProperty<DriverEntityValueRange>;
+      if (prop != null)
+      {
+        prop.Value = SOLNOTECEntityConvert.toRange(range);
+      }
+    }
+
+    /// <summary>
+    /// Variant of the real_updateRange that accepts a step value.
+    ///
+    /// If range is null or has no positive step, no step is set.
+    /// </summary>
+    /// <param name="name">property name</param>
+    /// <param name="range">.NET representation of the range providing the step</param>
+    private void real_updateRelativeRange(string name, SOLNOTEC.BaseClass.SOLNOTECRange range)
+    {
+      // ignore
+      if (cyp.Contains(name) == false || this.isChanged(name, range) == false)
+      {
+        return;
+      }
+
+      // construct a relative step, if not set, empty will default to the base helper for CPLM devices
+      double? step = range?.step > 0 ? range.step : (double?)null;
+
+      // generic helper method resolves the visually different calls
+      var prop = cyn.Properties[name] as SOLNOTECProperty<DriverEntityValueRelativeRange>;
+      if (prop != null)
+      {
+        prop.Value = new DriverEntityValueRelativeRange(step);
+      }
+    }
+
+    /// <summary>
+    /// Variant of the real_updateRange that accepts a list of values, like some specifications for Charging on battery
+    /// that have a set of string constant allowed values.
+    /// </summary>
+    /// <param name="name">property name</param>
+    /// <param name="allowed">The allowed enum-like values</param>
+    private void real_updateAvailableValues(string name, List<string> allowed)
+    {
+      // ignore
+      if (cyp.Contains(name) == false || this.isChanged(name, allowed) == false)
+      {
+        return;
+      }
+
+      // construct from the provided set of allowed values
+      List<DriverEntityAvailableValue> values = new List<DriverEntityAvailableValue>();
+      foreach (var value in allowed ?? new List<string>())
+      {
+        values.Add(CPLLCIO.CreateAvailableValue(value, value));
+      }
+
+      // generic helper method resolves the visually different calls
+      var prop = cyn.Properties[name] as SOLNOTECProperty<IEnumerable<DriverEntityAvailableValue>>;
+      if (prop != null)
+      {
+        prop.Value = values;
+      }
+    }
+
+    /// <summary>
+    /// Signal change monitoring to avoid overwhelming the touch panels
+    /// with useless updates. This uses a string encoding
+    /// to track changes in values and then ignores a change event for an
+    /// update if the encoded version does not differ from the last time the
+    /// value was updated in the driver.
+    /// </summary>
+    /// <param name="name">the property name to check</param>
+    /// <param name="value">the value of the property to check</param>
+    /// <returns>true if the value differs from the last one stored</returns>
+    private bool isChanged(string name, object value)
+    {
+      // encoding of the value for change detection
+      string encoded = encodeValue(value);
+
+      // do not pass to the DS if the value as not changed, the conversion
+      // to an easy to compare string representation is pretty cheap
+      string prior;
+      if (cyq.TryGetValue(name, out prior) && prior == encoded)
+      {
+        return false;
+      }
+
+      // update the stored version and note to send the value to the DS
+      cyq[name] = encoded;
+      return true;
+    }
+
+    /// <summary>
+    /// COnvert a value to a comparable string.
+    /// </summary>
+    /// <param name="value">value to convert</param>
+    /// <returns>encoded version</returns>
+    private static string encodeValue(object value)
+    {
+      StringBuilder sb = new StringBuilder();
+      encodeValue(value, sb, 0);
+      return sb.ToString();
+    }
+
+    /// <summary>
+    /// COnvert a value to a comparable string.
+    /// Uses the object model properties.
+    /// </summary>
+    /// <param name="value">value to convert</param>
+    /// <param name="sb">accumulation to output</param>
+    /// <param name="depth">current nesting depth</param>
+    private static void encodeValue(object value, StringBuilder sb, int depth)
+    {
+      // handle cycles
+      if (depth > 10)
+      {
+        sb.Append('~');
+        return;
+      }
+
+      // is value
+      if (value == null)
+      {
+        sb.Append("null");
+        return;
+      }
+
+      // handle value types first
+      Type type = value.GetType();
+      if (value is string || type.IsPrimitive || type.IsEnum || value is decimal)
+      {
+        sb.Append(Convert.ToString(value, CultureInfo.InvariantCulture)).Append('|');
+        return;
+      }
+
+      // Handle SOLNOTEC value types
+      SOLNOTECRange range = value as SOLNOTECRange;
+      if (range != null)
+      {
+        sb.Append(range.ToString()).Append('|');
+        return;
+      }
+
+      // common handling to avoid eye-values with records of arrays of dictionary etc..
+      SOLNOTECBaseDevice cpl = value as SOLNOTECBaseDevice;
+      if (cpl != null)
+      {
+        // do not store device model
+        sb.Append(cpl.ID).Append('|');
+        return;
+      }
+
+      // handle dictionaries and collections
+      if (value is System.Collections.IDictionary)
+      {
+        sb.Append('{');
+        foreach (System.Collections.DictionaryEntry pair in (System.Collections.IDictionary)value)
+        {
+          sb.Append(pair.Key).Append(':');
+          encodeValue(pair.Value, sb, depth + 1);
+        }
+        sb.Append('}');
+        return;
+      }
+
+      var enumerable = value as System.Collections.IEnumerable;
+      if (enumerable != null)
+      {
+        sb.Append('[');
+        foreach (object item in enumerable)
+        {
+          encodeValue(item, sb, depth + 1);
+        }
+        sb.Append(']');
+        return;
+      }
+
+      // not a simple value, return all properties
+      // these could also recurse, so we attempts to merge all simple property calls together here
+      sb.Append('(');
+      foreach (PropertyInfo pi in getPublicPropertiesOnType(type))
+      {
+        encodeValue(pi.GetValue(value, null), sb, depth + 1);
+      }
+      sb.Append(')');
+    }
+
+    /// <summary>
+    /// private static helper returning all public instance properties of a given type
+    /// implemented using a type cache to avoid performance problems with repeated introspection
+    /// </summary>
+    /// <param name="type"></param>
+    /// <returns></returns>
+    private static PropertyInfo[] getPublicPropertiesOnType(Type type)
+    {
+      lock (cyt)
+      {
+        // attempt to return a cached version
+        PropertyInfo[] cached;
+        if (cyt.TryGetValue(type, out cached))
+        {
+          return cached;
+        }
+
+        // create and cache, and return
+        cached = type.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead).ToArray();
+        cyt[type] = cached;
+        return cached;
+      }
+    }
+
+    /// <summary>
+    /// Construct the id/name of a child device.
+    /// </summary>
+    /// <param name="child">The child to compute an id/name for.</param>
+    /// <returns>A unique identifier in the device controller domain.</returns>
+    private string getSDKDeviceKey(SOLNOTECBaseDevice child)
+    {
+      return ((BaseDriverEntity)cyn.Entity).ControllerId + "-" + child.ID;
+    }
+
+    /// <summary>
+    /// Allocate a list property of child device references.
+    /// </summary>
+    /// <param name="name">The name of the list being allocated.</param>
+    /// <param name="children">The children devices with this capability pool type.</param>
+    private void allocateProperty(string name, List<SOLNOTECBaseDevice> children)
+    {
+      onConsole?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Allocate " + name);
+
+      // skip if already defined
+      if (allocateProperty(name) == false)
+      {
+        return;
+      }
+
+      // all is required capabilities are defined
+      cyn.Properties[name] = new SOLNOTECPropertyList<string>(cyn, name, null, DriverEntityValueType.Reference);
+
+      // allocate a local table
+      cyr[name] = new List<string>();
+    }
+
+    /// <summary>
+    /// Refreshes a specific sub-device list property. This includes the list
+    /// of child entities to the ownerEntity and updates others as needed.
+    /// </summary>
+    /// <param name="name">the property name to change</param>
+    /// <param name="children">the child capabilities to add to name (if missing)</param>
+    private void real_update(string name, List<SOLNOTECBaseDevice> children)
+    {
+      // ignore
+      if (cyp.Contains(name) == false || this.isChanged(name, children) == false)
+      {
+        return;
+      }
+
+      onConsole?.Invoke(string.Format(SOLNOTECEntityConvert.Tag + "{0}.{1}.update: status = {2}, children = {3}", new object[] {
+        "Child", Name, name, children?.Count ?? 0
+      }));
+      try
+      {
+        // select only those that are licensed
+        // drop all child controllers that did not start up
+        children = (children ?? new List<SOLNOTECBaseDevice>()).Where(c => c.isAvailable == true).ToList();
+
+        // update the list of local controllers for translation BL to SDK
+        cyr[name] = children.Select(cpl => cpl.ID).Distinct().ToList();
+
+        // publish new entities for all missing devices
+        List<ConfigurableDriverEntity> added = new List<ConfigurableDriverEntity>();
+        List<string> removed = new List<string>();
+
+        // start new entities from the most recent publish
+        List<CPLLCSDKDeviceChild> unlinked = new List<CPLLCSDKDeviceChild>();
+
+        // discover new sub-devices and publish them, then update all of them from the DS
+        foreach (SOLNOTECBaseDevice cpl in children)
+        {
+          // short cut for previously added devices
+          if (cys.ContainsKey(cpl.ID))
+          {
+            continue;
+          }
+
+          // build the child object to represent and wrap the CPLL instance
+          CPLLCSDKDeviceChild controller = real_getSDKChild(cpl);
+          if (controller != null)
+          {
+            // keep going later with linking
+            cys[cpl.ID] = controller;
+            unlinked.Add(controller);
+
+            // adding to the list collection, rather than the dynamic method
+            // since we are doing this all in one go
+            added.Add(new ConfigurableDriverEntity(controller.ControllerId, controller, NoConfigurationController.Instance));
+          }
+        }
+
+        // need to track the removed device controllers to correctly remap the entities in DDS
+        HashSet<string> updated = new HashSet<string>(cyr.Values.SelectMany(c => c));
+        foreach (string id in cys.Keys.ToList().Where(id => updated.Contains(id) == false))
+        {
+          // collect
+          removed.Add(cys[id].ControllerId);
+
+          // remove from the map and send the remove event
+          cys[id].Remove();
+          cys.Remove(id);
+        }
+
+        // perform the actual update with the bridge to publish, update entities and begin monitoring them.
+        if (added.Count > 0 || removed.Count > 0)
+        {
+          this.partial_updateEntity(added, removed);
+        }
+
+        // establish the links between parents, this is done after the update since the
+        // SDK entities created may not be published yet since final update is async to the user process
+        foreach (CPLLCSDKDeviceChild controller in unlinked)
+        {
+          controller.Link();
+        }
+
+        // need the bridge version of the children list
+        var prop = cyn.Properties[name] as SOLNOTECPropertyList<string>;
+        if (prop != null)
+        {
+          prop.Value = cyr[name].Where(c => cyv(c)).Select(c => gcz(c)).ToList();
+        }
+      }
+      catch (Exception ex)
+      {
+        onException?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Cast from " + name, ex);
+      }
+    }
+
+    /// <summary>
+    /// Find the correct driver entity for the sub-device.
+    /// </summary>
+    /// <param name="child">The CPLL specific child object.</param>
+    /// <returns>The DDS version of the device to send to the bridge.</returns>
+    private CPLLCSDKDeviceChild real_getSDKChild(SOLNOTECBaseDevice child)
+    {
+      onConsole?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Construct SDK child " + child.ID);
+
+      // the only reason this cast is issued from the capability, is to avoid make the extension
+      // public API include the potentially unnecessary external knowledge of concrete objects
+      CPLLCSDKExtensionBase please = cyn.Entity as CPLLCSDKExtensionBase;
+      if (please == null)
+      {
+        onException?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Construct SDK child " + child.ID, new InvalidOperationException("Owner is invalid."));
+        return null;
+      }
+
+      // construct a pooled version of the child implementation
+      return new CPLLCSDKDeviceChild(please, child, getSDKDeviceKey(child))
+      {
+        onConsole = cym,
+        onChildException = onException
+      };
+    }
+
+    /// <summary>
+    /// Pass the set of new children and removed children controllers to the bridge.
+    /// </summary>
+    /// <param name="added">the set of new instances</param>
+    /// <param name="removed">the set of obsolete entities</param>
+    private void partial_updateEntity(List<ConfigurableDriverEntity> added, List<string> removed)
+    {
+      onConsole?.Invoke(string.Format(SOLNOTECEntityConvert.Tag + "{0}.{1}.update: sending, add = {2}, remove = {3}", new object[] {
+        "Child", Name, added.Count, removed.Count
+      }));
+
+      // the only reason this cast is issued from the capability, is to avoid make the extension
+      // public API include the potentially unnecessary external knowledge of concrete objects
+      (cyn.Entity as CPLLCSDKExtensionBase)?.publishChildren(added, removed);
+    }
+
+    /// <summary>
+    /// Refactored method to convert CPLL child IDs to bridge raw IDs.
+    /// </summary>
+    /// <param name="ids"></param>
+    /// <returns></returns>
+    private List<string> real_getBridgeIds(List<string> ids)
+    {
+      List<string> bridge = new List<string>();
+      foreach (string id in ids ?? new List<string>())
+      {
+        // do not pass through ignored configuration raw ids
+        CPLLCSDKDeviceChild sdk = cys.Values.FirstOrDefault(s => s.Child.ID == id);
+        bridge.Add(sdk != null ? sdk.Child.ID : id);
+      }
+      return bridge;
+    }
+
+    /// <summary>
+    /// A callback of link to handle power metering entities.
+    /// </summary>
+    /// <param name="pm">Power method state holder</param>
+    private void link(SOLNOTECPowerMeter pm)
+    {
+      onConsole?.Invoke(string.Format(SOLNOTECEntityConvert.Tag + "{0}.{1}.link: voltage = {2}, amperage = {3}, power = {4}, energy = {5}, frequency = {6}, reset = {7}",
+        new object[] {"Child", Name, pm.hasVoltage, pm.hasAmperage, pm.hasPower, pm.hasEnergy, pm.hasFrequency, pm.canResetEnergy }));
+      if (pm.hasVoltage == true)
+      {
+        this.allocateProperty<double>(SOLNOTECCapabilityNames.VOLTAGE, null, null, null, SOLNOTECCapabilityNames.VOLTAGE, null, null);
+      }
+      if (pm.hasAmperage == true)
+      {
+        this.allocateProperty<double>(SOLNOTECCapabilityNames.AMPERAGE, null, null, null, SOLNOTECCapabilityNames.AMPERAGE, null, null);
+      }
+      if (pm.hasPower == true)
+      {
+        this.allocateProperty<double>(SOLNOTECCapabilityNames.POWER, null, null, null, SOLNOTECCapabilityNames.POWER, null, null);
+      }
+      if (pm.hasEnergy == true)
+      {
+        this.allocateProperty<double>(SOLNOTECCapabilityNames.ENERGY, null, null, null, SOLNOTECCapabilityNames.ENERGY, null, null);
+      }
+      if (pm.hasFrequency == true)
+      {
+        this.allocateProperty<double>(SOLNOTECCapabilityNames.FREQUENCY, null, null, null, SOLNOTECCapabilityNames.FREQUENCY, null, null);
+      }
+      if (pm.isPresent == true && pm.canResetEnergy == true)
+      {
+        this.allocateAction(SOLNOTECCapabilityNames.RESET_ENERGY, null, (param) =>
+        {
+          pm.ResetEnergy();
+          return null;
+        });
+      }
+    }
+
+    /// <summary>
+    /// A callback for power metering update of the properties.
+    /// </summary>
+    /// <param name="pm">Power method state holder</param>
+    private void real_update(SOLNOTECPowerMeter pm)
+    {
+      // all state based on local instances
+      onConsole?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Updating power meter");
+
+      // update the voltage property
+      if (pm.hasVoltage == true)
+      {
+        this.real_update(SOLNOTECCapabilityNames.VOLTAGE, pm.voltage);
+      }
+
+      // update the power amperage property
+      if (pm.hasAmperage == true)
+      {
+        this.real_update(SOLNOTECCapabilityNames.AMPERAGE, pm.amperage);
+      }
+
+      // update the power current consumption property
+      if (pm.hasPower == true)
+      {
+        this.real_update(SOLNOTECCapabilityNames.POWER, pm.power);
+      }
+
+      // update the power energy property
+      if (pm.hasEnergy == true)
+      {
+        this.real_update(SOLNOTECCapabilityNames.ENERGY, pm.energy);
+      }
+
+      // update the power frequency property
+      if (pm.hasFrequency == true)
+      {
+        this.real_update(SOLNOTECCapabilityNames.FREQUENCY, pm.frequency);
+      }
+    }
+
+    #endregion
+  }
+}

@@ -1,0 +1,296 @@
+using Crestron.DeviceDrivers.EntityModel.Data;
+using System;
+using System.Collections.Generic;
+using SOLNOTEC.BaseClass.EntityModel;
+
+// ReSharper disable once CheckNamespace
+namespace SOLNOTEC.SDK.EntityModel
+{
+    public partial class CPLLCSDKCapabilities: IDisposable
+    {
+        #region SDK Model SOLNOTECCameraPrivacy
+		
+        private void ConfigureEntityCapabilityCameraPrivacyGetter(SOLNOTECCameraPrivacy specification)
+        {
+            onConsole?.Invoke($@"{Name}.{nameof(SOLNOTECCameraPrivacy)} Defining the specification");
+
+            if (specification.hasIsAutoModeEnabled)
+                AddCapabilityGetter(nameof(specification.hasIsAutoModeEnabled), specification.isAutoModeEnabled);
+
+            if (specification.hasIsEnabled)
+                AddCapabilityGetter(nameof(specification.hasIsEnabled), specification.isEnabled);
+        }
+
+        #endregion // SDK Model SOLNOTECCameraPrivacy
+
+
+
+        #region SDK Model SOLNOTECCameraTrackingFraming
+		
+        private void ConfigureEntityCapabilityCameraTrackingFraming(SOLNOTECCameraTrackingFraming specification)
+        {
+            onConsole?.Invoke($@"{Name}.{nameof(SOLNOTECCameraTrackingFraming)} Defining the specification");
+
+            if (specification.hasActiveProfile || specification.hasSetProfile)
+                DefineCapabilityValues(nameof(specification.supportedProfiles), specification.supportedProfiles);
+
+            if (specification.hasActiveProfile)
+                AddCapability<string>(nameof(specification.activeProfile), null, null, nameof(specification.supportedProfiles), null, null, null);
+
+            if (specification.hasAllModes)
+                AddCapability<Dictionary<string, SOLNOTECCameraTrackingFramingMode>>(nameof(specification.allModes), null, null, null, null, null, null);
+
+            if (specification.hasIsEnabled)
+                AddCapability<bool>(nameof(specification.isEnabled), null, null, null, null, null, null);
+
+            if (specification.hasDisable)
+                AddCapability(nameof(specification.Disable), null, dis => specification.Disable());
+
+            if (specification.hasEnable)
+                AddCapability(nameof(specification.Enable), null, dis => specification.Enable());
+
+            if (specification.hasSetModes)
+                AddCapability(nameof(specification.SetModes), DescribeSetModes, dis => specification.SetModes((Dictionary<string, SOLNOTECCameraTrackingFramingMode>) dis[@"specification"].Value));
+
+            if (specification.hasSetProfile)
+                AddCapability(nameof(specification.SetProfile), DescribeSetProfile, dis => specification.SetProfile((string) dis[@"profileName"].Value));
+        }
+
+        private void ConfigureEntityCapabilityCameraTrackingFramingGetter(SOLNOTECCameraTrackingFraming specification)
+        {
+            onConsole?.Invoke($@"{Name}.{nameof(SOLNOTECCameraTrackingFraming)} Defining the specification");
+
+            if (specification.hasActiveProfile)
+                AddCapabilityGetter(nameof(specification.activeProfile), specification.activeProfile);
+
+            if (specification.hasAllModes)
+                AddCapabilityGetter(nameof(specification.allModes), specification.allModes);
+
+            if (specification.hasIsEnabled)
+                AddCapabilityGetter(nameof(specification.isEnabled), specification.isEnabled);
+
+            if (specification.hasActiveProfile || specification.hasSetProfile)
+                PublishCapabilityValues(nameof(specification.supportedProfiles), specification.supportedProfiles);
+        }
+
+        #endregion // SDK Model SOLNOTECCameraTrackingFraming
+
+
+
+        #region SDK Model SOLNOTECImageConfiguration
+		
+        private void ConfigureEntityCapabilityImageConfiguration(SOLNOTECImageConfiguration specification)
+        {
+            onConsole?.Invoke($@"{Name}.{nameof(SOLNOTECImageConfiguration)} Defining the specification");
+
+            if (specification.hasBrightness || specification.hasSetBrightness)
+                PublishCapabilityValues(nameof(specification.brightnessRange), specification.brightnessRange);
+
+            if (specification.hasColorTemperature || specification.hasSetColorTemperature)
+                DefineCapabilityValues(nameof(specification.colorTemperatureRange), specification.colorTemperatureRange);
+
+            if (specification.hasContrast || specification.hasSetContrast)
+                PublishCapabilityValues(nameof(specification.contrastRange), specification.contrastRange);
+
+            if (specification.hasNoiseReductionLevel || specification.hasSetNoiseReductionLevel)
+                PublishCapabilityValues(nameof(specification.noiseReductionLevelRange), specification.noiseReductionLevelRange);
+
+            if (specification.hasRelativeColorTemperature || specification.hasSetRelativeColorTemperature)
+                PublishCapabilityValues(nameof(specification.relativeColorTemperatureRange), specification.relativeColorTemperatureRange);
+
+            if (specification.hasRelativeTint || specification.hasSetRelativeTint)
+                PublishCapabilityValues(nameof(specification.relativeTintRange), specification.relativeTintRange);
+
+            if (specification.hasBlueLevel || specification.hasGreenLevel || specification.hasRedLevel || specification.hasSetBlueLevel || specification.hasSetGreenLevel || specification.hasSetRedLevel)
+                PublishCapabilityValues(nameof(specification.rgbLevelRange), specification.rgbLevelRange);
+
+            if (specification.hasSaturation || specification.hasSetSaturation)
+                PublishCapabilityValues(nameof(specification.saturationRange), specification.saturationRange);
+
+            if (specification.hasSharpness || specification.hasSetSharpness)
+                PublishCapabilityValues(nameof(specification.sharpnessRange), specification.sharpnessRange);
+
+            if (specification.hasAspectMode || specification.hasSetAspectMode)
+                DefineCapabilityValues(nameof(specification.supportedAspectModes), specification.supportedAspectModes);
+
+            if (specification.hasColorMode || specification.hasSetColorMode)
+                DefineCapabilityValues(nameof(specification.supportedColorModes), specification.supportedColorModes);
+
+            if (specification.hasGammaMode || specification.hasSetGammaMode)
+                DefineCapabilityValues(nameof(specification.supportedGammaModes), specification.supportedGammaModes);
+
+            if (specification.hasWhiteBalanceMode || specification.hasSetWhiteBalanceMode)
+                DefineCapabilityValues(nameof(specification.supportedWhiteBalanceModes), specification.supportedWhiteBalanceModes);
+
+            if (specification.hasAspectMode)
+                AddCapability<string>(nameof(specification.aspectMode), null, null, nameof(specification.supportedAspectModes), null, null, null);
+
+            if (specification.hasBlueLevel)
+                AddCapability<double>(nameof(specification.blueLevel), null, nameof(specification.rgbLevelRange), null, null, null, CreateRange(0.0, 1.0)); 
+
+            if (specification.hasBrightness)
+                AddCapability<double>(nameof(specification.brightness), null, nameof(specification.brightnessRange), null, null, null, CreateRange(0.0, 1.0)); 
+
+            if (specification.hasColorMode)
+                AddCapability<string>(nameof(specification.colorMode), null, null, nameof(specification.supportedColorModes), null, null, null);
+
+            if (specification.hasColorTemperature)
+                AddCapability<long>(nameof(specification.colorTemperature), nameof(specification.colorTemperatureRange), null, null, @"Kelvin", null, null); 
+
+            if (specification.hasContrast)
+                AddCapability<double>(nameof(specification.contrast), null, nameof(specification.contrastRange), null, null, null, CreateRange(0.0, 1.0)); 
+
+            if (specification.hasGammaMode)
+                AddCapability<string>(nameof(specification.gammaMode), null, null, nameof(specification.supportedGammaModes), null, null, null);
+
+            if (specification.hasGreenLevel)
+                AddCapability<double>(nameof(specification.greenLevel), null, nameof(specification.rgbLevelRange), null, null, null, CreateRange(0.0, 1.0)); 
+
+            if (specification.hasIsAutoWhiteBalanceEnabled)
+                AddCapability<bool>(nameof(specification.isAutoWhiteBalanceEnabled), null, null, null, null, null, null);
+
+            if (specification.hasNoiseReductionLevel)
+                AddCapability<double>(nameof(specification.noiseReductionLevel), null, nameof(specification.noiseReductionLevelRange), null, null, null, CreateRange(0.0, 1.0)); 
+
+            if (specification.hasRedLevel)
+                AddCapability<double>(nameof(specification.redLevel), null, nameof(specification.rgbLevelRange), null, null, null, CreateRange(0.0, 1.0)); 
+
+            if (specification.hasRelativeColorTemperature)
+                AddCapability<double>(nameof(specification.relativeColorTemperature), null, nameof(specification.relativeColorTemperatureRange), null, null, null, CreateRange(0.0, 1.0)); 
+
+            if (specification.hasRelativeTint)
+                AddCapability<double>(nameof(specification.relativeTint), null, nameof(specification.relativeTintRange), null, null, null, CreateRange(0.0, 1.0)); 
+
+            if (specification.hasSaturation)
+                AddCapability<double>(nameof(specification.saturation), null, nameof(specification.saturationRange), null, null, null, CreateRange(0.0, 1.0)); 
+
+            if (specification.hasSharpness)
+                AddCapability<double>(nameof(specification.sharpness), null, nameof(specification.sharpnessRange), null, null, null, CreateRange(0.0, 1.0)); 
+
+            if (specification.hasWhiteBalanceMode)
+                AddCapability<string>(nameof(specification.whiteBalanceMode), null, null, nameof(specification.supportedWhiteBalanceModes), null, null, null);
+
+            if (specification.hasDisableAutoWhiteBalance)
+                AddCapability(nameof(specification.DisableAutoWhiteBalance), null, dis => specification.DisableAutoWhiteBalance());
+
+            if (specification.hasEnableAutoWhiteBalance)
+                AddCapability(nameof(specification.EnableAutoWhiteBalance), null, dis => specification.EnableAutoWhiteBalance());
+
+            if (specification.hasLowerBlueLevel)
+                AddCapability(nameof(specification.LowerBlueLevel), DescribeLowerBlueLevel, dis => specification.LowerBlueLevel());
+
+            if (specification.hasLowerBrightness)
+                AddCapability(nameof(specification.LowerBrightness), DescribeLowerBrightness, dis => specification.LowerBrightness());
+
+            if (specification.hasLowerColorTemperature)
+                AddCapability(nameof(specification.LowerColorTemperature), DescribeLowerColorTemperature, dis => specification.LowerColorTemperature());
+
+            if (specification.hasLowerContrast)
+                AddCapability(nameof(specification.LowerContrast), DescribeLowerContrast, dis => specification.LowerContrast());
+
+            if (specification.hasLowerGreenLevel)
+                AddCapability(nameof(specification.LowerGreenLevel), DescribeLowerGreenLevel, dis => specification.LowerGreenLevel());
+
+            if (specification.hasLowerNoiseReductionLevel)
+                AddCapability(nameof(specification.LowerNoiseReductionLevel), DescribeLowerNoiseReductionLevel, dis => specification.LowerNoiseReductionLevel());
+
+            if (specification.hasLowerRedLevel)
+                AddCapability(nameof(specification.LowerRedLevel), DescribeLowerRedLevel, dis => specification.LowerRedLevel());
+
+            if (specification.hasLowerRelativeColorTemperature)
+                AddCapability(nameof(specification.LowerRelativeColorTemperature), DescribeLowerRelativeColorTemperature, dis => specification.LowerRelativeColorTemperature());
+
+            if (specification.hasLowerRelativeTint)
+                AddCapability(nameof(specification.LowerRelativeTint), DescribeLowerRelativeTint, dis => specification.LowerRelativeTint());
+
+            if (specification.hasLowerSaturation)
+                AddCapability(nameof(specification.LowerSaturation), DescribeLowerSaturation, dis => specification.LowerSaturation());
+
+            if (specification.hasLowerSharpness)
+                AddCapability(nameof(specification.LowerSharpness), DescribeLowerSharpness, dis => specification.LowerSharpness());
+
+            if (specification.hasRaiseBlueLevel)
+                AddCapability(nameof(specification.RaiseBlueLevel), DescribeRaiseBlueLevel, dis => specification.RaiseBlueLevel());
+
+            if (specification.hasRaiseBrightness)
+                AddCapability(nameof(specification.RaiseBrightness), DescribeRaiseBrightness, dis => specification.RaiseBrightness());
+
+            if (specification.hasRaiseColorTemperature)
+                AddCapability(nameof(specification.RaiseColorTemperature), DescribeRaiseColorTemperature, dis => specification.RaiseColorTemperature());
+
+            if (specification.hasRaiseContrast)
+                AddCapability(nameof(specification.RaiseContrast), DescribeRaiseContrast, dis => specification.RaiseContrast());
+
+            if (specification.hasRaiseGreenLevel)
+                AddCapability(nameof(specification.RaiseGreenLevel), DescribeRaiseGreenLevel, dis => specification.RaiseGreenLevel());
+
+            if (specification.hasRaiseNoiseReductionLevel)
+                AddCapability(nameof(specification.RaiseNoiseReductionLevel), DescribeRaiseNoiseReductionLevel, dis => specification.RaiseNoiseReductionLevel());
+
+            if (specification.hasRaiseRedLevel)
+                AddCapability(nameof(specification.RaiseRedLevel), DescribeRaiseRedLevel, dis => specification.RaiseRedLevel());
+
+            if (specification.hasRaiseRelativeColorTemperature)
+                AddCapability(nameof(specification.RaiseRelativeColorTemperature), DescribeRaiseRelativeColorTemperature, dis => specification.RaiseRelativeColorTemperature());
+
+            if (specification.hasRaiseRelativeTint)
+                AddCapability(nameof(specification.RaiseRelativeTint), DescribeRaiseRelativeTint, dis => specification.RaiseRelativeTint());
+
+            if (specification.hasRaiseSaturation)
+                AddCapability(nameof(specification.RaiseSaturation), DescribeRaiseSaturation, dis => specification.RaiseSaturation());
+
+            if (specification.hasRaiseSharpness)
+                AddCapability(nameof(specification.RaiseSharpness), DescribeRaiseSharpness, dis => specification.RaiseSharpness());
+
+            if (specification.hasSetAspectMode)
+                AddCapability(nameof(specification.SetAspectMode), DescribeSetAspectMode, dis => specification.SetAspectMode((string) dis[@"specification"].Value));
+
+            if (specification.hasSetBlueLevel)
+                AddCapability(nameof(specification.SetBlueLevel), DescribeSetBlueLevel, dis => specification.SetBlueLevel((double) dis[@"specification"].Value));
+
+            if (specification.hasSetBrightness)
+                AddCapability(nameof(specification.SetBrightness), DescribeSetBrightness, dis => specification.SetBrightness((double) dis[@"specification"].Value));
+
+            if (specification.hasSetColorMode)
+                AddCapability(nameof(specification.SetColorMode), DescribeSetColorMode, dis => specification.SetColorMode((string) dis[@"mode"].Value));
+
+            if (specification.hasSetColorTemperature)
+                AddCapability(nameof(specification.SetColorTemperature), DescribeSetColorTemperature, dis => specification.SetColorTemperature((long) dis[@"specification"].Value));
+
+            if (specification.hasSetContrast)
+                AddCapability(nameof(specification.SetContrast), DescribeSetContrast, dis => specification.SetContrast((double) dis[@"specification"].Value));
+
+            if (specification.hasSetGammaMode)
+                AddCapability(nameof(specification.SetGammaMode), DescribeSetGammaMode, dis => specification.SetGammaMode((string) dis[@"mode"].Value));
+
+            if (specification.hasSetGreenLevel)
+                AddCapability(nameof(specification.SetGreenLevel), DescribeSetGreenLevel, dis => specification.SetGreenLevel((double) dis[@"specification"].Value));
+
+            if (specification.hasSetNoiseReductionLevel)
+                AddCapability(nameof(specification.SetNoiseReductionLevel), DescribeSetNoiseReductionLevel, dis => specification.SetNoiseReductionLevel((double) dis[@"specification"].Value));
+
+            if (specification.hasSetRedLevel)
+                AddCapability(nameof(specification.SetRedLevel), DescribeSetRedLevel, dis => specification.SetRedLevel((double) dis[@"specification"].Value));
+
+            if (specification.hasSetRelativeColorTemperature)
+                AddCapability(nameof(specification.SetRelativeColorTemperature), DescribeSetRelativeColorTemperature, dis => specification.SetRelativeColorTemperature((double) dis[@"specification"].Value));
+
+            if (specification.hasSetRelativeTint)
+                AddCapability(nameof(specification.SetRelativeTint), DescribeSetRelativeTint, dis => specification.SetRelativeTint((double) dis[@"specification"].Value));
+
+            if (specification.hasSetSaturation)
+                AddCapability(nameof(specification.SetSaturation), DescribeSetSaturation, dis => specification.SetSaturation((double) dis[@"specification"].Value));
+
+            if (specification.hasSetSharpness)
+                AddCapability(nameof(specification.SetSharpness), DescribeSetSharpness, dis => specification.SetSharpness((double) dis[@"specification"].Value));
+
+            if (specification.hasSetWhiteBalanceMode)
+                AddCapability(nameof(specification.SetWhiteBalanceMode), DescribeSetWhiteBalanceMode, dis => specification.SetWhiteBalanceMode((string) dis[@"mode"].Value));
+
+            if (specification.hasTriggerWhiteBalance)
+                AddCapability(nameof(specification.TriggerWhiteBalance), null, dis => specification.TriggerWhiteBalance());
+        }
+
+        #endregion // SDK Model SOLNOTECImageConfiguration
+    }
+}

@@ -1,0 +1,893 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Crestron.DeviceDrivers.EntityModel;
+using Crestron.DeviceDrivers.EntityModel.Data;
+using Crestron.DeviceDrivers.SDK;
+using Crestron.DeviceDrivers.SDK.EntityModel;
+using SOLNOTEC.BaseClass.EntityModel.AV;
+using SOLNOTEC.BaseClass.SDK.AV;
+
+namespace SOLNOTEC.SDK.EntityModel
+{
+    public partial class CPLLCSDKCapabilities
+    {
+        public SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECSpeakerProtection SetupSpeakerProtection()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECSpeakerProtection();
+
+            var csfc0 = new DriverCsfCommand(ab.iu(397347780), ProcessCapabilityCommandWithParse(ab.iu(397347780), null, (p) =>
+            {
+                if (capability.onOff != null)
+                {
+                    capability.onOff.Invoke();
+                }
+                else
+                {
+                    capability.isOn = false;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc0);
+
+            var csfc1 = new DriverCsfCommand(ab.iu(397347782), ProcessCapabilityCommandWithParse(ab.iu(397347782), null, (p) =>
+            {
+                if (capability.onOn != null)
+                {
+                    capability.onOn.Invoke();
+                }
+                else
+                {
+                    capability.isOn = true;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc1);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECDeviceConfiguration SetupDeviceConfiguration()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECDeviceConfiguration();
+
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECSoftwareUpdate SetupSoftwareUpdate()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECSoftwareUpdate();
+
+            var csfc0 = new DriverCsfCommand(ab.iu(397347870), ProcessCapabilityCommandWithParse(ab.iu(397347870), null, (p) =>
+            {
+                if (capability.onDisableAutoUpdate != null)
+                {
+                    capability.onDisableAutoUpdate.Invoke();
+                }
+                else
+                {
+                    capability.isAutoUpdateEnabled = false;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc0);
+
+            var csfc1 = new DriverCsfCommand(ab.iu(397347871), ProcessCapabilityCommandWithParse(ab.iu(397347871), null, (p) =>
+            {
+                if (capability.onEnableAutoUpdate != null)
+                {
+                    capability.onEnableAutoUpdate.Invoke();
+                }
+                else
+                {
+                    capability.isAutoUpdateEnabled = true;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc1);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECDeviceIdentification SetupDeviceIdentification()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECDeviceIdentification();
+
+            capability.startIdentifying = ProcessCapabilityCommandWithParse(ab.iu(397347897), null, (p) =>
+                        {
+                            if (capability.onStartIdentifying == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onStartIdentifying.Invoke();
+                            return null;
+                        });
+            var csfc0 = new DriverCsfCommand(ab.iu(397347895), capability.startIdentifying);
+            Csfs.Add(csfc0);
+
+            capability.stopIdentifying = ProcessCapabilityCommandWithParse(ab.iu(397347898), null, (p) =>
+                        {
+                            if (capability.onStopIdentifying == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onStopIdentifying.Invoke();
+                            return null;
+                        });
+            var csfc1 = new DriverCsfCommand(ab.iu(397347896), capability.stopIdentifying);
+            Csfs.Add(csfc1);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioMixer SetupAudioMixer()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioMixer();
+
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECImageFocus SetupImageFocus()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECImageFocus();
+
+            var csvs0 = new DriverCsfStateValue<bool>(ab.iu(397347954), (Func<bool>)(() => capability.isAutoAdjustEnabled));
+            ((DriverCsfState<bool>)csvs0.State).IsDynamic = true;
+            Csfs.Add(csvs0);
+
+            var csfc0 = new DriverCsfCommand(ab.iu(397347953), ProcessCapabilityCommandWithParse(ab.iu(397347953), null, (p) =>
+            {
+                if (capability.onDisableAutoAdjust != null)
+                {
+                    capability.onDisableAutoAdjust.Invoke();
+                }
+                else
+                {
+                    capability.isAutoAdjustEnabled = false;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc0);
+
+            var csfc1 = new DriverCsfCommand(ab.iu(397347955), ProcessCapabilityCommandWithParse(ab.iu(397347955), null, (p) =>
+            {
+                if (capability.onEnableAutoAdjust != null)
+                {
+                    capability.onEnableAutoAdjust.Invoke();
+                }
+                else
+                {
+                    capability.isAutoAdjustEnabled = true;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc1);
+
+            capability.trigger = ProcessCapabilityCommandWithParse(ab.iu(397347956), null, (p) =>
+                        {
+                            if (capability.onTrigger == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onTrigger.Invoke();
+                            return null;
+                        });
+            var csfc2 = new DriverCsfCommand(ab.iu(397347957), capability.trigger);
+            Csfs.Add(csfc2);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioDrc SetupAudioDrc()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioDrc();
+
+
+            var drcOff = ProcessCapabilityCommandWithParse(ab.iu(397347962), null, (p) =>
+                        {
+                            if (capability.onDrcOff == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onDrcOff.Invoke();
+                            return null;
+                        });
+            var csfc0 = new DriverCsfCommand(ab.iu(397347960), drcOff);
+            Csfs.Add(csfc0);
+
+            var drcOn = ProcessCapabilityCommandWithParse(ab.iu(397347963), null, (p) =>
+                        {
+                            if (capability.onDrcOn == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onDrcOn.Invoke();
+                            return null;
+                        });
+            var csfc1 = new DriverCsfCommand(ab.iu(397347961), drcOn);
+            Csfs.Add(csfc1);
+
+            var toggleDrc = ProcessCapabilityCommandWithParse(ab.iu(397347964), null, (p) =>
+                        {
+                            if (capability.onToggleDrc == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onToggleDrc.Invoke();
+                            return null;
+                        });
+            var csfc2 = new DriverCsfCommand(ab.iu(397347959), toggleDrc);
+            Csfs.Add(csfc2);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECPowerFaults SetupPowerFaults()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECPowerFaults();
+
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECVideoContent SetupVideoContent()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECVideoContent();
+
+            var freeze = ProcessCapabilityCommandWithParse(ab.iu(397348006), null, (p) =>
+                        {
+                            if (capability.onFreeze == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onFreeze.Invoke();
+                            return null;
+                        });
+            var csfc0 = new DriverCsfCommand(ab.iu(397347998), freeze);
+            Csfs.Add(csfc0);
+
+            var hide = ProcessCapabilityCommandWithParse(ab.iu(397348008), null, (p) =>
+                        {
+                            if (capability.onHide == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onHide.Invoke();
+                            return null;
+                        });
+            var csfc1 = new DriverCsfCommand(ab.iu(397348001), hide);
+            Csfs.Add(csfc1);
+
+            var takeSnapshot = ProcessCapabilityCommandWithParse(ab.iu(397348012), null, (p) =>
+                        {
+                            if (capability.onTakeSnapshot == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onTakeSnapshot.Invoke();
+                            return null;
+                        });
+            var csfc2 = new DriverCsfCommand(ab.iu(397348004), takeSnapshot);
+            Csfs.Add(csfc2);
+
+            var toggleFreeze = ProcessCapabilityCommandWithParse(ab.iu(397348007), null, (p) =>
+                        {
+                            if (capability.onToggleFreeze == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onToggleFreeze.Invoke();
+                            return null;
+                        });
+            var csfc3 = new DriverCsfCommand(ab.iu(397347999), toggleFreeze);
+            Csfs.Add(csfc3);
+
+            var toggleHide = ProcessCapabilityCommandWithParse(ab.iu(397348009), null, (p) =>
+                        {
+                            if (capability.onToggleHide == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onToggleHide.Invoke();
+                            return null;
+                        });
+            var csfc4 = new DriverCsfCommand(ab.iu(397348002), toggleHide);
+            Csfs.Add(csfc4);
+
+            var unfreeze = ProcessCapabilityCommandWithParse(ab.iu(397348010), null, (p) =>
+                        {
+                            if (capability.onUnfreeze == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onUnfreeze.Invoke();
+                            return null;
+                        });
+            var csfc5 = new DriverCsfCommand(ab.iu(397348000), unfreeze);
+            Csfs.Add(csfc5);
+
+            var unhide = ProcessCapabilityCommandWithParse(ab.iu(397348011), null, (p) =>
+                        {
+                            if (capability.onUnhide == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onUnhide.Invoke();
+                            return null;
+                        });
+            var csfc6 = new DriverCsfCommand(ab.iu(397348003), unhide);
+            Csfs.Add(csfc6);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECLightDimmerConfiguration SetupLightDimmerConfiguration()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECLightDimmerConfiguration();
+
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECConsumable SetupConsumable()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECConsumable();
+
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystemAreaContainer SetupSecuritySystemAreaContainer()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystemAreaContainer();
+
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECReporting SetupReporting()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECReporting();
+
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitJog SetupShadeTiltLimitJog()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitJog();
+
+            var tiltDown = ProcessCapabilityCommandWithParse(ab.iu(397348108), null, (p) =>
+                        {
+                            if (capability.onTiltDown == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onTiltDown.Invoke();
+                            return null;
+                        });
+            var csfc0 = new DriverCsfCommand(ab.iu(397348106), tiltDown);
+            Csfs.Add(csfc0);
+
+            var tiltUp = ProcessCapabilityCommandWithParse(ab.iu(397348109), null, (p) =>
+                        {
+                            if (capability.onTiltUp == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onTiltUp.Invoke();
+                            return null;
+                        });
+            var csfc1 = new DriverCsfCommand(ab.iu(397348107), tiltUp);
+            Csfs.Add(csfc1);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioLimiter SetupAudioLimiter()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioLimiter();
+
+            var csfc0 = new DriverCsfCommand(ab.iu(397348128), ProcessCapabilityCommandWithParse(ab.iu(397348128), null, (p) =>
+            {
+                if (capability.onDisable != null)
+                {
+                    capability.onDisable.Invoke();
+                }
+                else
+                {
+                    capability.isEnabled = false;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc0);
+
+            var csfc1 = new DriverCsfCommand(ab.iu(397348129), ProcessCapabilityCommandWithParse(ab.iu(397348129), null, (p) =>
+            {
+                if (capability.onEnable != null)
+                {
+                    capability.onEnable.Invoke();
+                }
+                else
+                {
+                    capability.isEnabled = true;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc1);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECCameraTrackingFraming SetupCameraTrackingFraming()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECCameraTrackingFraming();
+
+            var csfc0 = new DriverCsfCommand(ab.iu(397348151), ProcessCapabilityCommandWithParse(ab.iu(397348151), null, (p) =>
+            {
+                if (capability.onDisable != null)
+                {
+                    capability.onDisable.Invoke();
+                }
+                else
+                {
+                    capability.isEnabled = false;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc0);
+
+            var csfc1 = new DriverCsfCommand(ab.iu(397348152), ProcessCapabilityCommandWithParse(ab.iu(397348152), null, (p) =>
+            {
+                if (capability.onEnable != null)
+                {
+                    capability.onEnable.Invoke();
+                }
+                else
+                {
+                    capability.isEnabled = true;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc1);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECDeviceChild SetupDeviceChild(string controllerId)
+        {
+            if (controllerId == null || controllerId == string.Empty)
+            {
+                throw new ArgumentNullException("controllerId");
+            }
+            var d = _child.FirstOrDefault(p => p.ControllerId == controllerId);
+            if (d != null)
+            {
+                return d.DeviceChild;
+            }
+
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECDeviceChild();
+
+            Capabilities.Add(capability);
+            _child.Add(new SOLNOTECDeviceChildRegistration(new SDKDriverEntityMapper(capability, controllerId), capability));
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECPingDeviceMonitoring SetupPingDeviceMonitoring()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECPingDeviceMonitoring();
+
+            capability.clearPingTargets = ProcessCapabilityCommandWithParse(ab.iu(397348203), null, (p) =>
+                        {
+                            if (capability.onClearPingTargets == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onClearPingTargets.Invoke();
+                            return null;
+                        });
+            var csfc0 = new DriverCsfCommand(ab.iu(397348200), capability.clearPingTargets);
+            Csfs.Add(csfc0);
+
+            var csfc1 = new DriverCsfCommand(ab.iu(397348201), ProcessCapabilityCommandWithParse(ab.iu(397348201), null, (p) =>
+            {
+                if (capability.onDisable != null)
+                {
+                    capability.onDisable.Invoke();
+                }
+                else
+                {
+                    capability.isEnabled = false;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc1);
+
+            var csfc2 = new DriverCsfCommand(ab.iu(397348202), ProcessCapabilityCommandWithParse(ab.iu(397348202), null, (p) =>
+            {
+                if (capability.onEnable != null)
+                {
+                    capability.onEnable.Invoke();
+                }
+                else
+                {
+                    capability.isEnabled = true;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc2);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECMediaMenuButton SetupMediaMenuButton()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECMediaMenuButton();
+
+            var csvs0 = new DriverCsfStateValue<bool>(ab.iu(397348215), (Func<bool>)(() => capability.isDisabled));
+            ((DriverCsfState<bool>)csvs0.State).IsDynamic = true;
+            Csfs.Add(csvs0);
+
+            var csvs1 = new DriverCsfStateValue<bool>(ab.iu(397348214), (Func<bool>)(() => capability.isActive));
+            ((DriverCsfState<bool>)csvs1.State).IsDynamic = true;
+            Csfs.Add(csvs1);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECMediaStream SetupMediaStream()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECMediaStream();
+
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECSchedulingService SetupSchedulingService()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECSchedulingService();
+
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioTone SetupAudioTone()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioTone();
+
+            capability.onTurnOffControl = ProcessCapabilityCommandWithParse(ab.iu(397348239), null, (p) =>
+                        {
+                            if (capability.onControlOff == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onControlOff.Invoke();
+                            return null;
+                        });
+            var csfc0 = new DriverCsfCommand(ab.iu(397348237), capability.onTurnOffControl);
+            Csfs.Add(csfc0);
+
+            capability.onTurnOnControl = ProcessCapabilityCommandWithParse(ab.iu(397348240), null, (p) =>
+                        {
+                            if (capability.onControlOn == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onControlOn.Invoke();
+                            return null;
+                        });
+            var csfc1 = new DriverCsfCommand(ab.iu(397348238), capability.onTurnOnControl);
+            Csfs.Add(csfc1);
+
+            capability.onTurnOffLoudness = ProcessCapabilityCommandWithParse(ab.iu(397348241), null, (p) =>
+                        {
+                            if (capability.onLoudnessOff == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onLoudnessOff.Invoke();
+                            return null;
+                        });
+            var csfc2 = new DriverCsfCommand(ab.iu(397348235), capability.onTurnOffLoudness);
+            Csfs.Add(csfc2);
+
+            capability.onTurnOnLoudness = ProcessCapabilityCommandWithParse(ab.iu(397348242), null, (p) =>
+                        {
+                            if (capability.onLoudnessOn == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onLoudnessOn.Invoke();
+                            return null;
+                        });
+            var csfc3 = new DriverCsfCommand(ab.iu(397348236), capability.onTurnOnLoudness);
+            Csfs.Add(csfc3);
+
+            capability.onSetBassToDefaultLevel = ProcessCapabilityCommandWithParse(ab.iu(397348243), null, (p) =>
+                        {
+                            if (capability.onSetBassToDefault == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onSetBassToDefault.Invoke();
+                            return null;
+                        });
+            var csfc4 = new DriverCsfCommand(ab.iu(397348233), capability.onSetBassToDefaultLevel);
+            Csfs.Add(csfc4);
+
+            capability.onSetTrebleToDefaultLevel = ProcessCapabilityCommandWithParse(ab.iu(397348244), null, (p) =>
+                        {
+                            if (capability.onSetTrebleToDefault == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onSetTrebleToDefault.Invoke();
+                            return null;
+                        });
+            var csfc5 = new DriverCsfCommand(ab.iu(397348234), capability.onSetTrebleToDefaultLevel);
+            Csfs.Add(csfc5);
+
+            var toggleControl = ProcessCapabilityCommandWithParse(ab.iu(397348245), null, (p) =>
+                        {
+                            if (capability.onToggleControl == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onToggleControl.Invoke();
+                            return null;
+                        });
+            var csfc6 = new DriverCsfCommand(ab.iu(397348238), toggleControl);
+            Csfs.Add(csfc6);
+
+            var toggleLoudness = ProcessCapabilityCommandWithParse(ab.iu(397348246), null, (p) =>
+                        {
+                            if (capability.onToggleLoudness == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onToggleLoudness.Invoke();
+                            return null;
+                        });
+            var csfc7 = new DriverCsfCommand(ab.iu(397348236), toggleLoudness);
+            Csfs.Add(csfc7);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitAutomaticAdjustment SetupShadeLimitAutomaticAdjustment()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitAutomaticAdjustment();
+
+            capability.trigger = ProcessCapabilityCommandWithParse(ab.iu(397348256), null, (p) =>
+                        {
+                            if (capability.onTrigger == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onTrigger.Invoke();
+                            return null;
+                        });
+            var csfc0 = new DriverCsfCommand(ab.iu(397348257), capability.trigger);
+            Csfs.Add(csfc0);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECCameraBrightness SetupCameraBrightness()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECCameraBrightness();
+
+            var csfc0 = new DriverCsfCommand(ab.iu(397348272), ProcessCapabilityCommandWithParse(ab.iu(397348272), null, (p) =>
+            {
+                if (capability.onDisableAutoAdjust != null)
+                {
+                    capability.onDisableAutoAdjust.Invoke();
+                }
+                else
+                {
+                    capability.isAutoAdjustEnabled = false;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc0);
+
+            var csfc1 = new DriverCsfCommand(ab.iu(397348273), ProcessCapabilityCommandWithParse(ab.iu(397348273), null, (p) =>
+            {
+                if (capability.onEnableAutoAdjust != null)
+                {
+                    capability.onEnableAutoAdjust.Invoke();
+                }
+                else
+                {
+                    capability.isAutoAdjustEnabled = true;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc1);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        private CommandDelegate ProcessCapabilityCommandWithParse(string name, KeyValuePair<string, DriverCsfCommandParam>? param, Func<IDictionary<string, DriverEntityValue>, object> d)
+        {
+            return (s, g) => {
+                onConsole?.Invoke(string.Format(ab.iu(397347764), ab.iu(397347414), Name, s, LicenseState().isLicensed, CapabilityState().isAvailable));
+                if (!IsValid())
+                {
+                    return DriverEntityCommandResult.Failure;
+                }
+                return d(g);
+            };
+        }
+        public SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioOutputMonitoring SetupAudioOutputMonitoring()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioOutputMonitoring();
+
+
+            var csfc0 = new DriverCsfCommand(ab.iu(397348297), ProcessCapabilityCommandWithParse(ab.iu(397348297), null, (p) =>
+            {
+                if (capability.onDisableLoadMonitoring != null)
+                {
+                    capability.onDisableLoadMonitoring.Invoke();
+                }
+                else
+                {
+                    capability.isLoadMonitoringEnabled = false;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc0);
+
+            var csfc1 = new DriverCsfCommand(ab.iu(397348298), ProcessCapabilityCommandWithParse(ab.iu(397348298), null, (p) =>
+            {
+                if (capability.onEnableLoadMonitoring != null)
+                {
+                    capability.onEnableLoadMonitoring.Invoke();
+                }
+                else
+                {
+                    capability.isLoadMonitoringEnabled = true;
+                    SetDirty(capability);
+                }
+                return null;
+            }));
+            Csfs.Add(csfc1);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECImageZoom SetupImageZoom()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECImageZoom();
+
+            var extf0 = new DriverExtensionData<ushort>(ab.iu(397348315));
+            extf0.GetStateValue = () => { return capability.level; };
+            extf0.SetStateValue = (d) => { capability.level = d; SetDirty(capability); };
+            extf0.GetConstraints = () => { return new DriverConstraints(capability.levelMin, capability.levelMax, 1, 1); };
+            Capabilities.Add(extf0);
+
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioEqualizer SetupAudioEqualizer()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioEqualizer();
+
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECPlatformEthernetController SetupPlatformEthernetController()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECPlatformEthernetController();
+
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECVoiceControl SetupVoiceControl()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECVoiceControl();
+
+            var csvs0 = new DriverCsfStateValue<bool>(ab.iu(397348334), (Func<bool>)(() => capability.sessionInProgress));
+            ((DriverCsfState<bool>)csvs0.State).IsDynamic = true;
+            Csfs.Add(csvs0);
+
+            capability.cancelSession = ProcessCapabilityCommandWithParse(ab.iu(397348335), null, (p) =>
+                        {
+                            if (capability.onCancelSession == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onCancelSession.Invoke();
+                            return null;
+                        });
+            var csfc0 = new DriverCsfCommand(ab.iu(397348336), capability.cancelSession);
+            Csfs.Add(csfc0);
+
+            capability.endSession = ProcessCapabilityCommandWithParse(ab.iu(397348337), null, (p) =>
+                        {
+                            if (capability.onEndSession == null)
+                            {
+                                return DriverEntityCommandResult.Failure;
+                            }
+                            capability.onEndSession.Invoke();
+                            return null;
+                        });
+            var csfc1 = new DriverCsfCommand(ab.iu(397348338), capability.endSession);
+            Csfs.Add(csfc1);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.SOLNOTECDeviceAutoPowerOff SetupDeviceAutoPowerOff()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECDeviceAutoPowerOff();
+
+            var cexts0 = new DriverExtensionData<float>(ab.iu(397348348));
+            cexts0.GetStateValue = () => { return capability.idleTimeoutMinutes; };
+            cexts0.SetStateValue = (d) => { capability.idleTimeoutMinutes = d; SetDirty(capability); };
+            cexts0.GetConstraints = () => { return new DriverConstraints(capability.idleTimeoutMinutesMin, capability.idleTimeoutMinutesMax, 1, 1); };
+            Capabilities.Add(cexts0);
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+        public SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECMediaBridging SetupMediaBridging()
+        {
+            var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECMediaBridging();
+
+
+            Capabilities.Add(capability);
+
+            return capability;
+        }
+    }
+}

@@ -1,0 +1,643 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using Crestron.DeviceDrivers.EntityModel;
+using Crestron.DeviceDrivers.EntityModel.Capability;
+using Crestron.DeviceDrivers.EntityModel.Capability.SignalPath;
+using Crestron.DeviceDrivers.EntityModel.Data;
+using SOLNOTEC.BaseClass;
+using SOLNOTEC.BaseClass.EntityModel;
+using SOLNOTEC.BaseClass.EntityModel.AV;
+using SOLNOTEC.Framework.Extensions;
+using SOLNOTEC.SDK.EntityModel.AV;
+
+namespace SOLNOTEC.SDK.EntityModel
+{
+    public partial class CPLLCSDKCapabilities : IDisposable
+    {
+        #region Methods
+
+        private void InitializeCommands()
+        {
+            // Enabled
+
+            #region AuxiliaryDevice
+
+            CommandAction<SOLNOTECAuxiliaryDevice>(auxiliaryDevice, "auxiliaryDevice/disable", auxiliaryDevice.onDisable);
+            CommandAction<SOLNOTECAuxiliaryDevice>(auxiliaryDevice, "auxiliaryDevice/enable", auxiliaryDevice.onEnable);
+
+            #endregion
+
+            #region BackgroundMusic
+
+            CommandAction<SOLNOTECBackgroundMusic>(backgroundMusic, "backgroundMusic/backgroundMusicOff", backgroundMusic.onBackgroundMusicOff);
+            CommandAction<SOLNOTECBackgroundMusic>(backgroundMusic, "backgroundMusic/backgroundMusicOn", backgroundMusic.onBackgroundMusicOn);
+
+            #endregion
+
+            #region CameraExposure
+
+            CommandFunc<SOLNOTECCameraExposure>(cameraExposure, "cameraExposure/disableExposureCompensation", b =>
+            {
+                if (cameraExposure.onDisableExposureCompensation != null)
+                {
+                    cameraExposure.onDisableExposureCompensation();
+                    return null;
+                }
+
+                cameraExposure.isExposureCompensationEnabled = false;
+                Device.UpdateEntity(cameraExposure);
+
+                return null;
+            });
+
+            CommandFunc<SOLNOTECCameraExposure>(cameraExposure, "cameraExposure/enableExposureCompensation", b =>
+            {
+                if (cameraExposure.onEnableExposureCompensation != null)
+                {
+                    cameraExposure.onEnableExposureCompensation();
+                    return null;
+                }
+
+                cameraExposure.isExposureCompensationEnabled = true;
+                Device.UpdateEntity(cameraExposure);
+
+                return null;
+            });
+
+            #endregion
+
+            #region DeviceName
+
+            CommandAction<SOLNOTECDeviceName>(deviceName, "deviceName/save", deviceName.onSave);
+            CommandAction<SOLNOTECDeviceName>(deviceName, "deviceName/setName",
+                x =>
+                {
+                    var isValidDeviceName = false;
+
+                    var match = false;
+                    var tempDeviceName = deviceName.deviceName;
+                    while (!isValidDeviceName)
+                    {
+                        tempDeviceName = Guid.NewGuid().ToString();
+                        match = Device.DeviceMap.Any(d => ((SOLNOTECBaseDevice)d.Value).deviceName.deviceName == tempDeviceName);
+                        if (!match)
+                        {
+                            isValidDeviceName = true;
+                        }
+                    }
+
+                    x.deviceName = tempDeviceName;
+                    Device.UpdateEntity(deviceName);
+                });
+
+            #endregion
+
+            #region DeviceNetworkPort
+
+            CommandFunc<SOLNOTECNetworkPort>(networkPort, "networkPort/enablePort", b =>
+            {
+                if (networkPort.onEnable != null)
+                {
+                    networkPort.onEnable();
+                    return null;
+                }
+
+                networkPort.isEnabled = true;
+                Device.UpdateEntity(networkPort);
+
+                return null;
+            });
+
+            CommandFunc<SOLNOTECNetworkPort>(networkPort, "networkPort/disablePort", b =>
+            {
+                if (networkPort.onDisable != null)
+                {
+                    networkPort.onDisable();
+                    return null;
+                }
+
+                networkPort.isEnabled = false;
+                Device.UpdateEntity(networkPort);
+
+                return null;
+            });
+
+            #endregion
+
+            #region DevicePowerSaving
+
+            CommandFunc<SOLNOTECDevicePowerSaving>(devicePowerSaving, "devicePowerSaving/sleep", b =>
+            {
+                if (devicePowerSaving.onSleep == null)
+                    return DriverEntityCommandResult.Failure;
+
+                devicePowerSaving.onSleep();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECDevicePowerSaving>(devicePowerSaving, "devicePowerSaving/wake", b =>
+            {
+                if (devicePowerSaving.onWake == null)
+                    return DriverEntityCommandResult.Failure;
+
+                devicePowerSaving.onWake();
+                return null;
+            });
+
+            #endregion
+
+            #region IndicatorLight
+
+            CommandFunc<SOLNOTECIndicatorLight>(indicatorLight, "indicatorLight/onBlinkOff", b =>
+            {
+                if (indicatorLight.onBlinkOff == null) return DriverEntityCommandResult.Failure;
+
+                indicatorLight.onBlinkOff();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECIndicatorLight>(indicatorLight, "indicatorLight/onBlinkOn", b =>
+            {
+                if (indicatorLight.onBlinkOn == null)
+                    return DriverEntityCommandResult.Failure;
+
+                indicatorLight.onBlinkOn();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECIndicatorLight>(indicatorLight, "indicatorLight/onOff", b =>
+            {
+                if (indicatorLight.onOff != null)
+                {
+                    indicatorLight.onOff();
+                    return null;
+                }
+
+                indicatorLight.isOn = false;
+                Device.UpdateEntity(indicatorLight);
+
+                return null;
+            });
+
+            CommandFunc<SOLNOTECIndicatorLight>(indicatorLight, "indicatorLight/onOn", b =>
+            {
+                if (indicatorLight.onOn != null)
+                {
+                    indicatorLight.onOn();
+                    return null;
+                }
+
+                indicatorLight.isOn = true;
+                Device.UpdateEntity(indicatorLight);
+
+                return null;
+            });
+
+            #endregion
+
+            #region MediaChannel
+
+            CommandAction<SOLNOTECMediaChannel>(mediaChannel, "mediaChannel/channelDown", mediaChannel.onChannelDown);
+            CommandAction<SOLNOTECMediaChannel>(mediaChannel, "mediaChannel/channelUp", mediaChannel.onChannelUp);
+
+            #endregion
+
+            #region MediaDevice
+
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/guide", mediaDevice.onGuide);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/last", mediaDevice.onLast);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/pause", mediaDevice.onPause);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/play", mediaDevice.onPlay);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/previous", mediaDevice.onPrevious);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/rewind", mediaDevice.onRewind);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/skipBackward", mediaDevice.onSkipBackward);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/skipForward", mediaDevice.onSkipForward);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/stop", mediaDevice.onStop);
+
+            #endregion
+
+            #region MediaSignal
+
+            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/disableAudioSignalLevel", b =>
+            {
+                if (mediaSignal.onDisableAudioSignalLevel != null)
+                {
+                    mediaSignal.onDisableAudioSignalLevel();
+                    return null;
+                }
+
+                mediaSignal.isAudioSignalLevelEnabled = false;
+                Device.UpdateEntity(mediaSignal);
+
+                return null;
+            });
+
+            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/disableIsAudioActive", b =>
+            {
+                if (mediaSignal.onDisableIsAudioActive == null)
+                    return DriverEntityCommandResult.Failure;
+
+                mediaSignal.onDisableIsAudioActive();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/disableIsAudioClipping", b =>
+            {
+                if (mediaSignal.onDisableIsAudioClipping == null)
+                    return DriverEntityCommandResult.Failure;
+
+                mediaSignal.onDisableIsAudioClipping();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/enableAudioSignalLevel", b =>
+            {
+                if (mediaSignal.onEnableAudioSignalLevel != null)
+                {
+                    mediaSignal.onEnableAudioSignalLevel();
+                    return null;
+                }
+
+                mediaSignal.isAudioSignalLevelEnabled = true;
+                Device.UpdateEntity(mediaSignal);
+
+                return null;
+            });
+
+            #endregion
+
+            #region OccupancySensorConfiguration
+
+            CommandAction<SOLNOTECOccupancySensorConfiguration>(occupancySensorConfiguration,
+                "occupancySensorConfiguration/clearOccupancy",
+                occupancySensorConfiguration.onClearOccupancy);
+
+            #endregion
+
+            #region PlatformPairing
+
+            CommandFunc<SOLNOTECPlatformPairing>(platformPairing, "platformPairing/pairDevice", b =>
+            {
+                if (platformPairing.onEnablePairing == null)
+                    return DriverEntityCommandResult.Failure;
+
+                platformPairing.onEnablePairing();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECPlatformPairing>(platformPairing, "platformPairing/unpairDevice", b =>
+            {
+                if (platformPairing.onDisablePairing == null)
+                    return DriverEntityCommandResult.Failure;
+
+                platformPairing.onDisablePairing();
+                return null;
+            });
+
+            #endregion
+
+            #region RebootController
+
+            CommandFunc<SOLNOTECRebootController>(rebootController, "rebootController/reboot", b =>
+            {
+                if (rebootController.onReboot == null)
+                    return DriverEntityCommandResult.Failure;
+
+                rebootController.onReboot();
+                return null;
+            });
+
+            #endregion
+
+            #region SecuritySystem
+
+            CommandAction<SOLNOTECSecuritySystem>(securitySystem, "securitySystem/disarm", securitySystem.onDisarm);
+            CommandAction<SOLNOTECSecuritySystem>(securitySystem, "securitySystem/nightArm", securitySystem.onNightArm);
+            CommandAction<SOLNOTECSecuritySystem>(securitySystem, "securitySystem/snooze", securitySystem.onSnooze);
+            CommandAction<SOLNOTECSecuritySystem>(securitySystem, "securitySystem/stayArm", securitySystem.onStayArm);
+
+            #endregion
+
+            // Audio
+            #region AudioLevel
+
+            CommandFunc<SOLNOTECAudioLevel>(audioLevel, "audioLevel/mute", b =>
+            {
+                if (audioLevel.onMute != null)
+                {
+                    audioLevel.onMute();
+                    return null;
+                }
+
+                audioLevel.isMuted = true;
+                Device.UpdateEntity(audioLevel);
+
+                return null;
+            });
+
+            CommandFunc<SOLNOTECAudioLevel>(audioLevel, "audioLevel/setToDefault", b =>
+            {
+                if (audioLevel.onSetToDefault == null)
+                    return DriverEntityCommandResult.Failure;
+
+                audioLevel.onSetToDefault();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECAudioLevel>(audioLevel, "audioLevel/toggleMute", b =>
+            {
+                if (audioLevel.onToggleMute != null)
+                {
+                    audioLevel.onToggleMute();
+                    return null;
+                }
+
+                audioLevel.isMuted = !audioLevel.isMuted;
+                Device.UpdateEntity(audioLevel);
+
+                return null;
+            });
+
+            CommandFunc<SOLNOTECAudioLevel>(audioLevel, "audioLevel/unmute", b =>
+            {
+                if (audioLevel.onUnmute != null)
+                {
+                    audioLevel.onUnmute();
+                    return null;
+                }
+
+                audioLevel.isMuted = false;
+                Device.UpdateEntity(audioLevel);
+
+                return null;
+            });
+
+            #endregion
+
+            #region AudioLevelConfiguration
+
+            CommandFunc<SOLNOTECAudioLevelConfiguration>(audioLevelConfiguration, "audioLevelConfiguration/setMaximumToDefault", b =>
+            {
+                if (audioLevelConfiguration.onSetMaximumToDefault == null)
+                    return DriverEntityCommandResult.Failure;
+
+                audioLevelConfiguration.onSetMaximumToDefault();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECAudioLevelConfiguration>(audioLevelConfiguration, "audioLevelConfiguration/setMinimumToDefault", b =>
+            {
+                if (audioLevelConfiguration.onSetMinimumToDefault == null)
+                    return DriverEntityCommandResult.Failure;
+
+                audioLevelConfiguration.onSetMinimumToDefault();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECAudioLevelConfiguration>(audioLevelConfiguration, "audioLevelConfiguration/setStartupToDefault", b =>
+            {
+                if (audioLevelConfiguration.onSetStartupToDefault == null)
+                    return DriverEntityCommandResult.Failure;
+
+                audioLevelConfiguration.onSetStartupToDefault();
+                return null;
+            });
+
+            #endregion
+
+            #region AudioStereoBalance
+
+            CommandFunc<SOLNOTECAudioStereoBalance>(audioStereoBalance, "audioStereoBalance/monoOff", b =>
+            {
+                if (audioStereoBalance.onMonoOff == null)
+                    return DriverEntityCommandResult.Failure;
+
+                audioStereoBalance.onMonoOff();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECAudioStereoBalance>(audioStereoBalance, "audioStereoBalance/monoOn", b =>
+            {
+                if (audioStereoBalance.onMonoOn == null)
+                    return DriverEntityCommandResult.Failure;
+
+                audioStereoBalance.onMonoOn();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECAudioStereoBalance>(audioStereoBalance, "audioStereoBalance/setBalanceToCenter", b =>
+            {
+                if (audioStereoBalance.onSetBalanceToCenter == null)
+                    return DriverEntityCommandResult.Failure;
+
+                audioStereoBalance.onSetBalanceToCenter();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECAudioStereoBalance>(audioStereoBalance, "audioStereoBalance/toggleMono", b =>
+            {
+                if (audioStereoBalance.onToggleMono == null)
+                    return DriverEntityCommandResult.Failure;
+
+                audioStereoBalance.onToggleMono();
+                return null;
+            });
+            #endregion
+
+
+            // Video
+
+            #region CameraPrivacy
+
+            CommandFunc<SOLNOTECCameraPrivacy>(cameraPrivacy, "cameraPrivacy/disable", b =>
+            {
+                if (cameraPrivacy.onDisable != null)
+                {
+                    cameraPrivacy.onDisable();
+                    return null;
+                }
+
+                cameraPrivacy.isEnabled = false;
+                Device.UpdateEntity(cameraPrivacy);
+
+                return null;
+            });
+
+            CommandFunc<SOLNOTECCameraPrivacy>(cameraPrivacy, "cameraPrivacy/disableAutoMode", b =>
+            {
+                if (cameraPrivacy.onDisableAutoMode != null)
+                {
+                    cameraPrivacy.onDisableAutoMode();
+                    return null;
+                }
+
+                cameraPrivacy.isAutoModeEnabled = false;
+                Device.UpdateEntity(cameraPrivacy);
+
+                return null;
+            });
+
+            CommandFunc<SOLNOTECCameraPrivacy>(cameraPrivacy, "cameraPrivacy/enable", b =>
+            {
+                if (cameraPrivacy.onEnable != null)
+                {
+                    cameraPrivacy.onEnable();
+                    return null;
+                }
+
+                cameraPrivacy.isEnabled = true;
+                Device.UpdateEntity(cameraPrivacy);
+
+                return null;
+            });
+
+            CommandFunc<SOLNOTECCameraPrivacy>(cameraPrivacy, "cameraPrivacy/enableAutoMode", b =>
+            {
+                if (cameraPrivacy.onEnableAutoMode != null)
+                {
+                    cameraPrivacy.onEnableAutoMode();
+                    return null;
+                }
+
+                cameraPrivacy.isAutoModeEnabled = true;
+                Device.UpdateEntity(cameraPrivacy);
+
+                return null;
+            });
+
+            #endregion
+
+
+            // Shade
+
+            #region ShadeLimitJog
+
+            CommandFunc<SOLNOTECShadeLimitJog>(shadeLimitJog, "shadeLimitJog/close", b =>
+            {
+                if (shadeLimitJog.onClose == null)
+                    return DriverEntityCommandResult.Failure;
+
+                shadeLimitJog.onClose();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECShadeLimitJog>(shadeLimitJog, "shadeLimitJog/open", b =>
+            {
+                if (shadeLimitJog.onOpen == null)
+                    return DriverEntityCommandResult.Failure;
+
+                shadeLimitJog.onOpen();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/clearCloseLimit", b =>
+            {
+                if (shadeLimitSettings.onClearCloseLimit == null)
+                    return DriverEntityCommandResult.Failure;
+
+                shadeLimitSettings.onClearCloseLimit();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/clearOpenLimit", b =>
+            {
+                if (shadeLimitSettings.onClearOpenLimit == null)
+                    return DriverEntityCommandResult.Failure;
+
+                shadeLimitSettings.onClearOpenLimit();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/closeIgnoringLimit", b =>
+            {
+                if (shadeLimitSettings.onCloseIgnoringLimit == null)
+                    return DriverEntityCommandResult.Failure;
+
+                shadeLimitSettings.onCloseIgnoringLimit();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/openIgnoringLimit", b =>
+            {
+                if (shadeLimitSettings.onOpenIgnoringLimit == null)
+                    return DriverEntityCommandResult.Failure;
+
+                shadeLimitSettings.onOpenIgnoringLimit();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/setCloseLimit", b =>
+            {
+                if (shadeLimitSettings.onSetCloseLimit == null)
+                    return DriverEntityCommandResult.Failure;
+
+                shadeLimitSettings.onSetCloseLimit();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/setOpenLimit", b =>
+            {
+                if (shadeLimitSettings.onSetOpenLimit == null)
+                    return DriverEntityCommandResult.Failure;
+
+                shadeLimitSettings.onSetOpenLimit();
+                return null;
+            });
+
+            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/stop", b =>
+            {
+                if (shadeLimitSettings.onStopLimit == null)
+                    return DriverEntityCommandResult.Failure;
+
+                shadeLimitSettings.onStopLimit();
+                return null;
+            });
+
+            #endregion
+        }
+
+        private DriverCommandAction<INotifyPropertyChanged> CommandAction<T>(T instance, string command,
+            Action<SOLNOTECAction> body) where T : INotifyPropertyChanged =>
+            Device.AddCommand<T>(instance, command, b => body(new SOLNOTECAction(command, b)));
+
+        private DriverCommandFunc<INotifyPropertyChanged> CommandFunc<T>(T instance, string command,
+            Func<IDictionary<string, DriverEntityValue>, object> body) where T : INotifyPropertyChanged =>
+            Device.AddCommand<T>(instance, command, body);
+
+        private string GetEntityType(CPLLCSDKDeviceChild item)
+        {
+            var parts = item.GetType().ToString().Split('.');
+            return parts[parts.Length - 1];
+        }
+
+
+        private IEnumerable<string> GetMissingCapabilities(List<string> capabilities)
+        {
+            var missing = new List<string>();
+            foreach (var capability in capabilities)
+            {
+                if (!Device.DriverEntityModel.ContainsKey(capability))
+                {
+                    missing.Add($"{capability} exists in the ItemList.");
+                }
+            }
+
+            missing.AddRange(EntityModel.DriverEntityModel.DriverEntityModelCapabilities.Except(capabilities)
+                .Select(missingCapability => $"{missingCapability} exists but not being used by the driver."));
+            return missing;
+        }
+        
+        public void Dispose()
+        {
+            SaveDeviceChildEntities(Device);
+
+            foreach (var container in Device.DriverEntityModel.GetEntities<DriverEntityModelContainer>())
+                container.Dispose();
+            Device.DriverEntityModel = null;
+        }
+
+        #endregion
+    }
+}
