@@ -1,5 +1,3 @@
-using Crestron.SimplSharp;
-using Crestron.DeviceDrivers.API.EntityModel;
 
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {  
