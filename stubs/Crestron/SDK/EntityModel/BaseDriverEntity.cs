@@ -16,6 +16,7 @@ namespace Crestron.DeviceDrivers.SDK.EntityModel
         private readonly Dictionary<string, Func<IDictionary<string, DriverEntityValue>, object>> commands =
             new Dictionary<string, Func<IDictionary<string, DriverEntityValue>, object>>();
         private readonly Dictionary<string, ConfigurableDriverEntity> children = new Dictionary<string, ConfigurableDriverEntity>();
+        private readonly Dictionary<string, IList<string>> types = new Dictionary<string, IList<string>>();
 
         public BaseDriverEntity(string controllerId)
         {
@@ -31,7 +32,7 @@ namespace Crestron.DeviceDrivers.SDK.EntityModel
         public int DefinitionChangedCount { get; private set; }
 
         /// <summary>The properties the driver registered, with their last published values.</summary>
-        public IReadOnlyDictionary<string, object> Properties
+        public IReadOnlyDictionary<string, object> Values
         {
             get { return properties; }
         }
@@ -48,9 +49,20 @@ namespace Crestron.DeviceDrivers.SDK.EntityModel
             get { return children; }
         }
 
+        /// <summary>The enum and object types the driver registered, with their values or fields.</summary>
+        public IReadOnlyDictionary<string, IList<string>> TypeDefinitions
+        {
+            get { return types; }
+        }
+
         public void RaiseDefinitionChangedEvent()
         {
             DefinitionChangedCount++;
+        }
+
+        public void AddTypeDefinition(string name, IList<string> members)
+        {
+            types[name] = members;
         }
 
         public void AddProperty(string name)
