@@ -1,6 +1,21 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
+    using System;
+    using Crestron.DeviceDrivers.EntityModel;
+
     public class SOLNOTECCustomCommand
     {
+        #region Member Properties
+        public Action onSendData { get; set; }
+        public bool hasSendData { get; set; }
+        #endregion
+        #region Methods
+        public object SendData() { if (onSendData == null) return DriverEntityCommandResult.Failure; onSendData(); return null; }
+        #endregion
+    }
+
+    public static class SOLNOTECCustomCommandMethods
+    {
+        public const string SEND_DATA = "sendData";
     }
 }

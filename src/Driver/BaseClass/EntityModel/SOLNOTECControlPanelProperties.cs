@@ -1,0 +1,7 @@
+namespace SOLNOTEC.BaseClass.EntityModel
+{
+    public static class SOLNOTECControlPanelProperties
+    {
+        public const string IS_PANEL_LOCKED = "isPanelLocked";
+    }
+}
