@@ -6,6 +6,11 @@ namespace SOLNOTEC.BaseClass
 
     public class SOLNOTECSensorDevice : SOLNOTECBaseDevice
     {
+        public SOLNOTECSensorDevice()
+        {
+            PowerMeter = new SOLNOTECPowerMeter();
+        }
+
         /// <summary>
         /// Gets the currently configured POC key.
         /// </summary>
@@ -14,14 +19,14 @@ namespace SOLNOTEC.BaseClass
         /// <summary>
         /// Capability objects.
         /// </summary>
-        public SOLNOTECPowerMeter PowerMeter { get; set; }
+        public SOLNOTECPowerMeter PowerMeter { get { return Capabilities.powerMetering; } set { Capabilities.powerMetering = value; } }
 
         /// <summary>
         /// Call when the attribute power changes. Invokes both SDK and high-level events.
         /// </summary>
         public void setPower(double newPower)
         {
-            this.powerAttribute.SetValue(newPower);
+            this.PowerMeter.power = newPower;
         }
 
         /// <summary>
@@ -29,7 +34,7 @@ namespace SOLNOTEC.BaseClass
         /// </summary>
         public void setPowerMode(string newPowerMode)
         {
-            this.powerModeAttribute.SetValue(newPowerMode);
+            this.PowerMeter.powerMode = newPowerMode;
         }
 
         /// <summary>
@@ -37,7 +42,7 @@ namespace SOLNOTEC.BaseClass
         /// </summary>
         public void setEnergyConsumed(double newEnergyConsumed)
         {
-            this.energyConsumedAttribute.SetValue(newEnergyConsumed);
+            this.PowerMeter.energy = newEnergyConsumed;
         }
 
         /// <summary>

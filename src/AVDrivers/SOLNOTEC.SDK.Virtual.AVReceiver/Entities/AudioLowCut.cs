@@ -3,7 +3,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     using System;
 
     [SOLNOTECApi("audioLowCut")]
-    public class SOLNOTECAudioLowCut
+    public partial class SOLNOTECAudioLowCut
     {
         private bool m_HasIsOn = true;
         private bool m_IsOn;

@@ -441,7 +441,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     /// </summary>
 
     [SOLNOTECApi("mediaPlayback")]
-    public class SOLNOTECMediaPlayback
+    public partial class SOLNOTECMediaPlayback
     {
         public SOLNOTECMediaPlayback() { }
         bool _hasChapterPosition = true;

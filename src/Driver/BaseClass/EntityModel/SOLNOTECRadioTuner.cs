@@ -6,7 +6,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     using Crestron.DeviceDrivers.EntityModel.Data;
     using SOLNOTEC.BaseClass.SOLNOTECEnum;
 
-    public class SOLNOTECRadioTuner
+    public partial class SOLNOTECRadioTuner
     {
         #region Member Properties
 
@@ -28,27 +28,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
         public Action<string> onSetFrequencyBand { get; set; }
         public Action onToggleSeekDown { get; set; }
         public Action onToggleSeekUp { get; set; }
-        public SOLNOTECRadioTunerFrequencyBand band { get; set; }
-        public string frequency { get; set; }
-        public Dictionary<string, SOLNOTECRadioTunerPresetEntry> numberedPresets { get; set; }
-        public List<SOLNOTECRadioTunerFrequencyBand> supportedBands { get; set; }
-        public bool hasBand { get; set; }
-        public bool hasFrequency { get; set; }
         public bool hasNumberedPresets { get; set; }
-        public bool hasSupportedBands { get; set; }
-        public bool hasSeekUp { get; set; }
-        public bool hasSeekDown { get; set; }
-        public bool hasToggleSeekUp { get; set; }
-        public bool hasToggleSeekDown { get; set; }
-        public bool hasSetFrequency { get; set; }
-        public bool hasFrequencyUp { get; set; }
-        public bool hasFrequencyDown { get; set; }
-        public bool hasCycleBand { get; set; }
-        public bool hasSetFrequencyBand { get; set; }
-        public bool hasRecallPreset { get; set; }
-        public bool hasSavePreset { get; set; }
-        public bool hasPresetUp { get; set; }
-        public bool hasPresetDown { get; set; }
         public bool hasAddNumberedPreset { get; set; }
         public bool hasModifyNumberedPreset { get; set; }
         public bool hasRemoveNumberedPreset { get; set; }

@@ -4,7 +4,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     using Crestron.DeviceDrivers.EntityModel;
     using Crestron.DeviceDrivers.EntityModel.Data;
 
-    public class SOLNOTECSpeakerProtection
+    public partial class SOLNOTECSpeakerProtection
     {
         #region Member Properties
         public Action<string> onConsole { get; set; }

@@ -4,23 +4,15 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     using Crestron.DeviceDrivers.EntityModel;
     using Crestron.DeviceDrivers.EntityModel.Data;
 
-    public class SOLNOTECAudioLowCut
+    public partial class SOLNOTECAudioLowCut
     {
         #region Member Properties
         public Action<string> onConsole { get; set; }
         public Action<int> onSetCutOffFrequency { get; set; }
         public Action<int> onCutOffFrequency { get; set; }
         public Action<bool> onIsOn { get; set; }
-        public Action onOff { get; set; }
-        public Action onOn { get; set; }
-        public Action onToggle { get; set; }
         public int cutOffFrequency { get; set; }
-        public bool isOn { get; set; }
-        public bool hasOff { get; set; }
-        public bool hasOn { get; set; }
-        public bool hasToggle { get; set; }
         public bool hasCutOffFrequency { get; set; }
-        public bool hasIsOn { get; set; }
         public bool hasSetCutOffFrequency { get; set; }
         #endregion
         #region public void invoke methods---------------------

@@ -6,7 +6,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     using Newtonsoft.Json.Linq;
     using SOLNOTEC.BaseClass.SOLNOTECEnum;
 
-    public class SOLNOTECMediaPlayback
+    public partial class SOLNOTECMediaPlayback
     {
         #region Member Properties
         public Action<string> onConsole { get; set; }

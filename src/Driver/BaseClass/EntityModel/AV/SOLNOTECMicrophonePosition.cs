@@ -5,7 +5,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     using Crestron.DeviceDrivers.EntityModel.Data;
     using SOLNOTEC.BaseClass.SOLNOTECEnum;
 
-    public class SOLNOTECMicrophonePosition
+    public partial class SOLNOTECMicrophonePosition
     {
         #region Member Properties
         public Action<string> onConsole { get; set; }
@@ -16,20 +16,14 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
         public Action<SOLNOTECMicrophonePositionPositions> onMaxPositions { get; set; }
         public Action<SOLNOTECMicrophonePositionPositions> onSetPositions { get; set; }
         public Action<bool> onIsActivePositionsEnabled { get; set; }
-        public Action onDisableActivePositions { get; set; }
-        public Action onEnableActivePositions { get; set; }
         public SOLNOTECMicrophonePositionPositions activePositions { get; set; }
         public SOLNOTECMicrophonePositionPositions maxPositions { get; set; }
         public SOLNOTECMicrophonePositionPositions setPositions { get; set; }
         public SOLNOTECMicrophonePositionPositions supportedPositions { get; set; }
-        public bool isActivePositionsEnabled { get; set; }
         public bool hasGetActivePositions { get; set; }
         public bool hasGetMaxPositions { get; set; }
         public bool hasGetSupportedPositions { get; set; }
-        public bool hasDisableActivePositions { get; set; }
-        public bool hasEnableActivePositions { get; set; }
         public bool hasGetPositions { get; set; }
-        public bool hasIsActivePositionsEnabled { get; set; }
         public bool hasSetPositions { get; set; }
         #endregion
         #region public void invoke methods---------------------

@@ -5,7 +5,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     using Newtonsoft.Json.Linq;
     using SOLNOTEC.BaseClass.SOLNOTECEnum;
 
-    public class SOLNOTECVideoContentSnapshotUri
+    public partial class SOLNOTECVideoContentSnapshotUri
     {
         #region Member Properties
 

@@ -3,7 +3,7 @@ using System;
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
 	[SOLNOTECApi("audioCompressor")]
-	public class SOLNOTECAudioCompressor
+	public partial class SOLNOTECAudioCompressor
 	{
 
 		private bool b_hasIsEnabled = true;

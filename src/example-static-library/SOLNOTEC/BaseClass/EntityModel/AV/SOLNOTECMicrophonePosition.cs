@@ -10,7 +10,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     /// Defines the <see cref="SOLNOTECMicrophonePosition" />
     /// </summary>
     [SOLNOTECApi("microphonePosition")]
-    public class SOLNOTECMicrophonePosition
+    public partial class SOLNOTECMicrophonePosition
     {
         /// <summary>
         /// Gets or sets a value indicating whether hasHorizontalActivePositions

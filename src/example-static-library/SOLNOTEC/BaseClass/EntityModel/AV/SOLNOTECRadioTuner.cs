@@ -10,7 +10,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     /// Defines the <see cref="SOLNOTECRadioTuner" />
     /// </summary>
     [SOLNOTECApi("radioTuner")]
-    public class SOLNOTECRadioTuner
+    public partial class SOLNOTECRadioTuner
     {
         /// <summary>
         /// Gets or sets a value indicating whether hasBand
@@ -61,21 +61,9 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 
 
         /// <summary>
-        /// Defines the onCycleBand
-        /// </summary>
-        public Action<SOLNOTECCommandFunction> onCycleBand;
-
-
-        /// <summary>
         /// Gets or sets a value indicating whether hasFrequencyDown
         /// </summary>
         public bool hasFrequencyDown { get; set; } = true;
-
-
-        /// <summary>
-        /// Defines the onFrequencyDown
-        /// </summary>
-        public Action<SOLNOTECCommandFunction> onFrequencyDown;
 
 
         /// <summary>
@@ -85,21 +73,9 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 
 
         /// <summary>
-        /// Defines the onFrequencyUp
-        /// </summary>
-        public Action<SOLNOTECCommandFunction> onFrequencyUp;
-
-
-        /// <summary>
         /// Gets or sets a value indicating whether hasPresetDown
         /// </summary>
         public bool hasPresetDown { get; set; } = true;
-
-
-        /// <summary>
-        /// Defines the onPresetDown
-        /// </summary>
-        public Action<SOLNOTECCommandFunction> onPresetDown;
 
 
         /// <summary>
@@ -109,21 +85,9 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 
 
         /// <summary>
-        /// Defines the onPresetUp
-        /// </summary>
-        public Action<SOLNOTECCommandFunction> onPresetUp;
-
-
-        /// <summary>
         /// Gets or sets a value indicating whether hasRecallPreset
         /// </summary>
         public bool hasRecallPreset { get; set; } = true;
-
-
-        /// <summary>
-        /// Defines the onRecallPreset
-        /// </summary>
-        public Action<double> onRecallPreset;
 
 
         /// <summary>
@@ -133,21 +97,9 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 
 
         /// <summary>
-        /// Defines the onSavePreset
-        /// </summary>
-        public Action<double> onSavePreset;
-
-
-        /// <summary>
         /// Gets or sets a value indicating whether hasSeekDown
         /// </summary>
         public bool hasSeekDown { get; set; } = true;
-
-
-        /// <summary>
-        /// Defines the onSeekDown
-        /// </summary>
-        public Action<SOLNOTECCommandFunction> onSeekDown;
 
 
         /// <summary>
@@ -157,21 +109,9 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 
 
         /// <summary>
-        /// Defines the onSeekUp
-        /// </summary>
-        public Action<SOLNOTECCommandFunction> onSeekUp;
-
-
-        /// <summary>
         /// Gets or sets a value indicating whether hasSetFrequency
         /// </summary>
         public bool hasSetFrequency { get; set; } = true;
-
-
-        /// <summary>
-        /// Defines the onSetFrequency
-        /// </summary>
-        public Action<string, SOLNOTECRadioTunerFrequencyBand> onSetFrequency;
 
 
         /// <summary>
@@ -181,32 +121,14 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 
 
         /// <summary>
-        /// Defines the onSetFrequencyBand
-        /// </summary>
-        public Action<SOLNOTECRadioTunerFrequencyBand> onSetFrequencyBand;
-
-
-        /// <summary>
         /// Gets or sets a value indicating whether hasToggleSeekDown
         /// </summary>
         public bool hasToggleSeekDown { get; set; } = true;
 
 
         /// <summary>
-        /// Defines the onToggleSeekDown
-        /// </summary>
-        public Action<SOLNOTECCommandFunction> onToggleSeekDown;
-
-
-        /// <summary>
         /// Gets or sets a value indicating whether hasToggleSeekUp
         /// </summary>
         public bool hasToggleSeekUp { get; set; } = true;
-
-
-        /// <summary>
-        /// Defines the onToggleSeekUp
-        /// </summary>
-        public Action<SOLNOTECCommandFunction> onToggleSeekUp;
     }
 }

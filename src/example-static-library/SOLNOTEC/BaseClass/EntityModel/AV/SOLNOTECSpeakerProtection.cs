@@ -9,7 +9,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     /// Defines the <see cref="SOLNOTECSpeakerProtection" />
     /// </summary>
     [SOLNOTECApi("speakerProtection")]
-    public class SOLNOTECSpeakerProtection
+    public partial class SOLNOTECSpeakerProtection
     {
         /// <summary>
         /// Gets or sets a value indicating whether hasIsOn

@@ -136,7 +136,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     /// Defines the <see cref="SOLNOTECVideoContentSnapshotUri" />
     /// </summary>
     [SOLNOTECApi("videoContent:SnapshotUri")]
-    public class SOLNOTECVideoContentSnapshotUri
+    public partial class SOLNOTECVideoContentSnapshotUri
     {
         /// <summary>
         /// Gets or sets the value of the Uri

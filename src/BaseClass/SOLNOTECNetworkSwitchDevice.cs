@@ -1,0 +1,9 @@
+namespace SOLNOTEC.BaseClass
+{
+    /// <summary>
+    /// A network switch.
+    /// </summary>
+    public class SOLNOTECNetworkSwitchDevice : SOLNOTECBaseDevice
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SOLNOTEC.BaseClass
+{
+    /// <summary>
+    /// A pool controller.
+    /// </summary>
+    public class SOLNOTECPoolControllerDevice : SOLNOTECBaseDevice
+    {
+    }
+}

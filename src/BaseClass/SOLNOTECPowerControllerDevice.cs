@@ -1,0 +1,9 @@
+namespace SOLNOTEC.BaseClass
+{
+    /// <summary>
+    /// A power controller.
+    /// </summary>
+    public class SOLNOTECPowerControllerDevice : SOLNOTECBaseDevice
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SOLNOTEC.BaseClass
+{
+    /// <summary>
+    /// A scheduling service.
+    /// </summary>
+    public class SOLNOTECSchedulingServiceDevice : SOLNOTECBaseDevice
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SOLNOTEC.BaseClass
+{
+    /// <summary>
+    /// A security system.
+    /// </summary>
+    public class SOLNOTECSecuritySystemDevice : SOLNOTECBaseDevice
+    {
+    }
+}
