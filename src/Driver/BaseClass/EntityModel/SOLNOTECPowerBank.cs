@@ -19,6 +19,15 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public bool hasOff { get; set; }
         public bool hasOn { get; set; }
         public bool hasToggle { get; set; }
+        public SOLNOTECPowerBankControlMode controlMode { get; set; }
+        public double cyclePowerDelay { get; set; }
+        public SOLNOTECRange cyclePowerDelayRange { get; set; }
+        public long numberOfLoads { get; set; }
+        public bool hasControlMode { get; set; }
+        public bool hasCyclePowerDelay { get; set; }
+        public bool hasNumberOfLoads { get; set; }
+        public bool hasSetControlMode { get; set; }
+        public bool hasSetCyclePowerDelay { get; set; }
         #endregion
         #region public void invoke methods---------------------
         public void invokeonIsOn(bool param)
@@ -26,5 +35,15 @@ namespace SOLNOTEC.BaseClass.EntityModel
             onIsOn?.Invoke(param);
         }
         #endregion-----------------------------------------
+    }
+
+    /// <summary>
+    /// How a power bank's outlets are controlled: normally (on/off/cycle), or held always on or always off.
+    /// </summary>
+    public enum SOLNOTECPowerBankControlMode
+    {
+        normal,
+        alwaysOn,
+        alwaysOff
     }
 }

@@ -27,6 +27,15 @@ namespace SOLNOTEC.BaseClass.EntityModel
         /// </summary>
         public bool hasPowerBanks { get; set; }
 
+        /// <summary>
+        /// Order in which the power banks are switched on.
+        /// </summary>
+        public List<string> powerOnSequence { get; set; }
+
+        public bool hasPowerOnSequence { get; set; }
+
+        public bool hasSetPowerOnSequence { get; set; }
+
         #endregion
     }
 }

@@ -7,6 +7,14 @@ namespace SOLNOTEC.BaseClass.EntityModel
 
     public class SOLNOTECSecuritySystemZone
     {
+        public const string KEY_PROPERTY_ISBYPASSED = "isBypassed";
+        public const string KEY_PROPERTY_ISFAULTED = "isFaulted";
+        public const string KEY_PROPERTY_ISMISSING = "isMissing";
+        public const string KEY_PROPERTY_ISTAMPERED = "isTampered";
+        public const string KEY_PROPERTY_TYPE = "type";
+        public const string KEY_ACTION_BYPASS = "bypass";
+        public const string KEY_ACTION_UNBYPASS = "unbypass";
+
         #region Member Properties
         public Action<string> onConsole { get; set; }
         public Action<bool> onIsArmed { get; set; }
@@ -33,6 +41,15 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public bool hasToggleArm { get; set; }
         public bool hasToggleBypass { get; set; }
         public bool hasSetZoneAlarmState { get; set; }
+        public bool isFaulted { get; set; }
+        public bool isMissing { get; set; }
+        public bool isTampered { get; set; }
+        public SOLNOTECSecuritySystemZoneType type { get; set; }
+        public bool hasIsFaulted { get; set; }
+        public bool hasIsMissing { get; set; }
+        public bool hasIsTampered { get; set; }
+        public bool hasType { get; set; }
+        public bool hasUnbypass { get; set; }
         #endregion
         #region public void invoke methods---------------------
         public void invokeonIsArmed(bool param)
@@ -52,5 +69,35 @@ namespace SOLNOTEC.BaseClass.EntityModel
             onZoneAlarmState?.Invoke(param);
         }
         #endregion-----------------------------------------
+    }
+
+    /// <summary>
+    /// What a zone's sensor watches.
+    /// </summary>
+    public enum SOLNOTECSecuritySystemZoneType
+    {
+        perimeter,
+        interior,
+        entryExit,
+        fire,
+        carbonMonoxide,
+        medical,
+        panic,
+        water,
+        temperature,
+        other
+    }
+}
+
+namespace SOLNOTEC.BaseClass.SOLNOTECEnum
+{
+    /// <summary>
+    /// The alarm state of a zone.
+    /// </summary>
+    public enum SOLNOTECZoneAlarmState
+    {
+        normal,
+        alarm,
+        trouble
     }
 }

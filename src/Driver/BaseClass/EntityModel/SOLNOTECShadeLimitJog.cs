@@ -1,6 +1,14 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
+    using System;
+
     public class SOLNOTECShadeLimitJog
     {
+        #region Member Properties
+        public Action onClose { get; set; }
+        public Action onOpen { get; set; }
+        public bool hasClose { get; set; }
+        public bool hasOpen { get; set; }
+        #endregion
     }
 }

@@ -1,6 +1,40 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
+    using System;
+
     public class SOLNOTECShadeLimitSettings
     {
+        #region Member Properties
+        public Action onClearCloseLimit { get; set; }
+        public Action onClearOpenLimit { get; set; }
+        public Action onCloseIgnoringLimit { get; set; }
+        public Action onOpenIgnoringLimit { get; set; }
+        public Action onSetCloseLimit { get; set; }
+        public Action onSetOpenLimit { get; set; }
+        public Action onStopLimit { get; set; }
+        public bool isCloseLimitSet { get; set; }
+        public bool isOpenLimitSet { get; set; }
+        public SOLNOTECShadeLimitSettingsDirection openDirection { get; set; }
+        public bool hasIsCloseLimitSet { get; set; }
+        public bool hasIsOpenLimitSet { get; set; }
+        public bool hasOpenDirection { get; set; }
+        public bool hasClearCloseLimit { get; set; }
+        public bool hasClearOpenLimit { get; set; }
+        public bool hasCloseIgnoringLimit { get; set; }
+        public bool hasOpenIgnoringLimit { get; set; }
+        public bool hasSetCloseLimit { get; set; }
+        public bool hasSetOpenDirection { get; set; }
+        public bool hasSetOpenLimit { get; set; }
+        public bool hasStopLimit { get; set; }
+        #endregion
+    }
+
+    /// <summary>
+    /// The direction in which the shade moves to open.
+    /// </summary>
+    public enum SOLNOTECShadeLimitSettingsDirection
+    {
+        up,
+        down
     }
 }

@@ -18,6 +18,8 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public bool hasStartTiltDown { get; set; }
         public bool hasStartTiltUp { get; set; }
         public bool hasStopTilt { get; set; }
+        public bool isUpperLimitSet { get; set; }
+        public bool hasIsUpperLimitSet { get; set; }
         #endregion
         #region public void invoke methods---------------------
         #endregion-----------------------------------------

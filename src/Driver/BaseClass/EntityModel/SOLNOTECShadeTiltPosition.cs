@@ -26,6 +26,24 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public bool hasStop { get; set; }
         public bool hasTiltDown { get; set; }
         public bool hasTiltUp { get; set; }
+        public double fullyOpenTiltAmount { get; set; }
+        public bool isFullyClosed { get; set; }
+        public bool isFullyOpen { get; set; }
+        public SOLNOTECLevelTransition levelTransition { get; set; }
+        public double position { get; set; }
+        public SOLNOTECRange positionRange { get; set; }
+        public bool supportsTiltAtAnyPosition { get; set; }
+        public double tiltAmount { get; set; }
+        public SOLNOTECRange tiltAmountRange { get; set; }
+        public bool hasFullyOpenTiltAmount { get; set; }
+        public bool hasIsFullyClosed { get; set; }
+        public bool hasIsFullyOpen { get; set; }
+        public bool hasLevelTransition { get; set; }
+        public bool hasPosition { get; set; }
+        public bool hasSetPosition { get; set; }
+        public bool hasSupportsTiltAtAnyPosition { get; set; }
+        public bool hasSetTiltAmount { get; set; }
+        public bool hasTiltAmount { get; set; }
         #endregion
         #region public void invoke methods---------------------
         #endregion-----------------------------------------
