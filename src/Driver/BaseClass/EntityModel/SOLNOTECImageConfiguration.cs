@@ -1,6 +1,7 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
+    using System.Collections.Generic;
     using Crestron.DeviceDrivers.EntityModel;
     using Crestron.DeviceDrivers.EntityModel.Data;
 
@@ -42,6 +43,103 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public bool hasTriggerWhiteBalance { get; set; }
         public bool hasWhiteBalanceBlue { get; set; }
         public bool hasWhiteBalanceRed { get; set; }
+        public Action<double> onSetBrightness { get; set; }
+        public Action<double> onSetContrast { get; set; }
+        public Action<double> onSetGreenLevel { get; set; }
+        public Action<double> onSetRelativeColorTemperature { get; set; }
+        public Action<double> onSetRelativeTint { get; set; }
+        public Action<long> onSetColorTemperature { get; set; }
+        public Action<string> onSetAspectMode { get; set; }
+        public Action<string> onSetColorMode { get; set; }
+        public Action<string> onSetGammaMode { get; set; }
+        public Action<string> onSetWhiteBalanceMode { get; set; }
+        public Action onLowerBrightness { get; set; }
+        public Action onLowerColorTemperature { get; set; }
+        public Action onLowerContrast { get; set; }
+        public Action onLowerGreenLevel { get; set; }
+        public Action onLowerNoiseReduction { get; set; }
+        public Action onLowerRelativeColorTemperature { get; set; }
+        public Action onLowerRelativeTint { get; set; }
+        public Action onLowerSaturation { get; set; }
+        public Action onLowerSharpness { get; set; }
+        public Action onLowerWhiteBalanceBlue { get; set; }
+        public Action onLowerWhiteBalanceRed { get; set; }
+        public Action onRaiseBrightness { get; set; }
+        public Action onRaiseColorTemperature { get; set; }
+        public Action onRaiseContrast { get; set; }
+        public Action onRaiseGreenLevel { get; set; }
+        public Action onRaiseNoiseReduction { get; set; }
+        public Action onRaiseRelativeColorTemperature { get; set; }
+        public Action onRaiseRelativeTint { get; set; }
+        public Action onRaiseSaturation { get; set; }
+        public Action onRaiseSharpness { get; set; }
+        public Action onRaiseWhiteBalanceBlue { get; set; }
+        public Action onRaiseWhiteBalanceRed { get; set; }
+        public string aspectMode { get; set; }
+        public double brightness { get; set; }
+        public string colorMode { get; set; }
+        public long colorTemperature { get; set; }
+        public double contrast { get; set; }
+        public string gammaMode { get; set; }
+        public double greenLevel { get; set; }
+        public double relativeColorTemperature { get; set; }
+        public double relativeTint { get; set; }
+        public string whiteBalanceMode { get; set; }
+        public List<string> supportedAspectModes { get; set; }
+        public List<string> supportedColorModes { get; set; }
+        public List<string> supportedGammaModes { get; set; }
+        public List<string> supportedWhiteBalanceModes { get; set; }
+        public SOLNOTECRange brightnessRange { get; set; }
+        public SOLNOTECRange colorTemperatureRange { get; set; }
+        public SOLNOTECRange contrastRange { get; set; }
+        public SOLNOTECRange noiseReductionRange { get; set; }
+        public SOLNOTECRange relativeColorTemperatureRange { get; set; }
+        public SOLNOTECRange relativeTintRange { get; set; }
+        public SOLNOTECRange rgbLevelRange { get; set; }
+        public SOLNOTECRange saturationRange { get; set; }
+        public SOLNOTECRange sharpnessRange { get; set; }
+        public bool hasAspectMode { get; set; }
+        public bool hasBrightness { get; set; }
+        public bool hasColorMode { get; set; }
+        public bool hasColorTemperature { get; set; }
+        public bool hasContrast { get; set; }
+        public bool hasGammaMode { get; set; }
+        public bool hasGreenLevel { get; set; }
+        public bool hasRelativeColorTemperature { get; set; }
+        public bool hasRelativeTint { get; set; }
+        public bool hasWhiteBalanceMode { get; set; }
+        public bool hasLowerBrightness { get; set; }
+        public bool hasLowerColorTemperature { get; set; }
+        public bool hasLowerContrast { get; set; }
+        public bool hasLowerGreenLevel { get; set; }
+        public bool hasLowerNoiseReduction { get; set; }
+        public bool hasLowerRelativeColorTemperature { get; set; }
+        public bool hasLowerRelativeTint { get; set; }
+        public bool hasLowerSaturation { get; set; }
+        public bool hasLowerSharpness { get; set; }
+        public bool hasLowerWhiteBalanceBlue { get; set; }
+        public bool hasLowerWhiteBalanceRed { get; set; }
+        public bool hasRaiseBrightness { get; set; }
+        public bool hasRaiseColorTemperature { get; set; }
+        public bool hasRaiseContrast { get; set; }
+        public bool hasRaiseGreenLevel { get; set; }
+        public bool hasRaiseNoiseReduction { get; set; }
+        public bool hasRaiseRelativeColorTemperature { get; set; }
+        public bool hasRaiseRelativeTint { get; set; }
+        public bool hasRaiseSaturation { get; set; }
+        public bool hasRaiseSharpness { get; set; }
+        public bool hasRaiseWhiteBalanceBlue { get; set; }
+        public bool hasRaiseWhiteBalanceRed { get; set; }
+        public bool hasSetAspectMode { get; set; }
+        public bool hasSetBrightness { get; set; }
+        public bool hasSetColorMode { get; set; }
+        public bool hasSetColorTemperature { get; set; }
+        public bool hasSetContrast { get; set; }
+        public bool hasSetGammaMode { get; set; }
+        public bool hasSetGreenLevel { get; set; }
+        public bool hasSetRelativeColorTemperature { get; set; }
+        public bool hasSetRelativeTint { get; set; }
+        public bool hasSetWhiteBalanceMode { get; set; }
         #endregion
         #region public void invoke methods---------------------
         public void invokeonIsAutoWhiteBalanceEnabled(bool param)
@@ -69,5 +167,47 @@ namespace SOLNOTEC.BaseClass.EntityModel
             onWhiteBalanceRed?.Invoke(param);
         }
         #endregion-----------------------------------------
+        #region Member Methods
+        public object DisableAutoWhiteBalance() { if (onDisableAutoWhiteBalance == null) return DriverEntityCommandResult.Failure; onDisableAutoWhiteBalance(); return null; }
+        public object EnableAutoWhiteBalance() { if (onEnableAutoWhiteBalance == null) return DriverEntityCommandResult.Failure; onEnableAutoWhiteBalance(); return null; }
+        public object LowerBrightness() { if (onLowerBrightness == null) return DriverEntityCommandResult.Failure; onLowerBrightness(); return null; }
+        public object LowerColorTemperature() { if (onLowerColorTemperature == null) return DriverEntityCommandResult.Failure; onLowerColorTemperature(); return null; }
+        public object LowerContrast() { if (onLowerContrast == null) return DriverEntityCommandResult.Failure; onLowerContrast(); return null; }
+        public object LowerGreenLevel() { if (onLowerGreenLevel == null) return DriverEntityCommandResult.Failure; onLowerGreenLevel(); return null; }
+        public object LowerNoiseReduction() { if (onLowerNoiseReduction == null) return DriverEntityCommandResult.Failure; onLowerNoiseReduction(); return null; }
+        public object LowerRelativeColorTemperature() { if (onLowerRelativeColorTemperature == null) return DriverEntityCommandResult.Failure; onLowerRelativeColorTemperature(); return null; }
+        public object LowerRelativeTint() { if (onLowerRelativeTint == null) return DriverEntityCommandResult.Failure; onLowerRelativeTint(); return null; }
+        public object LowerSaturation() { if (onLowerSaturation == null) return DriverEntityCommandResult.Failure; onLowerSaturation(); return null; }
+        public object LowerSharpness() { if (onLowerSharpness == null) return DriverEntityCommandResult.Failure; onLowerSharpness(); return null; }
+        public object LowerWhiteBalanceBlue() { if (onLowerWhiteBalanceBlue == null) return DriverEntityCommandResult.Failure; onLowerWhiteBalanceBlue(); return null; }
+        public object LowerWhiteBalanceRed() { if (onLowerWhiteBalanceRed == null) return DriverEntityCommandResult.Failure; onLowerWhiteBalanceRed(); return null; }
+        public object RaiseBrightness() { if (onRaiseBrightness == null) return DriverEntityCommandResult.Failure; onRaiseBrightness(); return null; }
+        public object RaiseColorTemperature() { if (onRaiseColorTemperature == null) return DriverEntityCommandResult.Failure; onRaiseColorTemperature(); return null; }
+        public object RaiseContrast() { if (onRaiseContrast == null) return DriverEntityCommandResult.Failure; onRaiseContrast(); return null; }
+        public object RaiseGreenLevel() { if (onRaiseGreenLevel == null) return DriverEntityCommandResult.Failure; onRaiseGreenLevel(); return null; }
+        public object RaiseNoiseReduction() { if (onRaiseNoiseReduction == null) return DriverEntityCommandResult.Failure; onRaiseNoiseReduction(); return null; }
+        public object RaiseRelativeColorTemperature() { if (onRaiseRelativeColorTemperature == null) return DriverEntityCommandResult.Failure; onRaiseRelativeColorTemperature(); return null; }
+        public object RaiseRelativeTint() { if (onRaiseRelativeTint == null) return DriverEntityCommandResult.Failure; onRaiseRelativeTint(); return null; }
+        public object RaiseSaturation() { if (onRaiseSaturation == null) return DriverEntityCommandResult.Failure; onRaiseSaturation(); return null; }
+        public object RaiseSharpness() { if (onRaiseSharpness == null) return DriverEntityCommandResult.Failure; onRaiseSharpness(); return null; }
+        public object RaiseWhiteBalanceBlue() { if (onRaiseWhiteBalanceBlue == null) return DriverEntityCommandResult.Failure; onRaiseWhiteBalanceBlue(); return null; }
+        public object RaiseWhiteBalanceRed() { if (onRaiseWhiteBalanceRed == null) return DriverEntityCommandResult.Failure; onRaiseWhiteBalanceRed(); return null; }
+        public object SetAspectMode(string mode) { if (onSetAspectMode == null) return DriverEntityCommandResult.Failure; onSetAspectMode(mode); return null; }
+        public object SetBrightness(double brightness) { if (onSetBrightness == null) return DriverEntityCommandResult.Failure; onSetBrightness(brightness); return null; }
+        public object SetColorMode(string mode) { if (onSetColorMode == null) return DriverEntityCommandResult.Failure; onSetColorMode(mode); return null; }
+        public object SetColorTemperature(long colorTemperature) { if (onSetColorTemperature == null) return DriverEntityCommandResult.Failure; onSetColorTemperature(colorTemperature); return null; }
+        public object SetContrast(double contrast) { if (onSetContrast == null) return DriverEntityCommandResult.Failure; onSetContrast(contrast); return null; }
+        public object SetGammaMode(string mode) { if (onSetGammaMode == null) return DriverEntityCommandResult.Failure; onSetGammaMode(mode); return null; }
+        public object SetGreenLevel(double greenLevel) { if (onSetGreenLevel == null) return DriverEntityCommandResult.Failure; onSetGreenLevel(greenLevel); return null; }
+        public object SetNoiseReduction(double noiseReduction) { if (onSetNoiseReduction == null) return DriverEntityCommandResult.Failure; onSetNoiseReduction(noiseReduction); return null; }
+        public object SetRelativeColorTemperature(double relativeColorTemperature) { if (onSetRelativeColorTemperature == null) return DriverEntityCommandResult.Failure; onSetRelativeColorTemperature(relativeColorTemperature); return null; }
+        public object SetRelativeTint(double relativeTint) { if (onSetRelativeTint == null) return DriverEntityCommandResult.Failure; onSetRelativeTint(relativeTint); return null; }
+        public object SetSaturation(double saturation) { if (onSetSaturation == null) return DriverEntityCommandResult.Failure; onSetSaturation(saturation); return null; }
+        public object SetSharpness(double sharpness) { if (onSetSharpness == null) return DriverEntityCommandResult.Failure; onSetSharpness(sharpness); return null; }
+        public object SetWhiteBalanceBlue(double whiteBalanceBlue) { if (onSetWhiteBalanceBlue == null) return DriverEntityCommandResult.Failure; onSetWhiteBalanceBlue(whiteBalanceBlue); return null; }
+        public object SetWhiteBalanceMode(string mode) { if (onSetWhiteBalanceMode == null) return DriverEntityCommandResult.Failure; onSetWhiteBalanceMode(mode); return null; }
+        public object SetWhiteBalanceRed(double whiteBalanceRed) { if (onSetWhiteBalanceRed == null) return DriverEntityCommandResult.Failure; onSetWhiteBalanceRed(whiteBalanceRed); return null; }
+        public object TriggerWhiteBalance() { if (onTriggerWhiteBalance == null) return DriverEntityCommandResult.Failure; onTriggerWhiteBalance(); return null; }
+        #endregion
     }
 }
