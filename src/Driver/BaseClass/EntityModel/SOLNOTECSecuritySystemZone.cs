@@ -88,16 +88,3 @@ namespace SOLNOTEC.BaseClass.EntityModel
         other
     }
 }
-
-namespace SOLNOTEC.BaseClass.SOLNOTECEnum
-{
-    /// <summary>
-    /// The alarm state of a zone.
-    /// </summary>
-    public enum SOLNOTECZoneAlarmState
-    {
-        normal,
-        alarm,
-        trouble
-    }
-}

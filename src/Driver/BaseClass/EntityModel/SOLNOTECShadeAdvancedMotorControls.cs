@@ -62,25 +62,3 @@ namespace SOLNOTEC.BaseClass.EntityModel
         maintained
     }
 }
-
-namespace SOLNOTEC.BaseClass.SOLNOTECEnum
-{
-    /// <summary>
-    /// The incline a motor reports: level, or tilted up or down.
-    /// </summary>
-    public enum SOLNOTECShadeAdvancedMotorControlsIncline
-    {
-        none,
-        up,
-        down
-    }
-
-    /// <summary>
-    /// Whether jogging also changes the incline.
-    /// </summary>
-    public enum SOLNOTECShadeAdvancedMotorControlsJogInclineState
-    {
-        off,
-        on
-    }
-}
