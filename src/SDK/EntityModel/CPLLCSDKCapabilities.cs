@@ -1,7 +1,6 @@
 using Crestron.DeviceDrivers.EntityModel.Data;
 using System.Collections.Generic;
 using SOLNOTEC.BaseClass.EntityModel;
-using SOLNOTEC.BaseClass.IO;
 
 namespace SOLNOTEC.SDK.EntityModel
 {

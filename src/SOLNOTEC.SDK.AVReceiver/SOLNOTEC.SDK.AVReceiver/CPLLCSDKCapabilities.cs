@@ -3,10 +3,6 @@ namespace SOLNOTEC.SDK.EntityModel {
     using System;
     using System.Collections.Generic; 
     using SOLNOTEC.BaseClass.EntityModel.AV;
-    using SOLNOTEC.BaseClass.EntityModel.Meeting;
-    using Crestron.DeviceDrivers.EntityModel.Attributes;
-    using Crestron.DeviceDrivers.EntityModel.Extensions;
-    using Crestron.DeviceDrivers.SDK.EntityModel.Attributes;
 
 public partial class CPLLCSDKCapabilities : IDisposable {
         private void UpdateCapabilities(SOLNOTECAudioMixer j) {

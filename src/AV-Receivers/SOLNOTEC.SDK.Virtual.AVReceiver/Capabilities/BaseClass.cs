@@ -3,10 +3,7 @@ namespace SOLNOTEC.SDK.EntityModel
     using System;
     using Crestron.DeviceDrivers.EntityModel;
     using Crestron.DeviceDrivers.EntityModel.Data;
-    using Crestron.DeviceDrivers.SDK.EntityModel.Data;
     using SOLNOTEC.BaseClass.EntityModel;
-    using SOLNOTEC.SDK.Engine.Extensions;
-    using SOLNOTEC.SDK.EntityModel.Extensions;
 
     public partial class CPLLCSDKCapabilities : IDisposable
     {

@@ -1,8 +1,4 @@
-using Crestron.DeviceDrivers.Devices;
-using Crestron.DeviceDrivers.EntityModel.Capabilities;
 using Crestron.DeviceDrivers.EntityModel.Data;
-using Crestron.DeviceDrivers.EntityModel.Properties;
-using Crestron.DeviceDrivers.EntityModel.Services;
 using SOLNOTEC.BaseClass;
 using SOLNOTEC.BaseClass.EntityModel;
 using System;
@@ -13,23 +9,23 @@ namespace SOLNOTEC.SDK.EntityModel
 {
     public partial class CPLLCSDKCapabilities : IDisposable
     {
-        private Action<string> consoleHandler;
+        private Action<string> cym;
         public Action<string, Exception> onException;
-        private ICPLLCOwner owner;
-        private SOLNOTECBaseDevice device;
+        private ICPLLCOwner cyn;
+        private SOLNOTECBaseDevice cyo;
 
-        private readonly HashSet<string> propertyKeys = new HashSet<string>();
-        private readonly Dictionary<string, string> propertyMap = new Dictionary<string, string>();
-        private readonly Dictionary<string, List<string>> configurationOptions = new Dictionary<string, List<string>>();
-        private readonly Dictionary<string, CPLLCSDKDeviceChild> children = new Dictionary<string, CPLLCSDKDeviceChild>();
+        private readonly HashSet<string> cyp = new HashSet<string>();
+        private readonly Dictionary<string, string> cyq = new Dictionary<string, string>();
+        private readonly Dictionary<string, List<string>> cyr = new Dictionary<string, List<string>>();
+        private readonly Dictionary<string, CPLLCSDKDeviceChild> cys = new Dictionary<string, CPLLCSDKDeviceChild>();
 
         public CPLLCSDKCapabilities(ICPLLCOwner owner, SOLNOTECBaseDevice device)
         {
-            SetOwner(owner);
-            SetDevice(device);
+            setOwner(owner);
+            setBaseDevice(device);
         }
 
-        private static readonly Dictionary<Type, PropertyInfo[]> propertyInfoCache = new Dictionary<Type, PropertyInfo[]>();
+        private static readonly Dictionary<Type, PropertyInfo[]> cyt = new Dictionary<Type, PropertyInfo[]>();
 
         internal void Add(SOLNOTECBatteryInformation entity)
         {
@@ -186,13 +182,13 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddMethod(
                     SOLNOTECDeviceAutoPowerOffMethods.CONFIGURE,
                     this.SOLNOTECInvoke_Device_Configure,
-                    (args) => device.Configure((string)args[SOLNOTECDeviceAutoPowerOffArguments.CONFIGURATION]));
+                    (args) => cyo.Configure((string)args[SOLNOTECDeviceAutoPowerOffArguments.CONFIGURATION]));
 
             if (entity.hasSetTime)
                 AddMethod(
                     SOLNOTECDeviceAutoPowerOffMethods.SET_TIME,
                     this.SOLNOTECInvoke_Device_SetTime,
-                    (args) => device.SetDelayTime((int)args[SOLNOTECDeviceAutoPowerOffArguments.TIME]));
+                    (args) => cyo.SetDelayTime((int)args[SOLNOTECDeviceAutoPowerOffArguments.TIME]));
         }
 
         internal void Update(SOLNOTECDeviceAutoPowerOff entity)
@@ -352,7 +348,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddMethod(
                     SOLNOTECDeviceNameMethods.SET_NAME,
                     this.SOLNOTECInvoke_Device_SetName,
-                    (args) => device.SetName((string)args[SOLNOTECDeviceNameArguments.NAME]));
+                    (args) => cyo.SetName((string)args[SOLNOTECDeviceNameArguments.NAME]));
         }
 
         internal void Update(SOLNOTECDeviceName entity)
@@ -406,13 +402,13 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddMethod(
                     SOLNOTECDevicePowerMethods.SET_READY_TIME_AFTER_POWER_OFF,
                     SOLNOTECInvoke_Device_SetReadyTimeAfterPowerOff,
-                    (args) => device.SetReadyTimeAfterPowerOff((int)args[SOLNOTECDevicePowerArguments.READY_TIME_AFTER_POWER_OFF]));
+                    (args) => cyo.SetReadyTimeAfterPowerOff((int)args[SOLNOTECDevicePowerArguments.READY_TIME_AFTER_POWER_OFF]));
 
             if (entity.hasSetReadyTimeAfterPowerOn)
                 AddMethod(
                     SOLNOTECDevicePowerMethods.SET_READY_TIME_AFTER_POWER_ON,
                     SOLNOTECInvoke_Device_SetReadyTimeAfterPowerOn,
-                    (args) => device.SetReadyTimeAfterPowerOn((int)args[SOLNOTECDevicePowerArguments.READY_TIME_AFTER_POWER_ON]));
+                    (args) => cyo.SetReadyTimeAfterPowerOn((int)args[SOLNOTECDevicePowerArguments.READY_TIME_AFTER_POWER_ON]));
 
             if (entity.hasToggle)
                 AddMethod(SOLNOTECDevicePowerMethods.TOGGLE, null, (args) => entity.PowerToggle());

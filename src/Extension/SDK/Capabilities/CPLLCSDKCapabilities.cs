@@ -105,7 +105,7 @@ namespace SOLNOTEC.SDK.EntityModel
         }
 
         // link this entity with other related entities
-        this.cyw(capabilities);
+        this.HandleRequestCapabilities(capabilities);
 
         // force a property update
         if (capabilities.powerMetering != null)
@@ -218,255 +218,255 @@ namespace SOLNOTEC.SDK.EntityModel
 
       if (capabilities.batteryInformation != null)
       {
-        this.cyv(capabilities.batteryInformation);
+        this.HandleResponseCapability(capabilities.batteryInformation);
       }
       if (capabilities.cameraBrightness != null)
       {
-        this.cyv(capabilities.cameraBrightness);
+        this.HandleResponseCapability(capabilities.cameraBrightness);
       }
       if (capabilities.cameraExposure != null)
       {
-        this.cyv(capabilities.cameraExposure);
+        this.HandleResponseCapability(capabilities.cameraExposure);
       }
       if (capabilities.cameraPrivacy != null)
       {
-        this.cyv(capabilities.cameraPrivacy);
+        this.HandleResponseCapability(capabilities.cameraPrivacy);
       }
       if (capabilities.cameraTrackingFraming != null)
       {
-        this.cyv(capabilities.cameraTrackingFraming);
+        this.HandleResponseCapability(capabilities.cameraTrackingFraming);
       }
       if (capabilities.controlPanel != null)
       {
-        this.cyv(capabilities.controlPanel);
+        this.HandleResponseCapability(capabilities.controlPanel);
       }
       if (capabilities.customCommand != null)
       {
-        this.cyv(capabilities.customCommand);
+        this.HandleResponseCapability(capabilities.customCommand);
       }
       if (capabilities.deviceAutoPowerOff != null)
       {
-        this.cyv(capabilities.deviceAutoPowerOff);
+        this.HandleResponseCapability(capabilities.deviceAutoPowerOff);
       }
       if (capabilities.deviceComponentLabel != null)
       {
-        this.cyv(capabilities.deviceComponentLabel);
+        this.HandleResponseCapability(capabilities.deviceComponentLabel);
       }
       if (capabilities.deviceConfiguration != null)
       {
-        this.cyv(capabilities.deviceConfiguration);
+        this.HandleResponseCapability(capabilities.deviceConfiguration);
       }
       if (capabilities.deviceIdentification != null)
       {
-        this.cyv(capabilities.deviceIdentification);
+        this.HandleResponseCapability(capabilities.deviceIdentification);
       }
       if (capabilities.deviceInformation != null)
       {
-        this.cyv(capabilities.deviceInformation);
+        this.HandleResponseCapability(capabilities.deviceInformation);
       }
       if (capabilities.deviceName != null)
       {
-        this.cyv(capabilities.deviceName);
+        this.HandleResponseCapability(capabilities.deviceName);
       }
       if (capabilities.devicePower != null)
       {
-        this.cyv(capabilities.devicePower);
+        this.HandleResponseCapability(capabilities.devicePower);
       }
       if (capabilities.devicePowerSaving != null)
       {
-        this.cyv(capabilities.devicePowerSaving);
+        this.HandleResponseCapability(capabilities.devicePowerSaving);
       }
       if (capabilities.errorIndicator != null)
       {
-        this.cyv(capabilities.errorIndicator);
+        this.HandleResponseCapability(capabilities.errorIndicator);
       }
       if (capabilities.imageConfiguration != null)
       {
-        this.cyv(capabilities.imageConfiguration);
+        this.HandleResponseCapability(capabilities.imageConfiguration);
       }
       if (capabilities.imageFocus != null)
       {
-        this.cyv(capabilities.imageFocus);
+        this.HandleResponseCapability(capabilities.imageFocus);
       }
       if (capabilities.imageZoom != null)
       {
-        this.cyv(capabilities.imageZoom);
+        this.HandleResponseCapability(capabilities.imageZoom);
       }
       if (capabilities.indicatorLight != null)
       {
-        this.cyv(capabilities.indicatorLight);
+        this.HandleResponseCapability(capabilities.indicatorLight);
       }
       if (capabilities.lightDimmerConfiguration != null)
       {
-        this.cyv(capabilities.lightDimmerConfiguration);
+        this.HandleResponseCapability(capabilities.lightDimmerConfiguration);
       }
       if (capabilities.mediaContentContext != null)
       {
-        this.cyv(capabilities.mediaContentContext);
+        this.HandleResponseCapability(capabilities.mediaContentContext);
       }
       if (capabilities.mediaDevice != null)
       {
-        this.cyv(capabilities.mediaDevice);
+        this.HandleResponseCapability(capabilities.mediaDevice);
       }
       if (capabilities.mediaSignal != null)
       {
-        this.cyv(capabilities.mediaSignal);
+        this.HandleResponseCapability(capabilities.mediaSignal);
       }
       if (capabilities.mediaStream != null)
       {
-        this.cyv(capabilities.mediaStream);
+        this.HandleResponseCapability(capabilities.mediaStream);
       }
       if (capabilities.menuButton != null)
       {
-        this.cyv(capabilities.menuButton);
+        this.HandleResponseCapability(capabilities.menuButton);
       }
       if (capabilities.networkAdapterInformation != null)
       {
-        this.cyv(capabilities.networkAdapterInformation);
+        this.HandleResponseCapability(capabilities.networkAdapterInformation);
       }
       if (capabilities.networkPort != null)
       {
-        this.cyv(capabilities.networkPort);
+        this.HandleResponseCapability(capabilities.networkPort);
       }
       if (capabilities.networkPortContainer != null)
       {
-        this.cyv(capabilities.networkPortContainer);
+        this.HandleResponseCapability(capabilities.networkPortContainer);
       }
       if (capabilities.numericKeypad != null)
       {
-        this.cyv(capabilities.numericKeypad);
+        this.HandleResponseCapability(capabilities.numericKeypad);
       }
       if (capabilities.occupancySensorConfiguration != null)
       {
-        this.cyv(capabilities.occupancySensorConfiguration);
+        this.HandleResponseCapability(capabilities.occupancySensorConfiguration);
       }
       if (capabilities.pingDeviceMonitoring != null)
       {
-        this.cyv(capabilities.pingDeviceMonitoring);
+        this.HandleResponseCapability(capabilities.pingDeviceMonitoring);
       }
       if (capabilities.platformEthernetController != null)
       {
-        this.cyv(capabilities.platformEthernetController);
+        this.HandleResponseCapability(capabilities.platformEthernetController);
       }
       if (capabilities.platformPairing != null)
       {
-        this.cyv(capabilities.platformPairing);
+        this.HandleResponseCapability(capabilities.platformPairing);
       }
       if (capabilities.platformWirelessController != null)
       {
-        this.cyv(capabilities.platformWirelessController);
+        this.HandleResponseCapability(capabilities.platformWirelessController);
       }
       if (capabilities.pool != null)
       {
-        this.cyv(capabilities.pool);
+        this.HandleResponseCapability(capabilities.pool);
       }
       if (capabilities.poolController != null)
       {
-        this.cyv(capabilities.poolController);
+        this.HandleResponseCapability(capabilities.poolController);
       }
       if (capabilities.poolPart != null)
       {
-        this.cyv(capabilities.poolPart);
+        this.HandleResponseCapability(capabilities.poolPart);
       }
       if (capabilities.powerBank != null)
       {
-        this.cyv(capabilities.powerBank);
+        this.HandleResponseCapability(capabilities.powerBank);
       }
       if (capabilities.powerBankContainer != null)
       {
-        this.cyv(capabilities.powerBankContainer);
+        this.HandleResponseCapability(capabilities.powerBankContainer);
       }
       if (capabilities.powerFaults != null)
       {
-        this.cyv(capabilities.powerFaults);
+        this.HandleResponseCapability(capabilities.powerFaults);
       }
       if (capabilities.powerOverEthernetPort != null)
       {
-        this.cyv(capabilities.powerOverEthernetPort);
+        this.HandleResponseCapability(capabilities.powerOverEthernetPort);
       }
       if (capabilities.rebootController != null)
       {
-        this.cyv(capabilities.rebootController);
+        this.HandleResponseCapability(capabilities.rebootController);
       }
       if (capabilities.reporting != null)
       {
-        this.cyv(capabilities.reporting);
+        this.HandleResponseCapability(capabilities.reporting);
       }
       if (capabilities.sceneController != null)
       {
-        this.cyv(capabilities.sceneController);
+        this.HandleResponseCapability(capabilities.sceneController);
       }
       if (capabilities.schedulingService != null)
       {
-        this.cyv(capabilities.schedulingService);
+        this.HandleResponseCapability(capabilities.schedulingService);
       }
       if (capabilities.securitySystem != null)
       {
-        this.cyv(capabilities.securitySystem);
+        this.HandleResponseCapability(capabilities.securitySystem);
       }
       if (capabilities.securitySystemArea != null)
       {
-        this.cyv(capabilities.securitySystemArea);
+        this.HandleResponseCapability(capabilities.securitySystemArea);
       }
       if (capabilities.securitySystemAreaContainer != null)
       {
-        this.cyv(capabilities.securitySystemAreaContainer);
+        this.HandleResponseCapability(capabilities.securitySystemAreaContainer);
       }
       if (capabilities.securitySystemZone != null)
       {
-        this.cyv(capabilities.securitySystemZone);
+        this.HandleResponseCapability(capabilities.securitySystemZone);
       }
       if (capabilities.shadeAdvancedMotorControls != null)
       {
-        this.cyv(capabilities.shadeAdvancedMotorControls);
+        this.HandleResponseCapability(capabilities.shadeAdvancedMotorControls);
       }
       if (capabilities.shadeErrorStatus != null)
       {
-        this.cyv(capabilities.shadeErrorStatus);
+        this.HandleResponseCapability(capabilities.shadeErrorStatus);
       }
       if (capabilities.shadeLimitAutomaticAdjustment != null)
       {
-        this.cyv(capabilities.shadeLimitAutomaticAdjustment);
+        this.HandleResponseCapability(capabilities.shadeLimitAutomaticAdjustment);
       }
       if (capabilities.shadeLimitJog != null)
       {
-        this.cyv(capabilities.shadeLimitJog);
+        this.HandleResponseCapability(capabilities.shadeLimitJog);
       }
       if (capabilities.shadeLimitSettings != null)
       {
-        this.cyv(capabilities.shadeLimitSettings);
+        this.HandleResponseCapability(capabilities.shadeLimitSettings);
       }
       if (capabilities.shadeTiltLimitJog != null)
       {
-        this.cyv(capabilities.shadeTiltLimitJog);
+        this.HandleResponseCapability(capabilities.shadeTiltLimitJog);
       }
       if (capabilities.shadeTiltLimitSettings != null)
       {
-        this.cyv(capabilities.shadeTiltLimitSettings);
+        this.HandleResponseCapability(capabilities.shadeTiltLimitSettings);
       }
       if (capabilities.shadeTiltPosition != null)
       {
-        this.cyv(capabilities.shadeTiltPosition);
+        this.HandleResponseCapability(capabilities.shadeTiltPosition);
       }
       if (capabilities.signalStrength != null)
       {
-        this.cyv(capabilities.signalStrength);
+        this.HandleResponseCapability(capabilities.signalStrength);
       }
       if (capabilities.softwareUpdate != null)
       {
-        this.cyv(capabilities.softwareUpdate);
+        this.HandleResponseCapability(capabilities.softwareUpdate);
       }
       if (capabilities.systemDiagnostics != null)
       {
-        this.cyv(capabilities.systemDiagnostics);
+        this.HandleResponseCapability(capabilities.systemDiagnostics);
       }
       if (capabilities.webConfigurable != null)
       {
-        this.cyv(capabilities.webConfigurable);
+        this.HandleResponseCapability(capabilities.webConfigurable);
       }
 
       // the entity type specific properties
-      this.cyv(capabilities);
+      this.HandleResponseCapability(capabilities);
     }
 
     /// <summary>
@@ -507,7 +507,7 @@ namespace SOLNOTEC.SDK.EntityModel
     /// <param name="guid">The GUID of the property visual in the XPanel and PC-UI.</param>
     /// <param name="help">The help text string for the property.</param>
     /// <param name="range">Describes the range of valid values for the property as defined by a custom data entity.</param>
-    private void allocateProperty<T>(string name, string display, string color, string icon, string guid, string help, DriverEntityValueRange range)
+    private void allocateProperty<T>(string name, string display = null, string color = null, string icon = null, string guid = null, string help = null, DriverEntityValueRange range = null)
     {
       onConsole?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Allocate " + name);
 
@@ -1041,7 +1041,7 @@ namespace SOLNOTEC.SDK.EntityModel
         var prop = cyn.Properties[name] as SOLNOTECPropertyList<string>;
         if (prop != null)
         {
-          prop.Value = cyr[name].Where(c => cyv(c)).Select(c => gcz(c)).ToList();
+          prop.Value = cyr[name].Where(c => childIndexHas(c)).Select(c => childIndexGet(c)).ToList();
         }
       }
       catch (Exception ex)
@@ -1116,7 +1116,7 @@ namespace SOLNOTEC.SDK.EntityModel
     private void link(SOLNOTECPowerMeter pm)
     {
       onConsole?.Invoke(string.Format(SOLNOTECEntityConvert.Tag + "{0}.{1}.link: voltage = {2}, amperage = {3}, power = {4}, energy = {5}, frequency = {6}, reset = {7}",
-        new object[] {"Child", Name, pm.hasVoltage, pm.hasAmperage, pm.hasPower, pm.hasEnergy, pm.hasFrequency, pm.canResetEnergy }));
+        new object[] {"Child", Name, pm.hasVoltage, pm.hasAmperage, pm.hasPower, pm.hasEnergy, pm.hasFrequency, pm.hasResetEnergy }));
       if (pm.hasVoltage == true)
       {
         this.allocateProperty<double>(SOLNOTECCapabilityNames.VOLTAGE, null, null, null, SOLNOTECCapabilityNames.VOLTAGE, null, null);
@@ -1137,11 +1137,11 @@ namespace SOLNOTEC.SDK.EntityModel
       {
         this.allocateProperty<double>(SOLNOTECCapabilityNames.FREQUENCY, null, null, null, SOLNOTECCapabilityNames.FREQUENCY, null, null);
       }
-      if (pm.isPresent == true && pm.canResetEnergy == true)
+      if (pm.isPresent == true && pm.hasResetEnergy == true)
       {
         this.allocateAction(SOLNOTECCapabilityNames.RESET_ENERGY, null, (param) =>
         {
-          pm.ResetEnergy();
+          pm.onResetEnergy?.Invoke();
           return null;
         });
       }
@@ -1186,6 +1186,109 @@ namespace SOLNOTEC.SDK.EntityModel
         this.real_update(SOLNOTECCapabilityNames.FREQUENCY, pm.frequency);
       }
     }
+
+    #endregion
+
+    #region Helper names of the partial files
+
+    // The partial files of this class call the allocation and update helpers above under names of
+    // their own; these forward each name to the helper it stands for.
+    // A property: (name, range property, relative range property, available values property, unit, help, range).
+
+    private void AddProperty<T>(string name, string rangeArg = null, string relativeRangeArg = null, string configOptsArg = null, string unit = null, string help = null, DriverEntityValueRange range = null) => allocateProperty<T>(name, rangeArg, relativeRangeArg, configOptsArg, unit, help, range);
+    private void RegisterProperty<T>(string name, string display = null, string color = null, string icon = null, string guid = null, string help = null, DriverEntityValueRange range = null) => allocateProperty<T>(name, display, color, icon, guid, help, range);
+    private void AddCapability<T>(string name, string display = null, string color = null, string icon = null, string guid = null, string help = null, DriverEntityValueRange range = null) => allocateProperty<T>(name, display, color, icon, guid, help, range);
+    private void ObjectsAdd<T>(string name, string display = null, string color = null, string icon = null, string guid = null, string help = null, DriverEntityValueRange range = null) => allocateProperty<T>(name, display, color, icon, guid, help, range);
+    private void __addProperty<T>(string name, string display = null, string color = null, string icon = null, string guid = null, string help = null, DriverEntityValueRange range = null) => allocateProperty<T>(name, display, color, icon, guid, help, range);
+    private void CreateAttribute<T>(string name, string display = null, string color = null, string icon = null, string guid = null, string help = null, DriverEntityValueRange range = null) => allocateProperty<T>(name, display, color, icon, guid, help, range);
+    private void setRange<T>(string name, string display = null, string color = null, string icon = null, string guid = null, string help = null, DriverEntityValueRange range = null) => allocateProperty<T>(name, display, color, icon, guid, help, range);
+
+    // a range property
+    private void RegisterRange(string name, SOLNOTECRange range) => allocateProperty(name, range);
+    private void ObjectsAdd(string name, SOLNOTECRange range) => allocateProperty(name, range);
+    private void CreateAttribute(string name, SOLNOTECRange range) => allocateProperty(name, range);
+    private void AddEntity(string name, SOLNOTECRange range) => allocateProperty(name, range);
+    private void DefineCapabilityValues(string name, SOLNOTECRange range) => allocateProperty(name, range);
+    private void AddVirtualCapabilities(string name, SOLNOTECRange range) => allocateProperty(name, range);
+    private void Register(string name, SOLNOTECRange range) => allocateProperty(name, range);
+    private void setRange(string name, SOLNOTECRange range) => allocateProperty(name, range);
+    private void AddIntensityRange(string name, SOLNOTECRange range) => allocateProperty(name, range);
+
+    // a relative range property
+    private void RegisterRelativeRange(string name, SOLNOTECRange range) => allocateRelativeProperty(name, range);
+    private void AddEntityRelativeRange(string name, SOLNOTECRange range) => allocateRelativeProperty(name, range);
+    private void VisitNumericRange(string name, SOLNOTECRange range) => allocateRelativeProperty(name, range);
+    private void PublishCapabilityValues(string name, SOLNOTECRange range) => allocateRelativeProperty(name, range);
+    private void Publish(string name, SOLNOTECRange range) => allocateRelativeProperty(name, range);
+
+    // an available values property
+    private void RegisterSupportedValues(string name, List<string> allowed) => allocateProperty(name, allowed);
+    private void AddEntity(string name, List<string> allowed) => allocateProperty(name, allowed);
+    private void ObjectsAdd(string name, List<string> allowed) => allocateProperty(name, allowed);
+    private void DefineCapabilityValues(string name, List<string> allowed) => allocateProperty(name, allowed);
+    private void __addSupportedValues(string name, List<string> allowed) => allocateProperty(name, allowed);
+    private void Register(string name, List<string> allowed) => allocateProperty(name, allowed);
+    private void AddConfigurationOptions(string name, List<string> allowed) => allocateProperty(name, allowed);
+
+    // a child device list property
+    private void setRange(string name, List<SOLNOTECBaseDevice> children) => allocateProperty(name, children);
+    private void AddVirtualCapabilities(string name, List<SOLNOTECBaseDevice> children) => allocateProperty(name, children);
+    private void RegisterPorts(string name, List<SOLNOTECBaseDevice> children) => allocateProperty(name, children);
+
+    // an action
+    private void RegisterCommand(string action, Action<SOLNOTECAction> setup, Func<IDictionary<string, DriverEntityValue>, object> func) => allocateAction(action, setup, func);
+    private void AddMethod(string action, Action<SOLNOTECAction> setup, Func<IDictionary<string, DriverEntityValue>, object> func) => allocateAction(action, setup, func);
+    private void CreateCommand(string action, Action<SOLNOTECAction> setup, Func<IDictionary<string, DriverEntityValue>, object> func) => allocateAction(action, setup, func);
+    private void __addMethod(string action, Action<SOLNOTECAction> setup, Func<IDictionary<string, DriverEntityValue>, object> func) => allocateAction(action, setup, func);
+    private void ActionsAdd(string action, Action<SOLNOTECAction> setup, Func<IDictionary<string, DriverEntityValue>, object> func) => allocateAction(action, setup, func);
+    private void AddAction(string action, Action<SOLNOTECAction> setup, Func<IDictionary<string, DriverEntityValue>, object> func) => allocateAction(action, setup, func);
+    private void RegisterAction(string action, Action<SOLNOTECAction> setup, Func<IDictionary<string, DriverEntityValue>, object> func) => allocateAction(action, setup, func);
+    private void AddCapability(string action, Action<SOLNOTECAction> setup, Func<IDictionary<string, DriverEntityValue>, object> func) => allocateAction(action, setup, func);
+
+    // a value
+    private void UpdateProperty<T>(string name, T value) => real_update(name, value);
+    private void SetPropertyValue<T>(string name, T value) => real_update(name, value);
+    private void setValue<T>(string name, T value) => real_update(name, value);
+    private void __setPropertyValue<T>(string name, T value) => real_update(name, value);
+    private void EndpointsAdd<T>(string name, T value) => real_update(name, value);
+    private void AddCapabilityGetter<T>(string name, T value) => real_update(name, value);
+    private void AddSample<T>(string name, T value) => real_update(name, value);
+    private void UpdateCapability<T>(string name, T value) => real_update(name, value);
+    private void SetValue<T>(string name, T value) => real_update(name, value);
+
+    // a range
+    private void UpdateRange(string name, SOLNOTECRange range) => real_updateRange(name, range);
+    private void SetRangeValue(string name, SOLNOTECRange range) => real_updateRange(name, range);
+    private void setValue(string name, SOLNOTECRange range) => real_updateRange(name, range);
+    private void EndpointsAdd(string name, SOLNOTECRange range) => real_updateRange(name, range);
+    private void AddSample(string name, SOLNOTECRange range) => real_updateRange(name, range);
+    private void UpdateCapability(string name, SOLNOTECRange range) => real_updateRange(name, range);
+    private void SetValue(string name, SOLNOTECRange range) => real_updateRange(name, range);
+
+    // a relative range
+    private void UpdateRelativeRange(string name, SOLNOTECRange range) => real_updateRelativeRange(name, range);
+    private void AddSampleRelativeRange(string name, SOLNOTECRange range) => real_updateRelativeRange(name, range);
+    private void EndpointsAddRange(string name, SOLNOTECRange range) => real_updateRelativeRange(name, range);
+    private void SetRange(string name, SOLNOTECRange range) => real_updateRelativeRange(name, range);
+
+    // available values
+    private void UpdateSupportedValues(string name, List<string> allowed) => real_updateAvailableValues(name, allowed);
+    private void AddSamplePresets(string name, List<string> allowed) => real_updateAvailableValues(name, allowed);
+    private void VisitStringList(string name, List<string> allowed) => real_updateAvailableValues(name, allowed);
+    private void PublishCapabilityValues(string name, List<string> allowed) => real_updateAvailableValues(name, allowed);
+    private void __setSupportedValues(string name, List<string> allowed) => real_updateAvailableValues(name, allowed);
+    private void Publish(string name, List<string> allowed) => real_updateAvailableValues(name, allowed);
+    private void UpdateConfigurationOptions(string name, List<string> allowed) => real_updateAvailableValues(name, allowed);
+
+    // a child device list
+    private void setValues(string name, List<SOLNOTECBaseDevice> children) => real_update(name, children);
+    private void UpdateCapabilities(string name, List<SOLNOTECBaseDevice> children) => real_update(name, children);
+    private void FetchPorts(string name, List<SOLNOTECBaseDevice> children) => real_update(name, children);
+
+    // a range to hand to the host
+    private static DriverEntityValueRange CreateRange(double? min, double? max) => range_create(min, max);
+    private static DriverEntityValueRange createRange(double? min, double? max) => range_create(min, max);
+    private static DriverEntityValueRange VisitNumericRange(double? min, double? max) => range_create(min, max);
 
     #endregion
   }

@@ -1,7 +1,5 @@
 using Crestron.DeviceDrivers.EntityModel;
 using Crestron.DeviceDrivers.EntityModel.Data;
-using SOLNOTEC.BaseClass.EntityModel.Device;
-using SOLNOTEC.BaseClass.EntityModel.Entities;
 using System;
 using System.Collections.Generic;
 using SOLNOTEC.BaseClass.EntityModel.AV;

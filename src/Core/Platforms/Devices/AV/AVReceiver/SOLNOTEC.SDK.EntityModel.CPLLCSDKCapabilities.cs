@@ -4,7 +4,6 @@ using Crestron.DeviceDrivers.EntityModel;
 using Crestron.DeviceDrivers.EntityModel.Data;
 using Crestron.DeviceDrivers.SDK;
 
-using SOLNOTEC.BaseClass.EntityModel.Common;
 using SOLNOTEC.BaseClass.EntityModel.AV;
 
 namespace SOLNOTEC.SDK.EntityModel
