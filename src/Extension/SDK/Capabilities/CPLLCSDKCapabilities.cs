@@ -191,7 +191,7 @@ namespace SOLNOTEC.SDK.EntityModel
       }
 
       // collect entities to remove from the SDK
-      List<string> removedControllers = cys.Values.Select(c => c.Child.ID).ToList();
+      List<string> removedControllers = cys.Values.Select(c => c.ControllerId).ToList();
 
       // all are removed
       foreach (CPLLCSDKDeviceChild capability in cys.Values)
