@@ -12,7 +12,7 @@ namespace SOLNOTEC.SDK.EntityModel
     public partial class CPLLCSDKCapabilities : IDisposable
     {
         #region CPLLCSDKCapabilities's Initialize--------------------
-        private void initializeSOLNOTECRadioTuner(SOLNOTECRadioTuner model)
+        private void HandleRequestCapability(SOLNOTECRadioTuner model)
         {
             onConsole?.Invoke("Configuring Capabilities and Commands for " + Name + "");
             if (model.hasRecallPreset)
@@ -166,7 +166,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void initializeSOLNOTECRadioTunerExtensions(SOLNOTECRadioTuner model)
+        private void HandleResponseCapability(SOLNOTECRadioTuner model)
         {
             onConsole?.Invoke("Setting user settings for " + Name + "");
             if (model.hasBand)
@@ -190,7 +190,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void initializeSOLNOTECVideoContent(SOLNOTECVideoContent model)
+        private void HandleRequestCapability(SOLNOTECVideoContent model)
         {
             onConsole?.Invoke("Configuring Capabilities and Commands for " + Name + "");
             if (model.hasIsFreezeFrameActive)
@@ -279,7 +279,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void initializeSOLNOTECVideoContentExtensions(SOLNOTECVideoContent model)
+        private void HandleResponseCapability(SOLNOTECVideoContent model)
         {
             onConsole?.Invoke("Setting user settings for " + Name + "");
             if (model.hasIsFreezeFrameActive)
@@ -298,7 +298,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void initializeSOLNOTECVoiceControl(SOLNOTECVoiceControl model)
+        private void HandleRequestCapability(SOLNOTECVoiceControl model)
         {
             onConsole?.Invoke("Configuring Capabilities and Commands for " + Name + "");
             if (model.hasIsReadyToBeginSession)
@@ -352,7 +352,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void initializeSOLNOTECVoiceControlExtensions(SOLNOTECVoiceControl model)
+        private void HandleResponseCapability(SOLNOTECVoiceControl model)
         {
             onConsole?.Invoke("Setting user settings for " + Name + "");
             if (model.hasIsReadyToBeginSession)

@@ -5,10 +5,10 @@ namespace SOLNOTEC.SDK.EntityModel {
     using SOLNOTEC.BaseClass.EntityModel.AV;
 
 public partial class CPLLCSDKCapabilities : IDisposable {
-        private void UpdateCapabilities(SOLNOTECAudioMixer j) {
+        private void HandleResponseCapability(SOLNOTECAudioMixer j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECAudioMixer" + ")");
             if (j.hasSetCrosspointGain) {
-                UpdateRange(nameof(j.setCrosspointGain), j.gainRange);
+                UpdateRange(nameof(j.gainRange), j.gainRange);
             }
             if (j.hasMinIsNegativeInfinity) {
                 UpdateProperty<bool>(nameof(j.minIsNegativeInfinity), j.minIsNegativeInfinity);
@@ -17,7 +17,7 @@ public partial class CPLLCSDKCapabilities : IDisposable {
                 UpdateProperty<Dictionary<string, SOLNOTECAudioMixerNode>>(nameof(j.nodes), j.nodes);
             }
         }
-        private void RegisterCapabilities(SOLNOTECAudioOutputMonitoring j) {
+        private void HandleRequestCapability(SOLNOTECAudioOutputMonitoring j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECAudioOutputMonitoring" + ")");
 
 
@@ -57,7 +57,7 @@ if (j.hasEnableLoadMonitoring) {
 RegisterCommand(nameof(j.enableLoadMonitoring), null, p => j.enableLoadMonitoring());
 }
 }
-        private void UpdateCapabilities(SOLNOTECAudioOutputMonitoring j) {
+        private void HandleResponseCapability(SOLNOTECAudioOutputMonitoring j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECAudioOutputMonitoring" + ")");
             if (j.hasImpedance) {
                 UpdateProperty<double>(nameof(j.impedance), j.impedance);
@@ -78,7 +78,7 @@ RegisterCommand(nameof(j.enableLoadMonitoring), null, p => j.enableLoadMonitorin
                 UpdateProperty<double>(nameof(j.rmsVoltage), j.rmsVoltage);
             }
         }
-        private void RegisterCapabilities(SOLNOTECAudioStereoBalance j) {
+        private void HandleRequestCapability(SOLNOTECAudioStereoBalance j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECAudioStereoBalance" + ")");
             if (j.hasBalance || j.hasSetBalance) {
                 RegisterRange("balanceRange", j.balanceRange);
@@ -90,10 +90,10 @@ RegisterCommand(nameof(j.enableLoadMonitoring), null, p => j.enableLoadMonitorin
                 RegisterProperty<bool>(nameof(j.isMono), null, null, null, null, null, null);
             }
             if (j.hasBalanceLeft) {
-                RegisterCommand(nameof(j.balanceLeft), x => j.balanceLeft(), p => j.balanceLeft());
+                RegisterCommand(nameof(j.balanceLeft), null, p => j.balanceLeft());
             }
             if (j.hasBalanceRight) {
-                RegisterCommand(nameof(j.balanceRight), x => j.balanceRight(), p => j.balanceRight());
+                RegisterCommand(nameof(j.balanceRight), null, p => j.balanceRight());
             }
             if (j.hasMonoOff) {
                 RegisterCommand(nameof(j.monoOff), null, p => j.monoOff());
@@ -102,7 +102,7 @@ RegisterCommand(nameof(j.enableLoadMonitoring), null, p => j.enableLoadMonitorin
                 RegisterCommand(nameof(j.monoOn), null, p => j.monoOn());
             }
             if (j.hasSetBalance) {
-                RegisterCommand(nameof(j.setBalance), x => j.setBalance((long)x["value"]), p => j.setBalance((long)p["value"]));
+                RegisterCommand(nameof(j.setBalance), x => x.AddParameter<long>("value"), p => j.setBalance((long)p["value"]));
             }
             if (j.hasSetBalanceToCenter) {
                 RegisterCommand(nameof(j.setBalanceToCenter), null, p => j.setBalanceToCenter());
@@ -111,7 +111,7 @@ RegisterCommand(nameof(j.enableLoadMonitoring), null, p => j.enableLoadMonitorin
                 RegisterCommand(nameof(j.toggleMono), null, p => j.toggleMono());
             }
 }
-        private void UpdateCapabilities(SOLNOTECAudioStereoBalance j) {
+        private void HandleResponseCapability(SOLNOTECAudioStereoBalance j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECAudioStereoBalance" + ")");
             if (j.hasBalance) {
                 UpdateProperty<long>(nameof(j.balance), j.balance);
@@ -123,7 +123,7 @@ RegisterCommand(nameof(j.enableLoadMonitoring), null, p => j.enableLoadMonitorin
                 UpdateProperty<bool>(nameof(j.isMono), j.isMono);
             }
         }
-        private void RegisterCapabilities(SOLNOTECAudioSurround j) {
+        private void HandleRequestCapability(SOLNOTECAudioSurround j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECAudioSurround" + ")");
             if (j.hasMode || j.hasSetMode) {
                 RegisterSupportedValues("supportedModes", j.supportedModes);
@@ -132,10 +132,10 @@ RegisterCommand(nameof(j.enableLoadMonitoring), null, p => j.enableLoadMonitorin
                 RegisterProperty<string>(nameof(j.mode), null, null, "supportedModes", null, null, null);
             }
 if (j.hasSetMode) {
-RegisterCommand(nameof(j.setMode), x => j.setMode((string)x["value"]), p => j.setMode((string)p["value"]));
+RegisterCommand(nameof(j.setMode), x => x.AddParameter<string>("value"), p => j.setMode((string)p["value"]));
 }
 }
-        private void UpdateCapabilities(SOLNOTECAudioSurround j) {
+        private void HandleResponseCapability(SOLNOTECAudioSurround j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECAudioSurround" + ")");
             if (j.hasMode) {
                 UpdateProperty<string>(nameof(j.mode), j.mode);
@@ -144,7 +144,7 @@ RegisterCommand(nameof(j.setMode), x => j.setMode((string)x["value"]), p => j.se
                 UpdateSupportedValues(nameof(j.supportedModes), j.supportedModes);
             }
         }
-        private void RegisterCapabilities(SOLNOTECAudioTone j) {
+        private void HandleRequestCapability(SOLNOTECAudioTone j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECAudioTone" + ")");
             if (j.hasBassDecibels || j.hasSetBassDecibels) {
                 RegisterRange("bassDecibelRange", j.bassDecibelRange);
@@ -195,34 +195,34 @@ RegisterCommand(nameof(j.setMode), x => j.setMode((string)x["value"]), p => j.se
                 RegisterCommand(nameof(j.loudnessOn), null, p => j.loudnessOn());
             }
             if (j.hasLowerBass) {
-                RegisterCommand(nameof(j.lowerBass), x => j.lowerBass(), p => j.lowerBass());
+                RegisterCommand(nameof(j.lowerBass), null, p => j.lowerBass());
             }
             if (j.hasLowerTreble) {
-                RegisterCommand(nameof(j.lowerTreble), x => j.lowerTreble(), p => j.lowerTreble());
+                RegisterCommand(nameof(j.lowerTreble), null, p => j.lowerTreble());
             }
             if (j.hasRaiseBass) {
-                RegisterCommand(nameof(j.raiseBass), x => j.raiseBass(), p => j.raiseBass());
+                RegisterCommand(nameof(j.raiseBass), null, p => j.raiseBass());
             }
             if (j.hasRaiseTreble) {
-                RegisterCommand(nameof(j.raiseTreble), x => j.raiseTreble(), p => j.raiseTreble());
+                RegisterCommand(nameof(j.raiseTreble), null, p => j.raiseTreble());
             }
             if (j.hasSetBassDecibels) {
-                RegisterCommand(nameof(j.setBassDecibels), x => j.setBassDecibels((double)x["value"]), p => j.setBassDecibels((double)p["value"]));
+                RegisterCommand(nameof(j.setBassDecibels), x => x.AddParameter<double>("value"), p => j.setBassDecibels((double)p["value"]));
             }
             if (j.hasSetBassRelative) {
-                RegisterCommand(nameof(j.setBassRelative), x => j.setBassRelative((double)x["value"]), p => j.setBassRelative((double)p["value"]));
+                RegisterCommand(nameof(j.setBassRelative), x => x.AddParameter<double>("value"), p => j.setBassRelative((double)p["value"]));
             }
             if (j.hasSetBassToDefault) {
                 RegisterCommand(nameof(j.setBassToDefault), null, p => j.setBassToDefault());
             }
             if (j.hasSetProfile) {
-                RegisterCommand(nameof(j.setProfile), x => j.setProfile((string)x["value"]), p => j.setProfile((string)p["value"]));
+                RegisterCommand(nameof(j.setProfile), x => x.AddParameter<string>("value"), p => j.setProfile((string)p["value"]));
             }
             if (j.hasSetTrebleDecibels) {
-                RegisterCommand(nameof(j.setTrebleDecibels), x => j.setTrebleDecibels((double)x["value"]), p => j.setTrebleDecibels((double)p["value"]));
+                RegisterCommand(nameof(j.setTrebleDecibels), x => x.AddParameter<double>("value"), p => j.setTrebleDecibels((double)p["value"]));
             }
             if (j.hasSetTrebleRelative) {
-                RegisterCommand(nameof(j.setTrebleRelative), x => j.setTrebleRelative((double)x["value"]), p => j.setTrebleRelative((double)p["value"]));
+                RegisterCommand(nameof(j.setTrebleRelative), x => x.AddParameter<double>("value"), p => j.setTrebleRelative((double)p["value"]));
             }
             if (j.hasSetTrebleToDefault) {
                 RegisterCommand(nameof(j.setTrebleToDefault), null, p => j.setTrebleToDefault());
@@ -234,7 +234,7 @@ RegisterCommand(nameof(j.setMode), x => j.setMode((string)x["value"]), p => j.se
                 RegisterCommand(nameof(j.toggleLoudness), null, p => j.toggleLoudness());
             }
 }
-        private void UpdateCapabilities(SOLNOTECAudioTone j) {
+        private void HandleResponseCapability(SOLNOTECAudioTone j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECAudioTone" + ")");
             if (j.hasActiveProfile) {
                 UpdateProperty<string>(nameof(j.activeProfile), j.activeProfile);
@@ -273,7 +273,7 @@ RegisterCommand(nameof(j.setMode), x => j.setMode((string)x["value"]), p => j.se
                 UpdateRelativeRange(nameof(j.trebleRelativeRange), j.trebleRelativeRange);
             }
         }
-        private void RegisterCapabilities(SOLNOTECMicrophonePosition j) {
+        private void HandleRequestCapability(SOLNOTECMicrophonePosition j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECMicrophonePosition" + ")");
             if (j.hasHorizontalActivePositions) {
                 RegisterProperty<List<SOLNOTECMicrophonePositionHorizontalCoordinates>>(nameof(j.horizontalActivePositions), null, null, null, null, null, null);
@@ -297,7 +297,7 @@ RegisterCommand(nameof(j.setMode), x => j.setMode((string)x["value"]), p => j.se
                 RegisterCommand(nameof(j.enableActivePositions), null, p => j.enableActivePositions());
             }
 }
-        private void UpdateCapabilities(SOLNOTECMicrophonePosition j) {
+        private void HandleResponseCapability(SOLNOTECMicrophonePosition j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECMicrophonePosition" + ")");
             if (j.hasHorizontalActivePositions) {
                 UpdateProperty<List<SOLNOTECMicrophonePositionHorizontalCoordinates>>(nameof(j.horizontalActivePositions), j.horizontalActivePositions);
@@ -315,7 +315,7 @@ RegisterCommand(nameof(j.setMode), x => j.setMode((string)x["value"]), p => j.se
                 UpdateProperty<SOLNOTECMicrophonePositionRectangularCoordinates>(nameof(j.rectangularPosition), j.rectangularPosition);
             }
         }
-        private void RegisterCapabilities(SOLNOTECSpeakerProtection j) {
+        private void HandleRequestCapability(SOLNOTECSpeakerProtection j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECSpeakerProtection" + ")");
             if (j.hasIsOn) {
                 RegisterProperty<bool>(nameof(j.isOn), null, null, null, null, null, null);
@@ -327,22 +327,22 @@ RegisterCommand(nameof(j.setMode), x => j.setMode((string)x["value"]), p => j.se
                 RegisterCommand(nameof(j.on), null, p => j.on());
             }
 }
-        private void UpdateCapabilities(SOLNOTECSpeakerProtection j) {
+        private void HandleResponseCapability(SOLNOTECSpeakerProtection j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECSpeakerProtection" + ")");
             if (j.hasIsOn) {
                 UpdateProperty<bool>(nameof(j.isOn), j.isOn);
             }
         }
-        private void RegisterCapabilities(SOLNOTECConsumable j) {
+        private void HandleRequestCapability(SOLNOTECConsumable j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECConsumable" + ")");
             if (j.hasItems) {
                 RegisterProperty<Dictionary<string, SOLNOTECConsumableConsumableItem>>(nameof(j.items), null, null, null, null, null, null);
             }
             if (j.hasResetItem) {
-                RegisterCommand(nameof(j.resetItem), x => j.resetItem((string)x["value"]), p => j.resetItem((string)p["value"]));
+                RegisterCommand(nameof(j.resetItem), x => x.AddParameter<string>("value"), p => j.resetItem((string)p["value"]));
             }
     }
-        private void UpdateCapabilities(SOLNOTECConsumable j) {
+        private void HandleResponseCapability(SOLNOTECConsumable j) {
             onConsole?.Invoke("RegisterEvents(" + Name + ".SOLNOTECConsumable" + ")");
             if (j.hasItems) {
                 UpdateProperty<Dictionary<string, SOLNOTECConsumableConsumableItem>>(nameof(j.items), j.items);

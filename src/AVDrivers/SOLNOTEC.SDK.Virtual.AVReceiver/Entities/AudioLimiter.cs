@@ -1,6 +1,9 @@
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
     using System;
+    using System.Collections.Generic;
+    using Crestron.DeviceDrivers.EntityModel;
+    using Crestron.DeviceDrivers.EntityModel.Data;
 
     [SOLNOTECApi("audioLimiter")]
     public class SOLNOTECAudioLimiter
@@ -49,5 +52,8 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
             get { return m_HasEnable; }
             set { m_HasEnable = value; }
         }
+
+        public object Disable(IDictionary<string, DriverEntityValue> p) { if (onDisable == null) return DriverEntityCommandResult.Failure; onDisable(); return null; }
+        public object Enable(IDictionary<string, DriverEntityValue> p) { if (onEnable == null) return DriverEntityCommandResult.Failure; onEnable(); return null; }
     }
 }

@@ -1,6 +1,9 @@
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
     using System;
+    using System.Collections.Generic;
+    using Crestron.DeviceDrivers.EntityModel;
+    using Crestron.DeviceDrivers.EntityModel.Data;
 
     [SOLNOTECApi("audioLowCut")]
     public partial class SOLNOTECAudioLowCut
@@ -43,5 +46,9 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
             get { return m_HasToggle; }
             set { m_HasToggle = value; }
         }
+
+        public object Off(IDictionary<string, DriverEntityValue> p) { if (onOff == null) return DriverEntityCommandResult.Failure; onOff(); return null; }
+        public object On(IDictionary<string, DriverEntityValue> p) { if (onOn == null) return DriverEntityCommandResult.Failure; onOn(); return null; }
+        public object Toggle(IDictionary<string, DriverEntityValue> p) { if (onToggle == null) return DriverEntityCommandResult.Failure; onToggle(); return null; }
     }
 }

@@ -2,6 +2,9 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
     using System;
     using System.Collections.Generic;
+    using Crestron.DeviceDrivers.EntityModel;
+    using Crestron.DeviceDrivers.EntityModel.Data;
+    using SOLNOTEC.SDK.EntityModel;
 
     [SOLNOTECApi("audioMixer")]
     public class SOLNOTECAudioMixer
@@ -81,6 +84,12 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
             get { return m_HasSetCrosspointGain; }
             set { m_HasSetCrosspointGain = value; }
         }
+
+        public object DisableAutoMix(IDictionary<string, DriverEntityValue> p) { if (onDisableAutoMix == null) return DriverEntityCommandResult.Failure; onDisableAutoMix(SOLNOTECAction.getType<string>(p, "nodeId")); return null; }
+        public object DisableMixChannel(IDictionary<string, DriverEntityValue> p) { if (onDisableMixChannel == null) return DriverEntityCommandResult.Failure; onDisableMixChannel(SOLNOTECAction.getType<string>(p, "inputNodeId"), SOLNOTECAction.getType<string>(p, "outputNodeId")); return null; }
+        public object EnableAutoMix(IDictionary<string, DriverEntityValue> p) { if (onEnableAutoMix == null) return DriverEntityCommandResult.Failure; onEnableAutoMix(SOLNOTECAction.getType<string>(p, "nodeId")); return null; }
+        public object EnableMixChannel(IDictionary<string, DriverEntityValue> p) { if (onEnableMixChannel == null) return DriverEntityCommandResult.Failure; onEnableMixChannel(SOLNOTECAction.getType<string>(p, "inputNodeId"), SOLNOTECAction.getType<string>(p, "outputNodeId")); return null; }
+        public object SetCrosspointGain(IDictionary<string, DriverEntityValue> p) { if (onSetCrosspointGain == null) return DriverEntityCommandResult.Failure; onSetCrosspointGain(SOLNOTECAction.getType<string>(p, "inputNodeId"), SOLNOTECAction.getType<string>(p, "outputNodeId"), SOLNOTECAction.getType<double>(p, "gain")); return null; }
     }
 
     [SOLNOTECApi("audioMixer:CrosspointData")]

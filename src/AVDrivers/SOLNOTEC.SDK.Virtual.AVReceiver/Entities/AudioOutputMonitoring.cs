@@ -1,6 +1,7 @@
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
     using System;
+    using Crestron.DeviceDrivers.EntityModel;
 
     [SOLNOTECApi("audioOutputMonitoring")]
     public class SOLNOTECAudioOutputMonitoring
@@ -105,5 +106,8 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
             get { return m_HasEnableLoadMonitoring; }
             set { m_HasEnableLoadMonitoring = value; }
         }
+
+        public object disableLoadMonitoring() { if (onDisableLoadMonitoring == null) return DriverEntityCommandResult.Failure; onDisableLoadMonitoring(); return null; }
+        public object enableLoadMonitoring() { if (onEnableLoadMonitoring == null) return DriverEntityCommandResult.Failure; onEnableLoadMonitoring(); return null; }
     }
 }

@@ -1,6 +1,7 @@
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
     using System;
+    using Crestron.DeviceDrivers.EntityModel;
 
     [SOLNOTECApi("audioStereoBalance")]
     public class SOLNOTECAudioStereoBalance
@@ -96,5 +97,13 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
             get { return m_HasToggleMono; }
             set { m_HasToggleMono = value; }
         }
+
+        public object balanceLeft() { if (onBalanceLeft == null) return DriverEntityCommandResult.Failure; onBalanceLeft(SOLNOTECCommandFunction.press); return null; }
+        public object balanceRight() { if (onBalanceRight == null) return DriverEntityCommandResult.Failure; onBalanceRight(SOLNOTECCommandFunction.press); return null; }
+        public object monoOff() { if (onMonoOff == null) return DriverEntityCommandResult.Failure; onMonoOff(); return null; }
+        public object monoOn() { if (onMonoOn == null) return DriverEntityCommandResult.Failure; onMonoOn(); return null; }
+        public object setBalance(long balance) { if (onSetBalance == null) return DriverEntityCommandResult.Failure; onSetBalance(balance); return null; }
+        public object setBalanceToCenter() { if (onSetBalanceToCenter == null) return DriverEntityCommandResult.Failure; onSetBalanceToCenter(); return null; }
+        public object toggleMono() { if (onToggleMono == null) return DriverEntityCommandResult.Failure; onToggleMono(); return null; }
     }
 }

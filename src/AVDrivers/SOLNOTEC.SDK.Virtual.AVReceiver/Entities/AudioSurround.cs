@@ -2,6 +2,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
     using System;
     using System.Collections.Generic;
+    using Crestron.DeviceDrivers.EntityModel;
 
     [SOLNOTECApi("audioSurround")]
     public class SOLNOTECAudioSurround
@@ -35,5 +36,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
             get { return m_HasSetMode; }
             set { m_HasSetMode = value; }
         }
+
+        public object setMode(string mode) { if (onSetMode == null) return DriverEntityCommandResult.Failure; onSetMode(mode); return null; }
     }
 }

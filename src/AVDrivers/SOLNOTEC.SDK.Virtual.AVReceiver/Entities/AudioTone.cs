@@ -2,6 +2,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
     using System;
     using System.Collections.Generic;
+    using Crestron.DeviceDrivers.EntityModel;
 
     [SOLNOTECApi("audioTone")]
     public class SOLNOTECAudioTone
@@ -275,5 +276,23 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
             get { return m_HasToggleLoudness; }
             set { m_HasToggleLoudness = value; }
         }
+
+        public object controlOff() { if (onControlOff == null) return DriverEntityCommandResult.Failure; onControlOff(); return null; }
+        public object controlOn() { if (onControlOn == null) return DriverEntityCommandResult.Failure; onControlOn(); return null; }
+        public object loudnessOff() { if (onLoudnessOff == null) return DriverEntityCommandResult.Failure; onLoudnessOff(); return null; }
+        public object loudnessOn() { if (onLoudnessOn == null) return DriverEntityCommandResult.Failure; onLoudnessOn(); return null; }
+        public object lowerBass() { if (onLowerBass == null) return DriverEntityCommandResult.Failure; onLowerBass(SOLNOTECCommandFunction.press); return null; }
+        public object lowerTreble() { if (onLowerTreble == null) return DriverEntityCommandResult.Failure; onLowerTreble(SOLNOTECCommandFunction.press); return null; }
+        public object raiseBass() { if (onRaiseBass == null) return DriverEntityCommandResult.Failure; onRaiseBass(SOLNOTECCommandFunction.press); return null; }
+        public object raiseTreble() { if (onRaiseTreble == null) return DriverEntityCommandResult.Failure; onRaiseTreble(SOLNOTECCommandFunction.press); return null; }
+        public object setBassDecibels(double decibels) { if (onSetBassDecibels == null) return DriverEntityCommandResult.Failure; onSetBassDecibels(decibels); return null; }
+        public object setBassRelative(double relative) { if (onSetBassRelative == null) return DriverEntityCommandResult.Failure; onSetBassRelative(relative); return null; }
+        public object setBassToDefault() { if (onSetBassToDefault == null) return DriverEntityCommandResult.Failure; onSetBassToDefault(); return null; }
+        public object setProfile(string profile) { if (onSetProfile == null) return DriverEntityCommandResult.Failure; onSetProfile(profile); return null; }
+        public object setTrebleDecibels(double decibels) { if (onSetTrebleDecibels == null) return DriverEntityCommandResult.Failure; onSetTrebleDecibels(decibels); return null; }
+        public object setTrebleRelative(double relative) { if (onSetTrebleRelative == null) return DriverEntityCommandResult.Failure; onSetTrebleRelative(relative); return null; }
+        public object setTrebleToDefault() { if (onSetTrebleToDefault == null) return DriverEntityCommandResult.Failure; onSetTrebleToDefault(); return null; }
+        public object toggleControl() { if (onToggleControl == null) return DriverEntityCommandResult.Failure; onToggleControl(); return null; }
+        public object toggleLoudness() { if (onToggleLoudness == null) return DriverEntityCommandResult.Failure; onToggleLoudness(); return null; }
     }
 }

@@ -2,6 +2,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
     using System;
     using System.Collections.Generic;
+    using Crestron.DeviceDrivers.EntityModel;
 
     [SOLNOTECApi("consumable")]
     public class SOLNOTECConsumable
@@ -28,6 +29,8 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
             get { return m_HasResetItem; }
             set { m_HasResetItem = value; }
         }
+
+        public object resetItem(string item) { if (onResetItem == null) return DriverEntityCommandResult.Failure; onResetItem(item); return null; }
     }
 
     [SOLNOTECApi("consumable:ConsumableItem")]

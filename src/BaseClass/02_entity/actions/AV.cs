@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Crestron.DeviceDrivers.EntityModel;
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
     [SOLNOTECApi("mediaBridging")]
@@ -88,7 +89,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
                 _hasAddToBridge = value;
             }
         }
-        public Func<SOLNOTECMediaBridgingBridgeOutput, SOLNOTECMediaBridgingBridgeOutput, bool> onCanBridge;
+        public Func<List<string>, long, bool> onCanBridge;
         bool _hasCanBridge = true;
         public bool hasCanBridge
         {
@@ -98,7 +99,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
                 _hasCanBridge = value;
             }
         }
-        public Func<List<SOLNOTECMediaBridgingBridgeOutput>, string> onCreateBridge;
+        public Func<List<string>, string> onCreateBridge;
         bool _hasCreateBridge = true;
         public bool hasCreateBridge
         {
@@ -128,6 +129,11 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
                 _hasRemoveFromBridge = value;
             }
         }
+        public object addToBridge(string bridgeId, string clientId, string outputSetId) { if (onAddToBridge == null) return DriverEntityCommandResult.Failure; onAddToBridge(bridgeId, new SOLNOTECMediaBridgingBridgeOutput { OutputOwnerId = clientId, OutputNodeId = outputSetId }); return null; }
+        public object canBridge(List<string> compatibilityIds, long numberOfParticipantsRequired) { if (onCanBridge == null) return DriverEntityCommandResult.Failure; return onCanBridge(compatibilityIds, numberOfParticipantsRequired); }
+        public object createBridge(List<string> compatibilityIds) { if (onCreateBridge == null) return DriverEntityCommandResult.Failure; return onCreateBridge(compatibilityIds); }
+        public object deleteBridge(string bridgeId) { if (onDeleteBridge == null) return DriverEntityCommandResult.Failure; onDeleteBridge(bridgeId); return null; }
+        public object removeFromBridge(string bridgeId, string clientId) { if (onRemoveFromBridge == null) return DriverEntityCommandResult.Failure; onRemoveFromBridge(bridgeId, new SOLNOTECMediaBridgingBridgeOutput { OutputOwnerId = clientId }); return null; }
     }
 
     ///// <summary>
@@ -271,7 +277,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
                 _hasLast = value;
             }
         }
-        public Action<string> onSet;
+        public Action<string, long, string> onSet;
         bool _hasSet = true;
         public bool hasSet
         {
@@ -291,6 +297,10 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
                 _hasUp = value;
             }
         }
+        public object down() { if (onDown == null) return DriverEntityCommandResult.Failure; onDown(SOLNOTECCommandFunction.press); return null; }
+        public object last() { if (onLast == null) return DriverEntityCommandResult.Failure; onLast(SOLNOTECCommandFunction.press); return null; }
+        public object set(string channel, long channelNumber, string channelSource) { if (onSet == null) return DriverEntityCommandResult.Failure; onSet(channel, channelNumber, channelSource); return null; }
+        public object up() { if (onUp == null) return DriverEntityCommandResult.Failure; onUp(SOLNOTECCommandFunction.press); return null; }
     }
 
     ///// <summary>
@@ -433,6 +443,19 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
         public Action<SOLNOTECCommandFunction> onOnDemand;
         public Action<SOLNOTECCommandFunction> onSubtitle;
         public Action<SOLNOTECCommandFunction> onVideo;
+        public object audio() { if (onAudio == null) return DriverEntityCommandResult.Failure; onAudio(SOLNOTECCommandFunction.press); return null; }
+        public object colorButtonBlue() { if (onColorButtonBlue == null) return DriverEntityCommandResult.Failure; onColorButtonBlue(SOLNOTECCommandFunction.press); return null; }
+        public object colorButtonGreen() { if (onColorButtonGreen == null) return DriverEntityCommandResult.Failure; onColorButtonGreen(SOLNOTECCommandFunction.press); return null; }
+        public object colorButtonRed() { if (onColorButtonRed == null) return DriverEntityCommandResult.Failure; onColorButtonRed(SOLNOTECCommandFunction.press); return null; }
+        public object colorButtonYellow() { if (onColorButtonYellow == null) return DriverEntityCommandResult.Failure; onColorButtonYellow(SOLNOTECCommandFunction.press); return null; }
+        public object guide() { if (onGuide == null) return DriverEntityCommandResult.Failure; onGuide(SOLNOTECCommandFunction.press); return null; }
+        public object letterButtonA() { if (onLetterButtonA == null) return DriverEntityCommandResult.Failure; onLetterButtonA(SOLNOTECCommandFunction.press); return null; }
+        public object letterButtonB() { if (onLetterButtonB == null) return DriverEntityCommandResult.Failure; onLetterButtonB(SOLNOTECCommandFunction.press); return null; }
+        public object letterButtonC() { if (onLetterButtonC == null) return DriverEntityCommandResult.Failure; onLetterButtonC(SOLNOTECCommandFunction.press); return null; }
+        public object letterButtonD() { if (onLetterButtonD == null) return DriverEntityCommandResult.Failure; onLetterButtonD(SOLNOTECCommandFunction.press); return null; }
+        public object onDemand() { if (onOnDemand == null) return DriverEntityCommandResult.Failure; onOnDemand(SOLNOTECCommandFunction.press); return null; }
+        public object subtitle() { if (onSubtitle == null) return DriverEntityCommandResult.Failure; onSubtitle(SOLNOTECCommandFunction.press); return null; }
+        public object video() { if (onVideo == null) return DriverEntityCommandResult.Failure; onVideo(SOLNOTECCommandFunction.press); return null; }
     }
 
     ///// <summary>
@@ -823,14 +846,41 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
         public Action<SOLNOTECCommandFunction> onReverseScan;
         public Action<SOLNOTECCommandFunction> onReverseSkip;
         public Action<long> onSelectItem;
-        public Action<SOLNOTECMediaPlaybackRepeatMode> onSetRepeatMode;
-        public Action<string> onSetShuffleMode;
+        public Action<SOLNOTECMediaPlaybackRepeatMode, string> onSetRepeatMode;
+        public Action<string, string> onSetShuffleMode;
         public Action<SOLNOTECCommandFunction> onShuffle;
         public Action<SOLNOTECCommandFunction> onSpeedSlow;
         public Action<SOLNOTECCommandFunction> onStop;
         public Action<SOLNOTECCommandFunction> onTogglePlayPause;
         public Action<SOLNOTECCommandFunction> onUserFeedbackNegative;
         public Action<SOLNOTECCommandFunction> onUserFeedbackPositive;
+        public object eject() { if (onEject == null) return DriverEntityCommandResult.Failure; onEject(SOLNOTECCommandFunction.press); return null; }
+        public object favorite() { if (onFavorite == null) return DriverEntityCommandResult.Failure; onFavorite(SOLNOTECCommandFunction.press); return null; }
+        public object first() { if (onFirst == null) return DriverEntityCommandResult.Failure; onFirst(SOLNOTECCommandFunction.press); return null; }
+        public object forwardScan() { if (onForwardScan == null) return DriverEntityCommandResult.Failure; onForwardScan(SOLNOTECCommandFunction.press); return null; }
+        public object forwardSkip() { if (onForwardSkip == null) return DriverEntityCommandResult.Failure; onForwardSkip(SOLNOTECCommandFunction.press); return null; }
+        public object last() { if (onLast == null) return DriverEntityCommandResult.Failure; onLast(SOLNOTECCommandFunction.press); return null; }
+        public object live() { if (onLive == null) return DriverEntityCommandResult.Failure; onLive(SOLNOTECCommandFunction.press); return null; }
+        public object next() { if (onNext == null) return DriverEntityCommandResult.Failure; onNext(SOLNOTECCommandFunction.press); return null; }
+        public object nextDisc() { if (onNextDisc == null) return DriverEntityCommandResult.Failure; onNextDisc(SOLNOTECCommandFunction.press); return null; }
+        public object pause() { if (onPause == null) return DriverEntityCommandResult.Failure; onPause(SOLNOTECCommandFunction.press); return null; }
+        public object play() { if (onPlay == null) return DriverEntityCommandResult.Failure; onPlay(SOLNOTECCommandFunction.press); return null; }
+        public object previous() { if (onPrevious == null) return DriverEntityCommandResult.Failure; onPrevious(SOLNOTECCommandFunction.press); return null; }
+        public object previousDisc() { if (onPreviousDisc == null) return DriverEntityCommandResult.Failure; onPreviousDisc(SOLNOTECCommandFunction.press); return null; }
+        public object record() { if (onRecord == null) return DriverEntityCommandResult.Failure; onRecord(SOLNOTECCommandFunction.press); return null; }
+        public object repeat() { if (onRepeat == null) return DriverEntityCommandResult.Failure; onRepeat(SOLNOTECCommandFunction.press); return null; }
+        public object replay() { if (onReplay == null) return DriverEntityCommandResult.Failure; onReplay(SOLNOTECCommandFunction.press); return null; }
+        public object reverseScan() { if (onReverseScan == null) return DriverEntityCommandResult.Failure; onReverseScan(SOLNOTECCommandFunction.press); return null; }
+        public object reverseSkip() { if (onReverseSkip == null) return DriverEntityCommandResult.Failure; onReverseSkip(SOLNOTECCommandFunction.press); return null; }
+        public object selectItem(long index) { if (onSelectItem == null) return DriverEntityCommandResult.Failure; onSelectItem(index); return null; }
+        public object setRepeatMode(SOLNOTECMediaPlaybackRepeatMode repeatMode, string source) { if (onSetRepeatMode == null) return DriverEntityCommandResult.Failure; onSetRepeatMode(repeatMode, source); return null; }
+        public object setShuffleMode(string shuffleMode, string source) { if (onSetShuffleMode == null) return DriverEntityCommandResult.Failure; onSetShuffleMode(shuffleMode, source); return null; }
+        public object shuffle() { if (onShuffle == null) return DriverEntityCommandResult.Failure; onShuffle(SOLNOTECCommandFunction.press); return null; }
+        public object speedSlow() { if (onSpeedSlow == null) return DriverEntityCommandResult.Failure; onSpeedSlow(SOLNOTECCommandFunction.press); return null; }
+        public object stop() { if (onStop == null) return DriverEntityCommandResult.Failure; onStop(SOLNOTECCommandFunction.press); return null; }
+        public object togglePlayPause() { if (onTogglePlayPause == null) return DriverEntityCommandResult.Failure; onTogglePlayPause(SOLNOTECCommandFunction.press); return null; }
+        public object userFeedbackNegative() { if (onUserFeedbackNegative == null) return DriverEntityCommandResult.Failure; onUserFeedbackNegative(SOLNOTECCommandFunction.press); return null; }
+        public object userFeedbackPositive() { if (onUserFeedbackPositive == null) return DriverEntityCommandResult.Failure; onUserFeedbackPositive(SOLNOTECCommandFunction.press); return null; }
     }
 
     ///// <summary>

@@ -2,6 +2,7 @@ using Crestron.DeviceDrivers.EntityModel;
 using Crestron.DeviceDrivers.EntityModel.Data;
 using System;
 using System.Collections.Generic;
+using SOLNOTEC.BaseClass;
 using SOLNOTEC.BaseClass.EntityModel.AV;
 using SOLNOTEC.Core.Driver;
 
@@ -9,7 +10,7 @@ namespace SOLNOTEC.SDK.EntityModel
 {
 	public partial class CPLLCSDKCapabilities : IDisposable
 	{
-		private void AddEntityAudioCompressor(SOLNOTECAudioCompressor entity)
+		private void HandleRequestCapability(SOLNOTECAudioCompressor entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("3f285b4d ae69-4069-8b20-de78063f8ff2", " is SOLNOTECAudioCompressor.\r\n"));
 			if (entity.hasIsEnabled)
@@ -33,7 +34,7 @@ namespace SOLNOTEC.SDK.EntityModel
 				AddAction(SOLNOTECDriverCore.__("3409d0ae 4f67-4d32-aecd-a7b6af0fc07f", "SetThreshold"), AudioCompressorSetThresholdParameters, (p) => entity.SetThreshold(p));
 			}
 		}
-		private void AddSampleAudioCompressor(SOLNOTECAudioCompressor entity)
+		private void HandleResponseCapability(SOLNOTECAudioCompressor entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("3a948cc9 d609-4df5-bb09-3ac6d88e426d", " has SOLNOTECAudioCompressor value.\r\n"));
 			if (entity.hasIsEnabled)
@@ -48,7 +49,7 @@ namespace SOLNOTEC.SDK.EntityModel
 		/// <summary>
 		/// Add entity type to the Capabilities object. 
 		/// </summary>
-		private void AddEntityAudioDrc(SOLNOTECAudioDrc entity)
+		private void HandleRequestCapability(SOLNOTECAudioDrc entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("8d7b9049 fe89-4145-bb37-afa9b2955146", " is SOLNOTECAudioDrc.\r\n"));
 			if (entity.hasIsDrcOn)
@@ -76,7 +77,7 @@ namespace SOLNOTEC.SDK.EntityModel
 				AddAction(SOLNOTECDriverCore.__("03605f45 8f39-4cdb-b4b8-56e2b4e02e78", "ToggleDrc"), null, (p) => entity.ToggleDrc(p));
 			}
 		}
-		private void AddSampleAudioDrc(SOLNOTECAudioDrc entity)
+		private void HandleResponseCapability(SOLNOTECAudioDrc entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("6f1481f5 d3d0-4452-9e43-470e93922eed", " has SOLNOTECAudioDrc value.\r\n"));
 			if (entity.hasIsDrcOn)
@@ -88,7 +89,7 @@ namespace SOLNOTEC.SDK.EntityModel
 				AddSample<SOLNOTECAudioDrcNightMode>(SOLNOTECDriverCore.__("0023d013 36f1-4af1-9a54-d0aa57e206e1", "NightMode"), entity.nightMode);
 			}
 		}
-		private void AddEntityAudioEqualizer(SOLNOTECAudioEqualizer entity)
+		private void HandleRequestCapability(SOLNOTECAudioEqualizer entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("496c7c9a 04fe-46b0-b38b-6f7d9bbc3f16", " is SOLNOTECAudioEqualizer.\r\n"));
 			if (entity.hasPreset || entity.hasRecallPreset)
@@ -104,7 +105,7 @@ namespace SOLNOTEC.SDK.EntityModel
 				AddAction(SOLNOTECDriverCore.__("7091aed5 1aeb-4c8f-95ca-fcc19c9b9641", "RecallPreset"), AudioEqualizerRecallPresetParameters, (p) => entity.RecallPreset(p));
 			}
 		}
-		private void AddSampleAudioEqualizer(SOLNOTECAudioEqualizer entity)
+		private void HandleResponseCapability(SOLNOTECAudioEqualizer entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("47a76ab5 1bfb-4b64-883c-62ce19ebbc14", " has SOLNOTECAudioEqualizer value.\r\n"));
 			if (entity.hasPreset)
@@ -119,7 +120,7 @@ namespace SOLNOTEC.SDK.EntityModel
 		/// <summary>
 		/// Add entity type to the Capabilities object. 
 		/// </summary>
-		private void AddEntityAudioLevel(SOLNOTECAudioLevel entity)
+		private void HandleRequestCapability(SOLNOTECAudioLevel entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("47799c34 0ee9-4440-9d36-5e191ed65ab5", " is SOLNOTECAudioLevel.\r\n"));
 			if (entity.hasDecibels || entity.hasSetDecibels)
@@ -187,7 +188,7 @@ namespace SOLNOTEC.SDK.EntityModel
 				AddAction(SOLNOTECDriverCore.__("38b91d15 109a-44f2-89be-e0de1cbaec0a", "Unmute"), null, (p) => entity.Unmute(p));
 			}
 		}
-		private void AddSampleAudioLevel(SOLNOTECAudioLevel entity)
+		private void HandleResponseCapability(SOLNOTECAudioLevel entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("2c7435af b5d5-46b3-9292-d6fc99041adf", " has SOLNOTECAudioLevel value.\r\n"));
 			if (entity.hasDecibels || entity.hasSetDecibels)
@@ -222,7 +223,7 @@ namespace SOLNOTEC.SDK.EntityModel
 		/// <summary>
 		/// Add entity type to the Capabilities object. 
 		/// </summary>
-		private void AddEntityAudioLevelConfiguration(SOLNOTECAudioLevelConfiguration entity)
+		private void HandleRequestCapability(SOLNOTECAudioLevelConfiguration entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("42d14b1b 446f-45fd-bb2c-b6a18f47dfe6", " is SOLNOTECAudioLevelConfiguration.\r\n"));
 			if (entity.hasMaximumDecibels || entity.hasSetMaximumDecibels)
@@ -334,7 +335,7 @@ namespace SOLNOTEC.SDK.EntityModel
 				AddAction(SOLNOTECDriverCore.__("335de3c7 157d-4eb5-8b54-d72d5cfbffce", "SetStartupToDefault"), null, (p) => entity.SetStartupToDefault(p));
 			}
 		}
-		private void AddSampleAudioLevelConfiguration(SOLNOTECAudioLevelConfiguration entity)
+		private void HandleResponseCapability(SOLNOTECAudioLevelConfiguration entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("09bc0b3f 5883-404a-a724-344aa6040a22", " has SOLNOTECAudioLevelConfiguration value.\r\n"));
 			if (entity.hasMaximum)
@@ -389,7 +390,7 @@ namespace SOLNOTEC.SDK.EntityModel
 		/// <summary>
 		/// Add entity type to the Capabilities object. 
 		/// </summary>
-		private void AddEntityAudioLimiter(SOLNOTECAudioLimiter entity)
+		private void HandleRequestCapability(SOLNOTECAudioLimiter entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("6f551b68 8c8a-4c2d-8254-add2a8a12a7d", " is SOLNOTECAudioLimiter.\r\n"));
 			if (entity.hasIsEnabled)
@@ -409,7 +410,7 @@ namespace SOLNOTEC.SDK.EntityModel
 				AddAction(SOLNOTECDriverCore.__("67ae115e 2e94-4e47-9af5-0a8e3b2b5781", "Enable"), null, (p) => entity.Enable(p));
 			}
 		}
-		private void AddSampleAudioLimiter(SOLNOTECAudioLimiter entity)
+		private void HandleResponseCapability(SOLNOTECAudioLimiter entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("19b2a2b2 d504-47ab-b87d-8faba497a8d2", " has SOLNOTECAudioLimiter value.\r\n"));
 			if (entity.hasIsEnabled)
@@ -424,7 +425,7 @@ namespace SOLNOTEC.SDK.EntityModel
 		/// <summary>
 		/// Add entity type to the Capabilities object. 
 		/// </summary>
-		private void AddEntityAudioLowCut(SOLNOTECAudioLowCut entity)
+		private void HandleRequestCapability(SOLNOTECAudioLowCut entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("1d147ed4 cbec-4076-9d24-8e88dd23dd1a", " is SOLNOTECAudioLowCut.\r\n"));
 			if (entity.hasIsOn)
@@ -444,7 +445,7 @@ namespace SOLNOTEC.SDK.EntityModel
 				AddAction(SOLNOTECDriverCore.__("1061abee 35c2-44fa-b629-d35d923b251f", "Toggle"), null, (p) => entity.Toggle(p));
 			}
 		}
-		private void AddSampleAudioLowCut(SOLNOTECAudioLowCut entity)
+		private void HandleResponseCapability(SOLNOTECAudioLowCut entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("595fd910 fd3a-478d-982c-b28aedeb5e2a", " has SOLNOTECAudioLowCut value.\r\n"));
 			if (entity.hasIsOn)
@@ -455,7 +456,7 @@ namespace SOLNOTEC.SDK.EntityModel
 		/// <summary>
 		/// Add entity type to the Capabilities object. 
 		/// </summary>
-		private void AddEntityAudioMixer(SOLNOTECAudioMixer entity)
+		private void HandleRequestCapability(SOLNOTECAudioMixer entity)
 		{
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("45d8d62c 90d6-4bcf-8b75-018c011fa5d4", " is SOLNOTECAudioMixer.\r\n"));
 			if (entity.hasSetCrosspointGain)
@@ -491,5 +492,33 @@ namespace SOLNOTEC.SDK.EntityModel
 				AddAction(SOLNOTECDriverCore.__("6c528b99 9a1d-44fb-862e-17bb064a056f", "SetCrosspointGain"), AudioMixerSetCrosspointGainParameters, (p) => entity.SetCrosspointGain(p));
 			}
 		}
+
+		#region Parameters of the actions
+		private void AudioCompressorSetThresholdParameters(SOLNOTECAction action) { action.AddParameter<double>("threshold"); }
+		private void AudioDrcSetNightModeParameters(SOLNOTECAction action) { action.AddParameter<SOLNOTECAudioDrcNightMode>("nightMode"); }
+		private void AudioEqualizerRecallPresetParameters(SOLNOTECAction action) { action.AddParameter<string>("preset"); }
+		private void AudioLevelLowerParameters(SOLNOTECAction action) { action.AddParameter<SOLNOTECCommandFunction>("function"); }
+		private void AudioLevelRaiseParameters(SOLNOTECAction action) { action.AddParameter<SOLNOTECCommandFunction>("function"); }
+		private void AudioLevelSetDecibelsParameters(SOLNOTECAction action) { action.AddParameter<double>("decibels"); }
+		private void AudioLevelSetModeParameters(SOLNOTECAction action) { action.AddParameter<SOLNOTECAudioLevelMode>("mode"); }
+		private void AudioLevelSetRelativeParameters(SOLNOTECAction action) { action.AddParameter<double>("relative"); }
+		private void AudioLevelConfigurationLowerMaximumParameters(SOLNOTECAction action) { action.AddParameter<SOLNOTECCommandFunction>("function"); }
+		private void AudioLevelConfigurationLowerMinimumParameters(SOLNOTECAction action) { action.AddParameter<SOLNOTECCommandFunction>("function"); }
+		private void AudioLevelConfigurationLowerStartupParameters(SOLNOTECAction action) { action.AddParameter<SOLNOTECCommandFunction>("function"); }
+		private void AudioLevelConfigurationRaiseMaximumParameters(SOLNOTECAction action) { action.AddParameter<SOLNOTECCommandFunction>("function"); }
+		private void AudioLevelConfigurationRaiseMinimumParameters(SOLNOTECAction action) { action.AddParameter<SOLNOTECCommandFunction>("function"); }
+		private void AudioLevelConfigurationRaiseStartupParameters(SOLNOTECAction action) { action.AddParameter<SOLNOTECCommandFunction>("function"); }
+		private void AudioLevelConfigurationSetMaximumParameters(SOLNOTECAction action) { action.AddParameter<double>("maximum"); }
+		private void AudioLevelConfigurationSetMaximumDecibelsParameters(SOLNOTECAction action) { action.AddParameter<double>("maximumDecibels"); }
+		private void AudioLevelConfigurationSetMinimumParameters(SOLNOTECAction action) { action.AddParameter<double>("minimum"); }
+		private void AudioLevelConfigurationSetMinimumDecibelsParameters(SOLNOTECAction action) { action.AddParameter<double>("minimumDecibels"); }
+		private void AudioLevelConfigurationSetStartupParameters(SOLNOTECAction action) { action.AddParameter<double>("startup"); }
+		private void AudioLevelConfigurationSetStartupDecibelsParameters(SOLNOTECAction action) { action.AddParameter<double>("startupDecibels"); }
+		private void AudioMixerDisableAutoMixParameters(SOLNOTECAction action) { action.AddParameter<string>("nodeId"); }
+		private void AudioMixerDisableMixChannelParameters(SOLNOTECAction action) { action.AddParameter<string>("inputNodeId"); action.AddParameter<string>("outputNodeId"); }
+		private void AudioMixerEnableAutoMixParameters(SOLNOTECAction action) { action.AddParameter<string>("nodeId"); }
+		private void AudioMixerEnableMixChannelParameters(SOLNOTECAction action) { action.AddParameter<string>("inputNodeId"); action.AddParameter<string>("outputNodeId"); }
+		private void AudioMixerSetCrosspointGainParameters(SOLNOTECAction action) { action.AddParameter<string>("inputNodeId"); action.AddParameter<string>("outputNodeId"); action.AddParameter<double>("gain"); }
+		#endregion
 	}
 }

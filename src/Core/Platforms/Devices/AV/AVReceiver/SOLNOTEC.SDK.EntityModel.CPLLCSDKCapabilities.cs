@@ -11,7 +11,7 @@ namespace SOLNOTEC.SDK.EntityModel
  public partial class CPLLCSDKCapabilities : IDisposable
 {
 
-	void __mediaBridging(SOLNOTECMediaBridging __capability)  
+	void HandleRequestCapability(SOLNOTECMediaBridging __capability)  
 	{ 
 		onConsole?.Invoke("__mediaBridging " + Name + " called");
 
@@ -64,7 +64,7 @@ namespace SOLNOTEC.SDK.EntityModel
 		}
 	}
 
-	void __mediaBridgingPropertyValue(SOLNOTECMediaBridging __capability)  
+	void HandleResponseCapability(SOLNOTECMediaBridging __capability)  
 	{
 		onConsole?.Invoke("__mediaBridgingPropertyValue " + Name + " called");
 
@@ -91,7 +91,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
 
 
-	void __mediaChannel(SOLNOTECMediaChannel __capability)  
+	void HandleRequestCapability(SOLNOTECMediaChannel __capability)  
 	{
 		onConsole?.Invoke("__mediaChannel " + Name + " called");
 
@@ -127,7 +127,7 @@ namespace SOLNOTEC.SDK.EntityModel
 		}
 	}
 
-	void __mediaChannelPropertyValue(SOLNOTECMediaChannel __capability)  
+	void HandleResponseCapability(SOLNOTECMediaChannel __capability)  
 	{
 		onConsole?.Invoke("__mediaChannelPropertyValue " + Name + " called");
 
@@ -144,7 +144,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
 
 
-	void __mediaMenuButton(SOLNOTECMediaMenuButton __capability)  
+	void HandleRequestCapability(SOLNOTECMediaMenuButton __capability)  
 	{
 		onConsole?.Invoke("__mediaMenuButton " + Name + " called");
 
@@ -215,7 +215,7 @@ namespace SOLNOTEC.SDK.EntityModel
 		}
 	}
 
-	void __mediaMenuButtonPropertyValue(SOLNOTECMediaMenuButton __capability)  
+	void HandleResponseCapability(SOLNOTECMediaMenuButton __capability)  
 	{
 		onConsole?.Invoke("__mediaMenuButtonPropertyValue " + Name + " called");
 
@@ -223,7 +223,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
 
 
-	void __mediaPlayback(SOLNOTECMediaPlayback __capability)  
+	void HandleRequestCapability(SOLNOTECMediaPlayback __capability)  
 	{
 		onConsole?.Invoke("__mediaPlayback " + Name + " called");
 
@@ -400,7 +400,7 @@ namespace SOLNOTEC.SDK.EntityModel
 		}
 	}
 
-	void __mediaPlaybackPropertyValue(SOLNOTECMediaPlayback __capability)  
+	void HandleResponseCapability(SOLNOTECMediaPlayback __capability)  
 	{
 		onConsole?.Invoke("__mediaPlaybackPropertyValue " + Name + " called");
 
@@ -438,6 +438,11 @@ namespace SOLNOTEC.SDK.EntityModel
 		{
 			__setSupportedValues("supportedShuffleModes", __capability.supportedShuffleModes);
 		}
+	}
+
+	void __setMethodValue(SOLNOTECAction __action)
+	{
+		onConsole?.Invoke("__setMethodValue " + Name + "." + __action.Name + " called");
 	}
 }
 }

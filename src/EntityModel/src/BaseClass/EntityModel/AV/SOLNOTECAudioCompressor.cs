@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using Crestron.DeviceDrivers.EntityModel;
+using Crestron.DeviceDrivers.EntityModel.Data;
+using SOLNOTEC.SDK.EntityModel;
 
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
@@ -134,5 +138,9 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 		/// Occurs when on set threshold action started.
 		/// </summary>
 		public Action<double> onSetThreshold;
+
+		public object Disable(IDictionary<string, DriverEntityValue> p) { if (onDisable == null) return DriverEntityCommandResult.Failure; onDisable(); return null; }
+		public object Enable(IDictionary<string, DriverEntityValue> p) { if (onEnable == null) return DriverEntityCommandResult.Failure; onEnable(); return null; }
+		public object SetThreshold(IDictionary<string, DriverEntityValue> p) { if (onSetThreshold == null) return DriverEntityCommandResult.Failure; onSetThreshold(SOLNOTECAction.getType<double>(p, "threshold")); return null; }
 	}
 }

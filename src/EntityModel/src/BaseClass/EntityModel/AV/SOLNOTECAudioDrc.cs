@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using Crestron.DeviceDrivers.EntityModel;
+using Crestron.DeviceDrivers.EntityModel.Data;
+using SOLNOTEC.SDK.EntityModel;
 
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
@@ -155,5 +159,10 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 		/// Occurs when the toggle drc action started.
 		/// </summary>
 		public Action onToggleDrc;
+
+		public object DrcOff(IDictionary<string, DriverEntityValue> p) { if (onDrcOff == null) return DriverEntityCommandResult.Failure; onDrcOff(); return null; }
+		public object DrcOn(IDictionary<string, DriverEntityValue> p) { if (onDrcOn == null) return DriverEntityCommandResult.Failure; onDrcOn(); return null; }
+		public object SetNightMode(IDictionary<string, DriverEntityValue> p) { if (onSetNightMode == null) return DriverEntityCommandResult.Failure; onSetNightMode(SOLNOTECAction.getType<SOLNOTECAudioDrcNightMode>(p, "nightMode")); return null; }
+		public object ToggleDrc(IDictionary<string, DriverEntityValue> p) { if (onToggleDrc == null) return DriverEntityCommandResult.Failure; onToggleDrc(); return null; }
 	}
 }

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using Crestron.DeviceDrivers.EntityModel;
+using Crestron.DeviceDrivers.EntityModel.Data;
+using SOLNOTEC.SDK.EntityModel;
 
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
@@ -77,5 +80,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 		/// Occurs when on recall preset action started.
 		/// </summary>
 		public Action<string> onRecallPreset;
+
+		public object RecallPreset(IDictionary<string, DriverEntityValue> p) { if (onRecallPreset == null) return DriverEntityCommandResult.Failure; onRecallPreset(SOLNOTECAction.getType<string>(p, "preset")); return null; }
 	}
 }

@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using Crestron.DeviceDrivers.EntityModel;
+using Crestron.DeviceDrivers.EntityModel.Data;
+using SOLNOTEC.SDK.EntityModel;
 
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
@@ -392,5 +396,15 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 		/// Occurs when on unmute action started.
 		/// </summary>
 		public Action onUnmute;
+
+		public object Lower(IDictionary<string, DriverEntityValue> p) { if (onLower == null) return DriverEntityCommandResult.Failure; onLower(SOLNOTECAction.getType<SOLNOTECCommandFunction>(p, "function")); return null; }
+		public object Mute(IDictionary<string, DriverEntityValue> p) { if (onMute == null) return DriverEntityCommandResult.Failure; onMute(); return null; }
+		public object Raise(IDictionary<string, DriverEntityValue> p) { if (onRaise == null) return DriverEntityCommandResult.Failure; onRaise(SOLNOTECAction.getType<SOLNOTECCommandFunction>(p, "function")); return null; }
+		public object SetDecibels(IDictionary<string, DriverEntityValue> p) { if (onSetDecibels == null) return DriverEntityCommandResult.Failure; onSetDecibels(SOLNOTECAction.getType<double>(p, "decibels")); return null; }
+		public object SetMode(IDictionary<string, DriverEntityValue> p) { if (onSetMode == null) return DriverEntityCommandResult.Failure; onSetMode(SOLNOTECAction.getType<SOLNOTECAudioLevelMode>(p, "mode")); return null; }
+		public object SetRelative(IDictionary<string, DriverEntityValue> p) { if (onSetRelative == null) return DriverEntityCommandResult.Failure; onSetRelative(SOLNOTECAction.getType<double>(p, "relative")); return null; }
+		public object SetToDefault(IDictionary<string, DriverEntityValue> p) { if (onSetToDefault == null) return DriverEntityCommandResult.Failure; onSetToDefault(); return null; }
+		public object ToggleMute(IDictionary<string, DriverEntityValue> p) { if (onToggleMute == null) return DriverEntityCommandResult.Failure; onToggleMute(); return null; }
+		public object Unmute(IDictionary<string, DriverEntityValue> p) { if (onUnmute == null) return DriverEntityCommandResult.Failure; onUnmute(); return null; }
 	}
 }

@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using Crestron.DeviceDrivers.EntityModel;
+using Crestron.DeviceDrivers.EntityModel.Data;
+using SOLNOTEC.SDK.EntityModel;
 
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
@@ -619,5 +623,21 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
 		/// Occurs when on set startup to default action started.
 		/// </summary>
 		public Action onSetStartupToDefault;
+
+		public object LowerMaximum(IDictionary<string, DriverEntityValue> p) { if (onLowerMaximum == null) return DriverEntityCommandResult.Failure; onLowerMaximum(SOLNOTECAction.getType<SOLNOTECCommandFunction>(p, "function")); return null; }
+		public object LowerMinimum(IDictionary<string, DriverEntityValue> p) { if (onLowerMinimum == null) return DriverEntityCommandResult.Failure; onLowerMinimum(SOLNOTECAction.getType<SOLNOTECCommandFunction>(p, "function")); return null; }
+		public object LowerStartup(IDictionary<string, DriverEntityValue> p) { if (onLowerStartup == null) return DriverEntityCommandResult.Failure; onLowerStartup(SOLNOTECAction.getType<SOLNOTECCommandFunction>(p, "function")); return null; }
+		public object RaiseMaximum(IDictionary<string, DriverEntityValue> p) { if (onRaiseMaximum == null) return DriverEntityCommandResult.Failure; onRaiseMaximum(SOLNOTECAction.getType<SOLNOTECCommandFunction>(p, "function")); return null; }
+		public object RaiseMinimum(IDictionary<string, DriverEntityValue> p) { if (onRaiseMinimum == null) return DriverEntityCommandResult.Failure; onRaiseMinimum(SOLNOTECAction.getType<SOLNOTECCommandFunction>(p, "function")); return null; }
+		public object RaiseStartup(IDictionary<string, DriverEntityValue> p) { if (onRaiseStartup == null) return DriverEntityCommandResult.Failure; onRaiseStartup(SOLNOTECAction.getType<SOLNOTECCommandFunction>(p, "function")); return null; }
+		public object SetMaximum(IDictionary<string, DriverEntityValue> p) { if (onSetMaximum == null) return DriverEntityCommandResult.Failure; onSetMaximum(SOLNOTECAction.getType<double>(p, "maximum")); return null; }
+		public object SetMaximumDecibels(IDictionary<string, DriverEntityValue> p) { if (onSetMaximumDecibels == null) return DriverEntityCommandResult.Failure; onSetMaximumDecibels(SOLNOTECAction.getType<double>(p, "maximumDecibels")); return null; }
+		public object SetMaximumToDefault(IDictionary<string, DriverEntityValue> p) { if (onSetMaximumToDefault == null) return DriverEntityCommandResult.Failure; onSetMaximumToDefault(); return null; }
+		public object SetMinimum(IDictionary<string, DriverEntityValue> p) { if (onSetMinimum == null) return DriverEntityCommandResult.Failure; onSetMinimum(SOLNOTECAction.getType<double>(p, "minimum")); return null; }
+		public object SetMinimumDecibels(IDictionary<string, DriverEntityValue> p) { if (onSetMinimumDecibels == null) return DriverEntityCommandResult.Failure; onSetMinimumDecibels(SOLNOTECAction.getType<double>(p, "minimumDecibels")); return null; }
+		public object SetMinimumToDefault(IDictionary<string, DriverEntityValue> p) { if (onSetMinimumToDefault == null) return DriverEntityCommandResult.Failure; onSetMinimumToDefault(); return null; }
+		public object SetStartup(IDictionary<string, DriverEntityValue> p) { if (onSetStartup == null) return DriverEntityCommandResult.Failure; onSetStartup(SOLNOTECAction.getType<double>(p, "startup")); return null; }
+		public object SetStartupDecibels(IDictionary<string, DriverEntityValue> p) { if (onSetStartupDecibels == null) return DriverEntityCommandResult.Failure; onSetStartupDecibels(SOLNOTECAction.getType<double>(p, "startupDecibels")); return null; }
+		public object SetStartupToDefault(IDictionary<string, DriverEntityValue> p) { if (onSetStartupToDefault == null) return DriverEntityCommandResult.Failure; onSetStartupToDefault(); return null; }
 	}
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using SOLNOTEC.BaseClass.Attributes;
 using SOLNOTEC.BaseClass;
 using SOLNOTEC.BaseClass.EntityModel;
+using Crestron.DeviceDrivers.EntityModel;
 
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
@@ -94,6 +95,9 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
         /// Defines the onEnableActivePositions
         /// </summary>
         public Action onEnableActivePositions;
+
+        public object disableActivePositions() { if (onDisableActivePositions == null) return DriverEntityCommandResult.Failure; onDisableActivePositions(); return null; }
+        public object enableActivePositions() { if (onEnableActivePositions == null) return DriverEntityCommandResult.Failure; onEnableActivePositions(); return null; }
     }
 
     /// <summary>

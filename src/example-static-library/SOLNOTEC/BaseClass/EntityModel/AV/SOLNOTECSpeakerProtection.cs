@@ -2,6 +2,7 @@ using System;
 using SOLNOTEC.BaseClass.Attributes;
 using SOLNOTEC.BaseClass;
 using SOLNOTEC.BaseClass.EntityModel;
+using Crestron.DeviceDrivers.EntityModel;
 
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
@@ -45,5 +46,8 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
         /// Defines the onOn
         /// </summary>
         public Action onOn;
+
+        public object off() { if (onOff == null) return DriverEntityCommandResult.Failure; onOff(); return null; }
+        public object on() { if (onOn == null) return DriverEntityCommandResult.Failure; onOn(); return null; }
     }
 }

@@ -45,7 +45,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
         /// <summary>
         /// Defines the onBeginSession
         /// </summary>
-        public Action<SOLNOTECVoiceControlFormat> onBeginSession;
+        public Action<int, string> onBeginSession;
 
 
         /// <summary>
