@@ -1,10 +1,12 @@
 using System.Collections.Generic;
+using Crestron.DeviceDrivers.EntityModel;
+using Crestron.DeviceDrivers.EntityModel.Data;
 
 namespace SOLNOTEC.SDK.EntityModel
 {
     public partial class CPLLCSDKCapabilities : System.IDisposable
     {
-        private void UpdateFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECMediaStream feature)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECMediaStream feature)
         {
             MediaStreamUpdateScope scope = new MediaStreamUpdateScope()
             {
@@ -48,7 +50,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.RegisterAction("stopEncoding", StaticHandlers.MediaStreamStopEncoding ?? (StaticHandlers.MediaStreamStopEncoding = new System.Action<SOLNOTECAction>(StaticHandlers.Instance.OnMediaStreamStopEncoding)), scope.StopEncoding);
             }
         }
-        private void FetchFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECMediaStream feature)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECMediaStream feature)
         {
             onConsole?.Invoke("SOLNOTECMediaStreamFeature. Fetching feature." + Name + " from the device");
             if (feature.hasDecoders)
@@ -60,7 +62,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.SetPropertyValue<Dictionary<string, SOLNOTEC.BaseClass.EntityModel.SOLNOTECMediaStreamEncoder>>("encoders", feature.encoders);
             }
         }
-        private void UpdateFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECMenuButton feature)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECMenuButton feature)
         {
             MenuButtonUpdateScope scope = new MenuButtonUpdateScope()
             {
@@ -140,11 +142,11 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.RegisterAction("up", StaticHandlers.MenuUp ?? (StaticHandlers.MenuUp = new System.Action<SOLNOTECAction>(StaticHandlers.Instance.OnMenuUp)), scope.Up);
             }
         }
-        private void FetchFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECMenuButton feature)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECMenuButton feature)
         {
             onConsole?.Invoke("SOLNOTECMenuButtonFeature. Fetching feature." + Name + " from the device");
         }
-        private void UpdateFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNumericKeypad feature)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNumericKeypad feature)
         {
             NumericKeypadUpdateScope scope = new NumericKeypadUpdateScope()
             {
@@ -163,7 +165,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.RegisterAction("backspace", StaticHandlers.KeypadBackspace ?? (StaticHandlers.KeypadBackspace = new System.Action<SOLNOTECAction>(StaticHandlers.Instance.OnKeypadBackspace)), scope.Backspace);
             }
-            if (feature.hasClear)
+            if (feature.hasNumberClear)
             {
                 this.RegisterAction("clear", StaticHandlers.KeypadClear ?? (StaticHandlers.KeypadClear = new System.Action<SOLNOTECAction>(StaticHandlers.Instance.OnKeypadClear)), scope.Clear);
             }
@@ -171,19 +173,19 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.RegisterAction("comma", StaticHandlers.KeypadComma ?? (StaticHandlers.KeypadComma = new System.Action<SOLNOTECAction>(StaticHandlers.Instance.OnKeypadComma)), scope.Comma);
             }
-            if (feature.hasEnter)
+            if (feature.hasNumberEnter)
             {
                 this.RegisterAction("enter", StaticHandlers.KeypadEnter ?? (StaticHandlers.KeypadEnter = new System.Action<SOLNOTECAction>(StaticHandlers.Instance.OnKeypadEnter)), scope.Enter);
             }
-            if (feature.hasHyphen)
+            if (feature.hasNumberDash)
             {
                 this.RegisterAction("hyphen", StaticHandlers.KeypadHyphen ?? (StaticHandlers.KeypadHyphen = new System.Action<SOLNOTECAction>(StaticHandlers.Instance.OnKeypadHyphen)), scope.Hyphen);
             }
-            if (feature.hasNumber)
+            if (feature.hasNumber0 || feature.hasNumber1 || feature.hasNumber2 || feature.hasNumber3 || feature.hasNumber4 || feature.hasNumber5 || feature.hasNumber6 || feature.hasNumber7 || feature.hasNumber8 || feature.hasNumber9)
             {
                 this.RegisterAction("number", StaticHandlers.KeypadNumber ?? (StaticHandlers.KeypadNumber = new System.Action<SOLNOTECAction>(StaticHandlers.Instance.OnKeypadNumber)), scope.Number);
             }
-            if (feature.hasPeriod)
+            if (feature.hasNumberPeriod)
             {
                 this.RegisterAction("period", StaticHandlers.KeypadPeriod ?? (StaticHandlers.KeypadPeriod = new System.Action<SOLNOTECAction>(StaticHandlers.Instance.OnKeypadPeriod)), scope.Period);
             }
@@ -192,7 +194,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.RegisterAction("pound", StaticHandlers.KeypadPound ?? (StaticHandlers.KeypadPound = new System.Action<SOLNOTECAction>(StaticHandlers.Instance.OnKeypadPound)), scope.Pound);
             }
         }
-        private void FetchFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNumericKeypad feature)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNumericKeypad feature)
         {
             onConsole?.Invoke("SOLNOTECNumericKeypad. Fetching feature." + Name + " from the device");
             if (feature.hasText)
@@ -200,7 +202,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.SetPropertyValue<string>("message", feature.text);
             }
         }
-        private void UpdateFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECLightDimmerConfiguration feature)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECLightDimmerConfiguration feature)
         {
             LightDimmerUpdateScope scope = new LightDimmerUpdateScope()
             {
@@ -210,19 +212,19 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke("SOLNOTECLightDimmerConfigurationFeature. Updating feature." + Name + " with value");
             if (scope.Feature.hasMaximumLevel || scope.Feature.hasSetMaximumLevel)
             {
-                this.RegisterRange("maxLevel", scope.Feature.maximumLevelRange);
+                this.RegisterRange("maxLevelRange", scope.Feature.maximumLevelRange);
             }
             if (scope.Feature.hasMinimumLevel || scope.Feature.hasSetMinimumLevel)
             {
-                this.RegisterRange("minLevel", scope.Feature.minimumLevelRange);
+                this.RegisterRange("minLevelRange", scope.Feature.minimumLevelRange);
             }
             if (scope.Feature.hasMaximumLevel)
             {
-                this.RegisterProperty<double>("maxLevel", "maxLevel");
+                this.RegisterProperty<double>("maxLevel", "maxLevelRange");
             }
             if (scope.Feature.hasMinimumLevel)
             {
-                this.RegisterProperty<double>("minLevel", "minLevel");
+                this.RegisterProperty<double>("minLevel", "minLevelRange");
             }
             if (scope.Feature.hasRaiseLowerTime)
             {
@@ -241,7 +243,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.RegisterAction("setRaiseLowerTime", StaticHandlers.DimmerSetRaiseLowerTime ?? (StaticHandlers.DimmerSetRaiseLowerTime = new System.Action<SOLNOTECAction>(StaticHandlers.Instance.OnDimmerSetRaiseLowerTime)), scope.SetRaiseLowerTime);
             }
         }
-        private void FetchFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECLightDimmerConfiguration feature)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECLightDimmerConfiguration feature)
         {
             onConsole?.Invoke("SOLNOTECLightDimmerConfigurationFeature. Fetching feature." + Name + " from the device");
             if (feature.hasMaximumLevel)
@@ -250,7 +252,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (feature.hasMaximumLevel || feature.hasSetMaximumLevel)
             {
-                SetRangeValue("maxLevel", feature.maximumLevelRange);
+                SetRangeValue("maxLevelRange", feature.maximumLevelRange);
             }
             if (feature.hasMinimumLevel)
             {
@@ -258,14 +260,14 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (feature.hasMinimumLevel || feature.hasSetMinimumLevel)
             {
-                SetRangeValue("minLevel", feature.minimumLevelRange);
+                SetRangeValue("minLevelRange", feature.minimumLevelRange);
             }
             if (feature.hasRaiseLowerTime)
             {
                 this.SetPropertyValue<long>("raiseLowerTime", feature.raiseLowerTime);
             }
         }
-        private void UpdateFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkAdapterInformation feature)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkAdapterInformation feature)
         {
             onConsole?.Invoke("SOLNOTECNetworkAdapterInformationFeature. Updating feature." + Name + " with value");
             if (feature.hasAdapters)
@@ -273,7 +275,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.RegisterProperty<Dictionary<string, SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkAdapterInformationAdapter>>("adapters");
             }
         }
-        private void FetchFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkAdapterInformation feature)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkAdapterInformation feature)
         {
             onConsole?.Invoke("SOLNOTECNetworkAdapterInformationFeature. Fetching feature." + Name + " from the device");
             if (feature.hasAdapters)
@@ -281,7 +283,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.SetPropertyValue<Dictionary<string, SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkAdapterInformationAdapter>>("adapters", feature.adapters);
             }
         }
-        private void UpdateFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkPort feature)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkPort feature)
         {
             NetworkPortUpdateScope scope = new NetworkPortUpdateScope()
             {
@@ -314,7 +316,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.RegisterAction("enable", null, scope.Enable);
             }
         }
-        private void FetchFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkPort feature)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkPort feature)
         {
             onConsole?.Invoke("SOLNOTECNetworkPortFeature. Fetching feature." + Name + " from the device");
             if (feature.hasIsEnabled)
@@ -334,7 +336,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.SetPropertyValue<SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkPortEthernetPhysicalProperties>("physicalStatus", feature.physicalStatus);
             }
         }
-        private void UpdateFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkPortContainer feature)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkPortContainer feature)
         {
             onConsole?.Invoke("SOLNOTECNetworkPortContainerFeature. Updating feature." + Name + " with value");
             if (feature.hasPorts)
@@ -342,7 +344,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.RegisterPorts("ports", feature.ports);
             }
         }
-        private void FetchFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkPortContainer feature)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkPortContainer feature)
         {
             onConsole?.Invoke("SOLNOTECNetworkPortContainerFeature. Fetching feature." + Name + " from the device");
             if (feature.hasPorts)
@@ -350,7 +352,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.FetchPorts("ports", feature.ports);
             }
         }
-        private void UpdateFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfiguration feature)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfiguration feature)
         {
             OccupancySensorUpdateScope scope = new OccupancySensorUpdateScope()
             {
@@ -360,7 +362,7 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke("SOLNOTECOccupancySensorConfigurationFeature. Updating feature." + Name + " with value");
             if (scope.Feature.hasProgrammaticTimeout || scope.Feature.hasSetProgrammaticTimeout)
             {
-                this.RegisterRange("sensorActiveTimeout", scope.Feature.programmaticTimeoutRange);
+                this.RegisterRange("sensorActiveTimeoutRange", scope.Feature.programmaticTimeoutRange);
             }
             if (scope.Feature.hasIndicatorOperation)
             {
@@ -372,7 +374,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (scope.Feature.hasProgrammaticTimeout)
             {
-                this.RegisterProperty<long>("sensorActiveTimeout", "sensorActiveTimeout", null, null, StringTable.Get(397407519));
+                this.RegisterProperty<long>("sensorActiveTimeout", "sensorActiveTimeoutRange", null, null, StringTable.Get(397407519));
             }
             if (scope.Feature.hasSupportedIndicatorOperations)
             {
@@ -395,7 +397,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.RegisterAction("setType", StaticHandlers.OccupancySetTimeoutType ?? (StaticHandlers.OccupancySetTimeoutType = new System.Action<SOLNOTECAction>(StaticHandlers.Instance.OnOccupancySetTimeoutType)), scope.SetTimeoutType);
             }
         }
-        private void FetchFeature(SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfiguration feature)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfiguration feature)
         {
             onConsole?.Invoke("SOLNOTECOccupancySensorConfigurationFeature. Fetching feature." + Name + " from the device");
             if (feature.hasIndicatorOperation)
@@ -412,7 +414,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (feature.hasProgrammaticTimeout || feature.hasSetProgrammaticTimeout)
             {
-                SetRangeValue("sensorActiveTimeout", feature.programmaticTimeoutRange);
+                SetRangeValue("sensorActiveTimeoutRange", feature.programmaticTimeoutRange);
             }
             if (feature.hasSupportedIndicatorOperations)
             {
@@ -422,6 +424,188 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.SetPropertyValue<SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfigurationTimeoutType>("type", feature.timeoutType);
             }
+        }
+
+        // What the actions above run: a callback of the feature, with the parameters the host passed;
+        // a callback the driver left unset answers failure, and success (null) once it ran.
+        private static object RunFeatureCallback(System.Action callback)
+        {
+            if (callback == null)
+            {
+                return DriverEntityCommandResult.Failure;
+            }
+            callback();
+            return null;
+        }
+        private static object RunFeatureCallback<T>(System.Action<T> callback, T value)
+        {
+            return RunFeatureCallback(callback == null ? null : new System.Action(() => callback(value)));
+        }
+        private static object RunFeatureCallback<T1, T2>(System.Action<T1, T2> callback, T1 value1, T2 value2)
+        {
+            return RunFeatureCallback(callback == null ? null : new System.Action(() => callback(value1, value2)));
+        }
+
+        // The setups of the actions above (cached once): each declares the parameters of its command;
+        // the menu and keypad buttons take none.
+        private sealed class StaticHandlers
+        {
+            public static readonly StaticHandlers Instance = new StaticHandlers();
+            public static System.Action<SOLNOTECAction> MediaStreamSetDecodingLocation;
+            public static System.Action<SOLNOTECAction> MediaStreamSetEncoderName;
+            public static System.Action<SOLNOTECAction> MediaStreamSetEncodingLocation;
+            public static System.Action<SOLNOTECAction> MediaStreamStartDecoding;
+            public static System.Action<SOLNOTECAction> MediaStreamStartEncoding;
+            public static System.Action<SOLNOTECAction> MediaStreamStopDecoding;
+            public static System.Action<SOLNOTECAction> MediaStreamStopEncoding;
+            public static System.Action<SOLNOTECAction> MenuBack;
+            public static System.Action<SOLNOTECAction> MenuClear;
+            public static System.Action<SOLNOTECAction> MenuDown;
+            public static System.Action<SOLNOTECAction> MenuExit;
+            public static System.Action<SOLNOTECAction> MenuHome;
+            public static System.Action<SOLNOTECAction> MenuInfo;
+            public static System.Action<SOLNOTECAction> MenuLeft;
+            public static System.Action<SOLNOTECAction> MenuMenu;
+            public static System.Action<SOLNOTECAction> MenuOptions;
+            public static System.Action<SOLNOTECAction> MenuPageDown;
+            public static System.Action<SOLNOTECAction> MenuPageUp;
+            public static System.Action<SOLNOTECAction> MenuPopupMenu;
+            public static System.Action<SOLNOTECAction> MenuRight;
+            public static System.Action<SOLNOTECAction> MenuSearch;
+            public static System.Action<SOLNOTECAction> MenuSelect;
+            public static System.Action<SOLNOTECAction> MenuSettings;
+            public static System.Action<SOLNOTECAction> MenuTopMenu;
+            public static System.Action<SOLNOTECAction> MenuUp;
+            public static System.Action<SOLNOTECAction> KeypadAsterisk;
+            public static System.Action<SOLNOTECAction> KeypadBackspace;
+            public static System.Action<SOLNOTECAction> KeypadClear;
+            public static System.Action<SOLNOTECAction> KeypadComma;
+            public static System.Action<SOLNOTECAction> KeypadEnter;
+            public static System.Action<SOLNOTECAction> KeypadHyphen;
+            public static System.Action<SOLNOTECAction> KeypadNumber;
+            public static System.Action<SOLNOTECAction> KeypadPeriod;
+            public static System.Action<SOLNOTECAction> KeypadPound;
+            public static System.Action<SOLNOTECAction> DimmerSetMaximumLevel;
+            public static System.Action<SOLNOTECAction> DimmerSetMinimumLevel;
+            public static System.Action<SOLNOTECAction> DimmerSetRaiseLowerTime;
+            public static System.Action<SOLNOTECAction> OccupancySetIndicatorOperation;
+            public static System.Action<SOLNOTECAction> OccupancySetProgrammaticTimeout;
+            public static System.Action<SOLNOTECAction> OccupancySetTimeoutType;
+            public void OnMediaStreamSetDecodingLocation(SOLNOTECAction a) { a.AddParameter<string>("decoderId"); a.AddParameter<string>("location"); }
+            public void OnMediaStreamSetEncoderName(SOLNOTECAction a) { a.AddParameter<string>("encoderId"); a.AddParameter<string>("name"); }
+            public void OnMediaStreamSetEncodingLocation(SOLNOTECAction a) { a.AddParameter<string>("encoderId"); a.AddParameter<string>("location"); }
+            public void OnMediaStreamStartDecoding(SOLNOTECAction a) { a.AddParameter<string>("decoderId"); }
+            public void OnMediaStreamStartEncoding(SOLNOTECAction a) { a.AddParameter<string>("encoderId"); }
+            public void OnMediaStreamStopDecoding(SOLNOTECAction a) { a.AddParameter<string>("decoderId"); }
+            public void OnMediaStreamStopEncoding(SOLNOTECAction a) { a.AddParameter<string>("encoderId"); }
+            public void OnMenuBack(SOLNOTECAction a) { }
+            public void OnMenuClear(SOLNOTECAction a) { }
+            public void OnMenuDown(SOLNOTECAction a) { }
+            public void OnMenuExit(SOLNOTECAction a) { }
+            public void OnMenuHome(SOLNOTECAction a) { }
+            public void OnMenuInfo(SOLNOTECAction a) { }
+            public void OnMenuLeft(SOLNOTECAction a) { }
+            public void OnMenuMenu(SOLNOTECAction a) { }
+            public void OnMenuOptions(SOLNOTECAction a) { }
+            public void OnMenuPageDown(SOLNOTECAction a) { }
+            public void OnMenuPageUp(SOLNOTECAction a) { }
+            public void OnMenuPopupMenu(SOLNOTECAction a) { }
+            public void OnMenuRight(SOLNOTECAction a) { }
+            public void OnMenuSearch(SOLNOTECAction a) { }
+            public void OnMenuSelect(SOLNOTECAction a) { }
+            public void OnMenuSettings(SOLNOTECAction a) { }
+            public void OnMenuTopMenu(SOLNOTECAction a) { }
+            public void OnMenuUp(SOLNOTECAction a) { }
+            public void OnKeypadAsterisk(SOLNOTECAction a) { }
+            public void OnKeypadBackspace(SOLNOTECAction a) { }
+            public void OnKeypadClear(SOLNOTECAction a) { }
+            public void OnKeypadComma(SOLNOTECAction a) { }
+            public void OnKeypadEnter(SOLNOTECAction a) { }
+            public void OnKeypadHyphen(SOLNOTECAction a) { }
+            public void OnKeypadNumber(SOLNOTECAction a) { a.AddParameter<long>("number"); }
+            public void OnKeypadPeriod(SOLNOTECAction a) { }
+            public void OnKeypadPound(SOLNOTECAction a) { }
+            public void OnDimmerSetMaximumLevel(SOLNOTECAction a) { a.AddParameter<double>("maxLevel"); }
+            public void OnDimmerSetMinimumLevel(SOLNOTECAction a) { a.AddParameter<double>("minLevel"); }
+            public void OnDimmerSetRaiseLowerTime(SOLNOTECAction a) { a.AddParameter<long>("raiseLowerTime"); }
+            public void OnOccupancySetIndicatorOperation(SOLNOTECAction a) { a.AddParameter<SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfigurationIndicatorOperation>("indicatorOperation"); }
+            public void OnOccupancySetProgrammaticTimeout(SOLNOTECAction a) { a.AddParameter<long>("sensorActiveTimeout"); }
+            public void OnOccupancySetTimeoutType(SOLNOTECAction a) { a.AddParameter<SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfigurationTimeoutType>("type"); }
+        }
+
+        private sealed class MediaStreamUpdateScope
+        {
+            public SOLNOTEC.BaseClass.EntityModel.SOLNOTECMediaStream Feature;
+            public object SetDecodingLocation(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetDecodingLocation, SOLNOTECAction.getString(b, "decoderId"), SOLNOTECAction.getString(b, "location"));
+            public object SetEncoderName(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetEncoderName, SOLNOTECAction.getString(b, "encoderId"), SOLNOTECAction.getString(b, "name"));
+            public object SetEncodingLocation(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetEncodingLocation, SOLNOTECAction.getString(b, "encoderId"), SOLNOTECAction.getString(b, "location"));
+            public object StartDecoding(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onStartDecoding, SOLNOTECAction.getString(b, "decoderId"));
+            public object StartEncoding(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onStartEncoding, SOLNOTECAction.getString(b, "encoderId"));
+            public object StopDecoding(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onStopDecoding, SOLNOTECAction.getString(b, "decoderId"));
+            public object StopEncoding(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onStopEncoding, SOLNOTECAction.getString(b, "encoderId"));
+        }
+
+        private sealed class MenuButtonUpdateScope
+        {
+            public SOLNOTEC.BaseClass.EntityModel.SOLNOTECMenuButton Feature;
+            public object Back(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onBack);
+            public object Clear(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onClear);
+            public object Down(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onDown);
+            public object Exit(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onExit);
+            public object Home(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onHome);
+            public object Info(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onInfo);
+            public object Left(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onLeft);
+            public object Menu(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onMenu);
+            public object Options(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onOptions);
+            public object PageDown(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onPageDown);
+            public object PageUp(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onPageUp);
+            public object PopupMenu(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onPopupMenu);
+            public object Right(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onRight);
+            public object Search(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSearch);
+            public object Select(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSelect);
+            public object Settings(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSettings);
+            public object TopMenu(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onTopMenu);
+            public object Up(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onUp);
+        }
+
+        private sealed class NumericKeypadUpdateScope
+        {
+            public SOLNOTEC.BaseClass.EntityModel.SOLNOTECNumericKeypad Feature;
+            public object Asterisk(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onAsterisk);
+            public object Backspace(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onBackspace);
+            public object Clear(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onNumberClear);
+            public object Comma(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onComma);
+            public object Enter(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onNumberEnter);
+            public object Hyphen(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onNumberDash);
+            public object Number(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onNumber, getType<long>(b, "number"));
+            public object Period(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onNumberPeriod);
+            public object Pound(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onPound);
+        }
+
+        private sealed class LightDimmerUpdateScope
+        {
+            public SOLNOTEC.BaseClass.EntityModel.SOLNOTECLightDimmerConfiguration Feature;
+            public CPLLCSDKCapabilities Owner;
+            public object SetMaximumLevel(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetMaximumLevel, System.Convert.ToDouble(Owner.CheckNumberValue(b["maxLevel"], "setMaximumLevel")));
+            public object SetMinimumLevel(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetMinimumLevel, System.Convert.ToDouble(Owner.CheckNumberValue(b["minLevel"], "setMinimumLevel")));
+            public object SetRaiseLowerTime(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetRaiseLowerTime, System.Convert.ToInt64(Owner.CheckNumberValue(b["raiseLowerTime"], "setRaiseLowerTime")));
+        }
+
+        private sealed class NetworkPortUpdateScope
+        {
+            public SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkPort Feature;
+            public CPLLCSDKCapabilities Owner;
+            public object Disable(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onDisable);
+            public object Enable(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onEnable);
+        }
+
+        private sealed class OccupancySensorUpdateScope
+        {
+            public SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfiguration Feature;
+            public CPLLCSDKCapabilities Owner;
+            public object SetIndicatorOperation(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetIndicatorOperation, getType<SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfigurationIndicatorOperation>(b, "indicatorOperation"));
+            public object SetProgrammaticTimeout(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetProgrammaticTimeout, System.Convert.ToInt64(Owner.CheckNumberValue(b["sensorActiveTimeout"], "sensorActiveTimeout")));
+            public object SetTimeoutType(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetTimeoutType, getType<SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfigurationTimeoutType>(b, "type"));
         }
     }
 }

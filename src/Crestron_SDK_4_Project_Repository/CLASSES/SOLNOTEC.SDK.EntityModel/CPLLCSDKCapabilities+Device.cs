@@ -27,7 +27,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
         private static readonly Dictionary<Type, PropertyInfo[]> cyt = new Dictionary<Type, PropertyInfo[]>();
 
-        internal void Add(SOLNOTECBatteryInformation entity)
+        internal void HandleRequestCapability(SOLNOTECBatteryInformation entity)
         {
             onConsole?.Invoke("Add: SOLNOTECBatteryInformation: " + Name);
 
@@ -75,7 +75,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddProperty<SOLNOTECBatteryInformationBatteryState>(SOLNOTECBatteryInformationProperties.STATE);
         }
 
-        internal void Update(SOLNOTECBatteryInformation entity)
+        internal void HandleResponseCapability(SOLNOTECBatteryInformation entity)
         {
             onConsole?.Invoke("Update: SOLNOTECBatteryInformation: " + Name);
 
@@ -114,7 +114,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 UpdateProperty<SOLNOTECBatteryInformationBatteryState>(SOLNOTECBatteryInformationProperties.STATE, entity.state);
         }
 
-        internal void Add(SOLNOTECControlPanel entity)
+        internal void HandleRequestCapability(SOLNOTECControlPanel entity)
         {
             onConsole?.Invoke("Add: SOLNOTECControlPanel: " + Name);
 
@@ -130,7 +130,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     (args) => entity.EnablePanelLock());
         }
 
-        internal void Update(SOLNOTECControlPanel entity)
+        internal void HandleResponseCapability(SOLNOTECControlPanel entity)
         {
             onConsole?.Invoke("Update: SOLNOTECControlPanel: " + Name);
 
@@ -138,7 +138,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 UpdateProperty<bool>(SOLNOTECControlPanelProperties.IS_PANEL_LOCKED, entity.isPanelLocked);
         }
 
-        internal void Add(SOLNOTECCustomCommand entity)
+        internal void HandleRequestCapability(SOLNOTECCustomCommand entity)
         {
             onConsole?.Invoke("Add: SOLNOTECCustomCommand: " + Name);
 
@@ -146,12 +146,12 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddMethod(SOLNOTECCustomCommandMethods.SEND_DATA, SOLNOTECInvoke_CustomCommand_SendData, (args) => entity.SendData());
         }
 
-        internal void Update(SOLNOTECCustomCommand entity)
+        internal void HandleResponseCapability(SOLNOTECCustomCommand entity)
         {
             onConsole?.Invoke("Update: SOLNOTECCustomCommand: " + Name);
         }
 
-        internal void Add(SOLNOTECDeviceAutoPowerOff entity)
+        internal void HandleRequestCapability(SOLNOTECDeviceAutoPowerOff entity)
         {
             onConsole?.Invoke("Add: SOLNOTECDeviceAutoPowerOff: " + Name);
 
@@ -191,7 +191,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     (args) => cyo.SetDelayTime((int)args[SOLNOTECDeviceAutoPowerOffArguments.TIME]));
         }
 
-        internal void Update(SOLNOTECDeviceAutoPowerOff entity)
+        internal void HandleResponseCapability(SOLNOTECDeviceAutoPowerOff entity)
         {
             onConsole?.Invoke("Update: SOLNOTECDeviceAutoPowerOff: " + Name);
 
@@ -210,7 +210,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 UpdateProperty<long>(SOLNOTECDeviceAutoPowerOffProperties.TIME, entity.time);
         }
 
-        internal void Add(SOLNOTECDeviceComponentLabel entity)
+        internal void HandleRequestCapability(SOLNOTECDeviceComponentLabel entity)
         {
             onConsole?.Invoke("Add: SOLNOTECDeviceComponentLabel: " + Name);
 
@@ -221,7 +221,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddProperty<string>(SOLNOTECDeviceComponentLabelProperties.TEXT);
         }
 
-        internal void Update(SOLNOTECDeviceComponentLabel entity)
+        internal void HandleResponseCapability(SOLNOTECDeviceComponentLabel entity)
         {
             onConsole?.Invoke("Update: SOLNOTECDeviceComponentLabel: " + Name);
 
@@ -232,7 +232,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 UpdateProperty<string>(SOLNOTECDeviceComponentLabelProperties.TEXT, entity.text);
         }
 
-        internal void Add(SOLNOTECDeviceConfiguration entity)
+        internal void HandleRequestCapability(SOLNOTECDeviceConfiguration entity)
         {
             onConsole?.Invoke("Add: SOLNOTECDeviceConfiguration: " + Name);
 
@@ -243,13 +243,13 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddMethod(SOLNOTECDeviceConfigurationMethods.RESET_TO_DEFAULTS, null, (args) => entity.ResetToDefaults());
         }
 
-        internal void Update(SOLNOTECDeviceConfiguration entity)
+        internal void HandleResponseCapability(SOLNOTECDeviceConfiguration entity)
         {
             onConsole?.Invoke("Update: SOLNOTECDeviceConfiguration: " + Name);
 
         }
 
-        internal void Add(SOLNOTECDeviceIdentification entity)
+        internal void HandleRequestCapability(SOLNOTECDeviceIdentification entity)
         {
             onConsole?.Invoke("Add: SOLNOTECDeviceIdentification: " + Name);
 
@@ -265,7 +265,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     (args) => entity.StopIdentifying());
         }
 
-        internal void Update(SOLNOTECDeviceIdentification entity)
+        internal void HandleResponseCapability(SOLNOTECDeviceIdentification entity)
         {
             onConsole?.Invoke("Update: SOLNOTECDeviceIdentification: " + Name);
 
@@ -273,7 +273,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 UpdateProperty<bool>(SOLNOTECDeviceIdentificationProperties.IS_IDENTIFYING, entity.isIdentifying);
         }
 
-        internal void Add(SOLNOTECDeviceInformation entity)
+        internal void HandleRequestCapability(SOLNOTECDeviceInformation entity)
         {
             onConsole?.Invoke("Add: SOLNOTECDeviceInformation: " + Name);
 
@@ -302,7 +302,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddProperty<string>(SOLNOTECDeviceInformationProperties.UX_CATEGORY);
         }
 
-        internal void Update(SOLNOTECDeviceInformation entity)
+        internal void HandleResponseCapability(SOLNOTECDeviceInformation entity)
         {
             onConsole?.Invoke("Update: SOLNOTECDeviceInformation: " + Name);
 
@@ -337,7 +337,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 UpdateProperty<string>(SOLNOTECDeviceInformationProperties.UX_CATEGORY, entity.uxCategory);
         }
 
-        internal void Add(SOLNOTECDeviceName entity)
+        internal void HandleRequestCapability(SOLNOTECDeviceName entity)
         {
             onConsole?.Invoke("Add: SOLNOTECDeviceName: " + Name);
 
@@ -351,7 +351,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     (args) => cyo.SetName((string)args[SOLNOTECDeviceNameArguments.NAME]));
         }
 
-        internal void Update(SOLNOTECDeviceName entity)
+        internal void HandleResponseCapability(SOLNOTECDeviceName entity)
         {
             onConsole?.Invoke("Update: SOLNOTECDeviceName: " + Name);
 
@@ -359,7 +359,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 UpdateProperty<string>(SOLNOTECDeviceNameProperties.NAME, entity.name);
         }
 
-        internal void Add(SOLNOTECDevicePower entity)
+        internal void HandleRequestCapability(SOLNOTECDevicePower entity)
         {
             onConsole?.Invoke("Add: SOLNOTECDevicePower: " + Name);
 
@@ -414,7 +414,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddMethod(SOLNOTECDevicePowerMethods.TOGGLE, null, (args) => entity.PowerToggle());
         }
 
-        internal void Update(SOLNOTECDevicePower entity)
+        internal void HandleResponseCapability(SOLNOTECDevicePower entity)
         {
             onConsole?.Invoke("Update: SOLNOTECDevicePower: " + Name);
 
@@ -442,7 +442,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 UpdateProperty<SOLNOTECDevicePowerState>(SOLNOTECDevicePowerProperties.STATE, entity.state);
         }
 
-        internal void Add(SOLNOTECDevicePowerSaving entity)
+        internal void HandleRequestCapability(SOLNOTECDevicePowerSaving entity)
         {
             onConsole?.Invoke("Add: SOLNOTECDevicePowerSaving: " + Name);
 
@@ -469,7 +469,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddMethod(SOLNOTECDevicePowerSavingMethods.WAKE, null, (args) => entity.Wake());
         }
 
-        internal void Update(SOLNOTECDevicePowerSaving entity)
+        internal void HandleResponseCapability(SOLNOTECDevicePowerSaving entity)
         {
             onConsole?.Invoke("Update: SOLNOTECDevicePowerSaving: " + Name);
 
@@ -482,7 +482,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     entity.supportedModes);
         }
 
-        internal void Add(SOLNOTECErrorIndicator entity)
+        internal void HandleRequestCapability(SOLNOTECErrorIndicator entity)
         {
             onConsole?.Invoke("Add: SOLNOTECErrorIndicator: " + Name);
 
@@ -490,7 +490,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddProperty<List<SOLNOTECErrorIndicatorDeviceErrorCode>>(SOLNOTECErrorIndicatorProperties.ERROR_CODES);
         }
 
-        internal void Update(SOLNOTECErrorIndicator entity)
+        internal void HandleResponseCapability(SOLNOTECErrorIndicator entity)
         {
             onConsole?.Invoke("Update: SOLNOTECErrorIndicator: " + Name);
 
@@ -500,7 +500,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     entity.errorCodes);
         }
 
-        internal void Add(SOLNOTECIndicatorLight entity)
+        internal void HandleRequestCapability(SOLNOTECIndicatorLight entity)
         {
             onConsole?.Invoke("Add: SOLNOTECIndicatorLight: " + Name);
 
@@ -565,6 +565,34 @@ namespace SOLNOTEC.SDK.EntityModel
                     SOLNOTECIndicatorLightMethods.SET_INTENSITY,
                     SOLNOTECInvoke_IndicatorLight_SetIntensity,
                     (args) => entity.LedSetIntensity(Convert.ToDouble(CheckNumberValue(args[SOLNOTECIndicatorLightArguments.INTENSITY], "SOLNOTECInvoke: " + SOLNOTECInvoke_IndicatorLight_SetIntensity.ToString()))));
+        }
+
+        // The setups of the commands above: each declares the command's parameter under its argument name.
+        private readonly Action<SOLNOTECAction> SOLNOTECInvoke_CustomCommand_SendData = (a) => a.AddParameter<string>(SOLNOTECCustomCommandArguments.DATA);
+        private readonly Action<SOLNOTECAction> SOLNOTECInvoke_Device_Configure = (a) => a.AddParameter<string>(SOLNOTECDeviceAutoPowerOffArguments.CONFIGURATION);
+        private readonly Action<SOLNOTECAction> SOLNOTECInvoke_Device_SetTime = (a) => a.AddParameter<long>(SOLNOTECDeviceAutoPowerOffArguments.TIME);
+        private readonly Action<SOLNOTECAction> SOLNOTECInvoke_Device_SetName = (a) => a.AddParameter<string>(SOLNOTECDeviceNameArguments.NAME);
+        private readonly Action<SOLNOTECAction> SOLNOTECInvoke_Device_SetReadyTimeAfterPowerOff = (a) => a.AddParameter<long>(SOLNOTECDevicePowerArguments.READY_TIME_AFTER_POWER_OFF);
+        private readonly Action<SOLNOTECAction> SOLNOTECInvoke_Device_SetReadyTimeAfterPowerOn = (a) => a.AddParameter<long>(SOLNOTECDevicePowerArguments.READY_TIME_AFTER_POWER_ON);
+        private readonly Action<SOLNOTECAction> SOLNOTECInvoke_Device_SetMode = (a) => a.AddParameter<string>(SOLNOTECDevicePowerSavingArguments.MODE);
+        private readonly Action<SOLNOTECAction> SOLNOTECInvoke_IndicatorLight_SetColor = (a) => a.AddParameter<string>(SOLNOTECIndicatorLightArguments.COLOR);
+        private readonly Action<SOLNOTECAction> SOLNOTECInvoke_IndicatorLight_SetColorRgb = (a) => a.AddParameter<string>(SOLNOTECIndicatorLightArguments.COLOR_RGB);
+        private readonly Action<SOLNOTECAction> SOLNOTECInvoke_IndicatorLight_SetIntensity = (a) => a.AddParameter<double>(SOLNOTECIndicatorLightArguments.INTENSITY);
+
+        /// <summary>
+        /// The number a command parameter holds (a host value or a plain number).
+        /// A value that is not a number throws, naming where it came from, so the command fails.
+        /// </summary>
+        private object CheckNumberValue(object value, string source)
+        {
+            object number = value is DriverEntityValue ? ((DriverEntityValue)value).Value : value;
+            if (number is sbyte || number is byte || number is short || number is ushort || number is int || number is uint ||
+                number is long || number is ulong || number is float || number is double || number is decimal)
+            {
+                return number;
+            }
+
+            throw new ArgumentException(source + ": the value '" + number + "' is not a number.");
         }
     }
 }

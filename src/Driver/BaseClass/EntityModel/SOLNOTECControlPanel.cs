@@ -22,5 +22,9 @@ namespace SOLNOTEC.BaseClass.EntityModel
             onIsPanelLocked?.Invoke(param);
         }
         #endregion-----------------------------------------
+        #region Methods
+        public object DisablePanelLock() { if (onDisablePanelLock == null) return DriverEntityCommandResult.Failure; onDisablePanelLock(); return null; }
+        public object EnablePanelLock() { if (onEnablePanelLock == null) return DriverEntityCommandResult.Failure; onEnablePanelLock(); return null; }
+        #endregion
     }
 }

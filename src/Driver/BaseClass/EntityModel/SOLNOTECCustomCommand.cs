@@ -14,6 +14,11 @@ namespace SOLNOTEC.BaseClass.EntityModel
         #endregion
     }
 
+    public static class SOLNOTECCustomCommandArguments
+    {
+        public const string DATA = "data";
+    }
+
     public static class SOLNOTECCustomCommandMethods
     {
         public const string SEND_DATA = "sendData";

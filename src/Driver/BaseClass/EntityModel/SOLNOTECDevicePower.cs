@@ -29,6 +29,11 @@ namespace SOLNOTEC.BaseClass.EntityModel
         #endregion
         #region public void invoke methods---------------------
         #endregion-----------------------------------------
+        #region Methods
+        public object PowerOff() { if (onOff == null) return DriverEntityCommandResult.Failure; onOff(); return null; }
+        public object PowerOn() { if (onOn == null) return DriverEntityCommandResult.Failure; onOn(); return null; }
+        public object PowerToggle() { if (onToggle == null) return DriverEntityCommandResult.Failure; onToggle(); return null; }
+        #endregion
     }
 
     /// <summary>

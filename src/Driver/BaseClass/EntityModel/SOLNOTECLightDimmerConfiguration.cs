@@ -5,6 +5,9 @@ namespace SOLNOTEC.BaseClass.EntityModel
     public class SOLNOTECLightDimmerConfiguration
     {
         #region Member Properties
+        public Action<double> onSetMaximumLevel { get; set; }
+        public Action<double> onSetMinimumLevel { get; set; }
+        public Action<long> onSetRaiseLowerTime { get; set; }
         public double maximumLevel { get; set; }
         public double minimumLevel { get; set; }
         public long raiseLowerTime { get; set; }

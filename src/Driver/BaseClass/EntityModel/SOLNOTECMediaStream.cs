@@ -6,6 +6,13 @@ namespace SOLNOTEC.BaseClass.EntityModel
     public class SOLNOTECMediaStream
     {
         #region Member Properties
+        public Action<string, string> onSetDecodingLocation { get; set; }
+        public Action<string, string> onSetEncoderName { get; set; }
+        public Action<string, string> onSetEncodingLocation { get; set; }
+        public Action<string> onStartDecoding { get; set; }
+        public Action<string> onStartEncoding { get; set; }
+        public Action<string> onStopDecoding { get; set; }
+        public Action<string> onStopEncoding { get; set; }
         public Dictionary<string, SOLNOTECMediaStreamDecoder> decoders { get; set; }
         public Dictionary<string, SOLNOTECMediaStreamEncoder> encoders { get; set; }
         public bool hasDecoders { get; set; }

@@ -6,6 +6,9 @@ namespace SOLNOTEC.BaseClass.EntityModel
     public class SOLNOTECOccupancySensorConfiguration
     {
         #region Member Properties
+        public Action<SOLNOTECOccupancySensorConfigurationIndicatorOperation> onSetIndicatorOperation { get; set; }
+        public Action<long> onSetProgrammaticTimeout { get; set; }
+        public Action<SOLNOTECOccupancySensorConfigurationTimeoutType> onSetTimeoutType { get; set; }
         public SOLNOTECOccupancySensorConfigurationIndicatorOperation indicatorOperation { get; set; }
         public List<SOLNOTECOccupancySensorConfigurationIndicatorOperation> supportedIndicatorOperations { get; set; }
         public string localTimeout { get; set; }
