@@ -36,6 +36,11 @@ namespace SOLNOTEC.SDK.EntityModel
       }
     }
 
+    private sealed partial class fe
+    {
+      public SOLNOTECMediaSignal elx;
+    }
+
     private sealed class ff
     {
       public SOLNOTECPlatformWirelessController emg;

@@ -1,5 +1,7 @@
 using Crestron.DeviceDrivers.EntityModel.Data;
+using Crestron.DeviceDrivers.EntityModel;
 using System.Collections.Generic;
+using SOLNOTEC.BaseClass;
 using SOLNOTEC.BaseClass.EntityModel;
 
 namespace SOLNOTEC.SDK.EntityModel
@@ -13,7 +15,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
 
 
-        private void VisitSOLNOTECIndicatorLightEndpoints(SOLNOTECIndicatorLight capability)
+        private void HandleResponseCapability(SOLNOTECIndicatorLight capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting IndicatorLight...");
             //check if any feature should be accessable.
@@ -53,7 +55,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
 
 
-        private void VisitSOLNOTECRebootController(SOLNOTECRebootController capability)
+        private void HandleRequestCapability(SOLNOTECRebootController capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting RebootController...");
             ///check each feature availability.
@@ -70,7 +72,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 ActionsAdd("reboot", null, Reboot); ;
             }
         }
-        private void VisitSOLNOTECRebootControllerEndpoints(SOLNOTECRebootController capability)
+        private void HandleResponseCapability(SOLNOTECRebootController capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting RebootController...");
             //check if any feature should be accessable.
@@ -83,13 +85,20 @@ namespace SOLNOTEC.SDK.EntityModel
                 EndpointsAdd("status", capability.status);
             }
         }
+        private object Reboot(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECRebootController capability = cyo.Capabilities.rebootController;
+            if (capability?.onReboot == null) return DriverEntityCommandResult.Failure;
+            capability.onReboot();
+            return null;
+        }
         #endregion
 
         #region SOLNOTECReporting
 
 
 
-        private void VisitSOLNOTECReporting(SOLNOTECReporting capability)
+        private void HandleRequestCapability(SOLNOTECReporting capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting Reporting...");
             ///check each feature availability.
@@ -102,7 +111,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 ActionsAdd("configureProperty", (actionObject => DescribeConfigureProperty(actionObject)), ConfigureProperty); ;
             }
         }
-        private void VisitSOLNOTECReportingEndpoints(SOLNOTECReporting capability)
+        private void HandleResponseCapability(SOLNOTECReporting capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting Reporting...");
             //check if any feature should be accessable.
@@ -111,6 +120,18 @@ namespace SOLNOTEC.SDK.EntityModel
                 EndpointsAdd("propertyConfigurations", capability.propertyConfigurations);
             }
         }
+        private object ConfigureProperty(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECReporting capability = cyo.Capabilities.reporting;
+            if (capability?.onConfigureProperty == null) return DriverEntityCommandResult.Failure;
+            capability.onConfigureProperty(getType<string>(parameters, "propertyName"), getType<SOLNOTECReportingConfiguration>(parameters, "configuration"));
+            return null;
+        }
+        private void DescribeConfigureProperty(SOLNOTECAction action)
+        {
+            action.AddParameter<string>("propertyName");
+            action.AddParameter<SOLNOTECReportingConfiguration>("configuration");
+        }
         #endregion
 
 
@@ -118,7 +139,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
 
 
-        private void VisitSOLNOTECSceneController(SOLNOTECSceneController capability)
+        private void HandleRequestCapability(SOLNOTECSceneController capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting SceneController...");
             ///check each feature availability.
@@ -138,7 +159,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 ObjectsAdd<System.Collections.Generic.Dictionary<string, SOLNOTECSceneControllerScene>>("scenes", null, null, null, null, null, null);
             }
-            if (capability.hasRecallScene)
+            if (capability.hasReceallScene)
             {
                 ActionsAdd("recallScene", (actionObject => DescribeRecallScene(actionObject)), RecallScene); ;
             }
@@ -155,7 +176,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 ActionsAdd("stopCycling", null, StopCycling); ;
             }
         }
-        private void VisitSOLNOTECSceneControllerEndpoints(SOLNOTECSceneController capability)
+        private void HandleResponseCapability(SOLNOTECSceneController capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting SceneController...");
             //check if any feature should be accessable.
@@ -176,6 +197,44 @@ namespace SOLNOTEC.SDK.EntityModel
                 EndpointsAdd("scenes", capability.scenes);
             }
         }
+        private object RecallScene(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECSceneController capability = cyo.Capabilities.sceneController;
+            if (capability?.onRecallScene == null) return DriverEntityCommandResult.Failure;
+            capability.onRecallScene(getType<int>(parameters, "index"), (int)getType<SOLNOTECSceneControllerSceneType>(parameters, "type"));
+            return null;
+        }
+        private object SaveScene(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECSceneController capability = cyo.Capabilities.sceneController;
+            if (capability?.onSaveScene == null) return DriverEntityCommandResult.Failure;
+            capability.onSaveScene(getType<int>(parameters, "index"), (int)getType<SOLNOTECSceneControllerSceneType>(parameters, "type"));
+            return null;
+        }
+        private object StartCycling(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECSceneController capability = cyo.Capabilities.sceneController;
+            if (capability?.onStartCycling == null) return DriverEntityCommandResult.Failure;
+            capability.onStartCycling();
+            return null;
+        }
+        private object StopCycling(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECSceneController capability = cyo.Capabilities.sceneController;
+            if (capability?.onStopCycling == null) return DriverEntityCommandResult.Failure;
+            capability.onStopCycling();
+            return null;
+        }
+        private void DescribeRecallScene(SOLNOTECAction action)
+        {
+            action.AddParameter<int>("index");
+            action.AddParameter<SOLNOTECSceneControllerSceneType>("type");
+        }
+        private void DescribeSaveScene(SOLNOTECAction action)
+        {
+            action.AddParameter<int>("index");
+            action.AddParameter<SOLNOTECSceneControllerSceneType>("type");
+        }
         #endregion
 
 
@@ -183,7 +242,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
 
 
-        private void VisitSOLNOTECSignalStrength(SOLNOTECSignalStrength capability)
+        private void HandleRequestCapability(SOLNOTECSignalStrength capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting SignalStrength...");
             ///check each feature availability.
@@ -204,7 +263,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 ObjectsAdd<string>("strength", null, null, "strengthValues", null, null, null);
             }
         }
-        private void VisitSOLNOTECSignalStrengthEndpoints(SOLNOTECSignalStrength capability)
+        private void HandleResponseCapability(SOLNOTECSignalStrength capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting SignalStrength...");
             //check if any feature should be accessable.
@@ -232,7 +291,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
 
 
-        private void VisitSOLNOTECSoftwareUpdate(SOLNOTECSoftwareUpdate capability)
+        private void HandleRequestCapability(SOLNOTECSoftwareUpdate capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting SoftwareUpdate...");
             ///check each feature availability.
@@ -249,7 +308,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 ActionsAdd("enableAutoUpdate", null, EnableAutoUpdate); ;
             }
         }
-        private void VisitSOLNOTECSoftwareUpdateEndpoints(SOLNOTECSoftwareUpdate capability)
+        private void HandleResponseCapability(SOLNOTECSoftwareUpdate capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting SoftwareUpdate...");
             //check if any feature should be accessable.
@@ -258,6 +317,20 @@ namespace SOLNOTEC.SDK.EntityModel
                 EndpointsAdd("isAutoUpdateEnabled", capability.isAutoUpdateEnabled);
             }
         }
+        private object DisableAutoUpdate(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECSoftwareUpdate capability = cyo.Capabilities.softwareUpdate;
+            if (capability?.onDisableAutoUpdate == null) return DriverEntityCommandResult.Failure;
+            capability.onDisableAutoUpdate();
+            return null;
+        }
+        private object EnableAutoUpdate(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECSoftwareUpdate capability = cyo.Capabilities.softwareUpdate;
+            if (capability?.onEnableAutoUpdate == null) return DriverEntityCommandResult.Failure;
+            capability.onEnableAutoUpdate();
+            return null;
+        }
         #endregion
 
 
@@ -265,7 +338,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
 
 
-        private void VisitSOLNOTECSystemDiagnostics(SOLNOTECSystemDiagnostics capability)
+        private void HandleRequestCapability(SOLNOTECSystemDiagnostics capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting SystemDiagnostics...");
             ///check each feature availability.
@@ -290,7 +363,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 ObjectsAdd<long>("uptimeMinutes", null, null, null, "min", null, null);
             }
         }
-        private void VisitSOLNOTECSystemDiagnosticsEndpoints(SOLNOTECSystemDiagnostics capability)
+        private void HandleResponseCapability(SOLNOTECSystemDiagnostics capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting SystemDiagnostics...");
             //check if any feature should be accessable.
@@ -322,7 +395,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
 
 
-        private void VisitSOLNOTECWebConfigurable(SOLNOTECWebConfigurable capability)
+        private void HandleRequestCapability(SOLNOTECWebConfigurable capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting WebConfigurable...");
             ///check each feature availability.
@@ -331,7 +404,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 ObjectsAdd<string>("url", null, null, null, null, null, null);
             }
         }
-        private void VisitSOLNOTECWebConfigurableEndpoints(SOLNOTECWebConfigurable capability)
+        private void HandleResponseCapability(SOLNOTECWebConfigurable capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting WebConfigurable...");
             //check if any feature should be accessable.
@@ -346,7 +419,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
 
 
-        private void VisitSOLNOTECCameraBrightness(SOLNOTECCameraBrightness capability)
+        private void HandleRequestCapability(SOLNOTECCameraBrightness capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting CameraBrightness...");
             ///check each feature availability.
@@ -383,7 +456,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 ActionsAdd("set", (actionObject => DescribeBrightnessSet(actionObject)), SetBrightness); ;
             }
         }
-        private void VisitSOLNOTECCameraBrightnessEndpoints(SOLNOTECCameraBrightness capability)
+        private void HandleResponseCapability(SOLNOTECCameraBrightness capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting CameraBrightness...");
             //check if any feature should be accessable.
@@ -400,6 +473,53 @@ namespace SOLNOTEC.SDK.EntityModel
                 EndpointsAddRange("levelRange", capability.levelRange);
             }
         }
+        private object DisableAutoAdjust(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraBrightness capability = cyo.Capabilities.cameraBrightness;
+            if (capability?.onDisableAutoAdjust == null) return DriverEntityCommandResult.Failure;
+            capability.onDisableAutoAdjust();
+            return null;
+        }
+        private object EnableAutoAdjust(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraBrightness capability = cyo.Capabilities.cameraBrightness;
+            if (capability?.onEnableAutoAdjust == null) return DriverEntityCommandResult.Failure;
+            capability.onEnableAutoAdjust();
+            return null;
+        }
+        private object Lower(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraBrightness capability = cyo.Capabilities.cameraBrightness;
+            if (capability?.onLower == null) return DriverEntityCommandResult.Failure;
+            capability.onLower(getType<SOLNOTECCommandFunction>(parameters, "function"));
+            return null;
+        }
+        private object Raise(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraBrightness capability = cyo.Capabilities.cameraBrightness;
+            if (capability?.onRaise == null) return DriverEntityCommandResult.Failure;
+            capability.onRaise(getType<SOLNOTECCommandFunction>(parameters, "function"));
+            return null;
+        }
+        private object SetBrightness(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraBrightness capability = cyo.Capabilities.cameraBrightness;
+            if (capability?.onSet == null) return DriverEntityCommandResult.Failure;
+            capability.onSet(getType<double>(parameters, "level"));
+            return null;
+        }
+        private void DescribeBrightnessLower(SOLNOTECAction action)
+        {
+            action.AddParameter<SOLNOTECCommandFunction>("function");
+        }
+        private void DescribeBrightnessRaise(SOLNOTECAction action)
+        {
+            action.AddParameter<SOLNOTECCommandFunction>("function");
+        }
+        private void DescribeBrightnessSet(SOLNOTECAction action)
+        {
+            action.AddParameter<double>("level");
+        }
         #endregion
 
 
@@ -407,7 +527,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
 
 
-        private void VisitSOLNOTECCameraExposure(SOLNOTECCameraExposure capability)
+        private void HandleRequestCapability(SOLNOTECCameraExposure capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting CameraExposure...");
             ///check each feature availability.
@@ -516,7 +636,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 ActionsAdd("setShutterSpeed", (actionObject => DescribeSetShutterSpeed(actionObject)), SetShutterSpeed); ;
             }
         }
-        private void VisitSOLNOTECCameraExposureEndpoints(SOLNOTECCameraExposure capability)
+        private void HandleResponseCapability(SOLNOTECCameraExposure capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting CameraExposure...");
             //check if any feature should be accessable.
@@ -565,6 +685,163 @@ namespace SOLNOTEC.SDK.EntityModel
                 EndpointsAdd("supportedExposureModes", capability.supportedExposureModes);
             }
         }
+        private object DisableExposureCompensation(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onDisableExposureCompensation == null) return DriverEntityCommandResult.Failure;
+            capability.onDisableExposureCompensation();
+            return null;
+        }
+        private object EnableExposureCompensation(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onEnableExposureCompensation == null) return DriverEntityCommandResult.Failure;
+            capability.onEnableExposureCompensation();
+            return null;
+        }
+        private object LowerExposureCompensation(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onLowerExposureCompensation == null) return DriverEntityCommandResult.Failure;
+            capability.onLowerExposureCompensation(getType<SOLNOTECCommandFunction>(parameters, "function"));
+            return null;
+        }
+        private object LowerGain(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onLowerGain == null) return DriverEntityCommandResult.Failure;
+            capability.onLowerGain(getType<SOLNOTECCommandFunction>(parameters, "function"));
+            return null;
+        }
+        private object LowerIris(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onLowerIris == null) return DriverEntityCommandResult.Failure;
+            capability.onLowerIris(getType<SOLNOTECCommandFunction>(parameters, "function"));
+            return null;
+        }
+        private object LowerShutterSpeed(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onLowerShutterSpeed == null) return DriverEntityCommandResult.Failure;
+            capability.onLowerShutterSpeed(getType<SOLNOTECCommandFunction>(parameters, "function"));
+            return null;
+        }
+        private object RaiseExposureCompensation(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onRaiseExposureCompensation == null) return DriverEntityCommandResult.Failure;
+            capability.onRaiseExposureCompensation(getType<SOLNOTECCommandFunction>(parameters, "function"));
+            return null;
+        }
+        private object RaiseGain(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onRaiseGain == null) return DriverEntityCommandResult.Failure;
+            capability.onRaiseGain(getType<SOLNOTECCommandFunction>(parameters, "function"));
+            return null;
+        }
+        private object RaiseIris(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onRaiseIris == null) return DriverEntityCommandResult.Failure;
+            capability.onRaiseIris(getType<SOLNOTECCommandFunction>(parameters, "function"));
+            return null;
+        }
+        private object RaiseShutterSpeed(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onRaiseShutterSpeed == null) return DriverEntityCommandResult.Failure;
+            capability.onRaiseShutterSpeed(getType<SOLNOTECCommandFunction>(parameters, "function"));
+            return null;
+        }
+        private object SetExposureCompensation(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onSetExposureCompensation == null) return DriverEntityCommandResult.Failure;
+            capability.onSetExposureCompensation(getType<long>(parameters, "exposureCompensation"));
+            return null;
+        }
+        private object SetExposureMode(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onSetExposureMode == null) return DriverEntityCommandResult.Failure;
+            capability.onSetExposureMode(getType<SOLNOTECCameraExposureExposureMode>(parameters, "exposureMode"));
+            return null;
+        }
+        private object SetGain(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onSetGain == null) return DriverEntityCommandResult.Failure;
+            capability.onSetGain(getType<double>(parameters, "gain"));
+            return null;
+        }
+        private object SetIris(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onSetIris == null) return DriverEntityCommandResult.Failure;
+            capability.onSetIris(getType<double>(parameters, "iris"));
+            return null;
+        }
+        private object SetShutterSpeed(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            if (capability?.onSetShutterSpeed == null) return DriverEntityCommandResult.Failure;
+            capability.onSetShutterSpeed(getType<double>(parameters, "shutterSpeed"));
+            return null;
+        }
+        private void DescribeLowerExposureCompensation(SOLNOTECAction action)
+        {
+            action.AddParameter<SOLNOTECCommandFunction>("function");
+        }
+        private void DescribeLowerGain(SOLNOTECAction action)
+        {
+            action.AddParameter<SOLNOTECCommandFunction>("function");
+        }
+        private void DescribeLowerIris(SOLNOTECAction action)
+        {
+            action.AddParameter<SOLNOTECCommandFunction>("function");
+        }
+        private void DescribeLowerShutterSpeed(SOLNOTECAction action)
+        {
+            action.AddParameter<SOLNOTECCommandFunction>("function");
+        }
+        private void DescribeRaiseExposureCompensation(SOLNOTECAction action)
+        {
+            action.AddParameter<SOLNOTECCommandFunction>("function");
+        }
+        private void DescribeRaiseGain(SOLNOTECAction action)
+        {
+            action.AddParameter<SOLNOTECCommandFunction>("function");
+        }
+        private void DescribeRaiseIris(SOLNOTECAction action)
+        {
+            action.AddParameter<SOLNOTECCommandFunction>("function");
+        }
+        private void DescribeRaiseShutterSpeed(SOLNOTECAction action)
+        {
+            action.AddParameter<SOLNOTECCommandFunction>("function");
+        }
+        private void DescribeSetExposureCompensation(SOLNOTECAction action)
+        {
+            action.AddParameter<long>("exposureCompensation");
+        }
+        private void DescribeSetExposureMode(SOLNOTECAction action)
+        {
+            action.AddParameter<SOLNOTECCameraExposureExposureMode>("exposureMode");
+        }
+        private void DescribeSetGain(SOLNOTECAction action)
+        {
+            action.AddParameter<double>("gain");
+        }
+        private void DescribeSetIris(SOLNOTECAction action)
+        {
+            action.AddParameter<double>("iris");
+        }
+        private void DescribeSetShutterSpeed(SOLNOTECAction action)
+        {
+            action.AddParameter<double>("shutterSpeed");
+        }
         #endregion
 
 
@@ -572,7 +849,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
 
 
-        private void VisitSOLNOTECCameraPrivacy(SOLNOTECCameraPrivacy capability)
+        private void HandleRequestCapability(SOLNOTECCameraPrivacy capability)
         {
             onConsole?.Invoke("CPLLCSDKCapabilities:AVReceiver " + this.Name + "'s Visiting CameraPrivacy...");
             ///check each feature availability.
@@ -600,6 +877,34 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 ActionsAdd("enableAutoMode", null, EnableAutoMode); ;
             }
+        }
+        private object Disable(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraPrivacy capability = cyo.Capabilities.cameraPrivacy;
+            if (capability?.onDisable == null) return DriverEntityCommandResult.Failure;
+            capability.onDisable();
+            return null;
+        }
+        private object DisableAutoMode(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraPrivacy capability = cyo.Capabilities.cameraPrivacy;
+            if (capability?.onDisableAutoMode == null) return DriverEntityCommandResult.Failure;
+            capability.onDisableAutoMode();
+            return null;
+        }
+        private object Enable(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraPrivacy capability = cyo.Capabilities.cameraPrivacy;
+            if (capability?.onEnable == null) return DriverEntityCommandResult.Failure;
+            capability.onEnable();
+            return null;
+        }
+        private object EnableAutoMode(IDictionary<string, DriverEntityValue> parameters)
+        {
+            SOLNOTECCameraPrivacy capability = cyo.Capabilities.cameraPrivacy;
+            if (capability?.onEnableAutoMode == null) return DriverEntityCommandResult.Failure;
+            capability.onEnableAutoMode();
+            return null;
         }
         #endregion
     }

@@ -10,6 +10,19 @@ namespace SOLNOTEC.BaseClass.EntityModel
         #region Member Properties
         public Action onDisableExposureCompensation { get; set; }
         public Action onEnableExposureCompensation { get; set; }
+        public Action<SOLNOTECCommandFunction> onLowerExposureCompensation { get; set; }
+        public Action<SOLNOTECCommandFunction> onLowerGain { get; set; }
+        public Action<SOLNOTECCommandFunction> onLowerIris { get; set; }
+        public Action<SOLNOTECCommandFunction> onLowerShutterSpeed { get; set; }
+        public Action<SOLNOTECCommandFunction> onRaiseExposureCompensation { get; set; }
+        public Action<SOLNOTECCommandFunction> onRaiseGain { get; set; }
+        public Action<SOLNOTECCommandFunction> onRaiseIris { get; set; }
+        public Action<SOLNOTECCommandFunction> onRaiseShutterSpeed { get; set; }
+        public Action<long> onSetExposureCompensation { get; set; }
+        public Action<SOLNOTECCameraExposureExposureMode> onSetExposureMode { get; set; }
+        public Action<double> onSetGain { get; set; }
+        public Action<double> onSetIris { get; set; }
+        public Action<double> onSetShutterSpeed { get; set; }
         public long exposureCompensation { get; set; }
         public SOLNOTECCameraExposureExposureMode exposureMode { get; set; }
         public double gain { get; set; }

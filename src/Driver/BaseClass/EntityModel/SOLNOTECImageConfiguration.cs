@@ -140,6 +140,23 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public bool hasSetRelativeColorTemperature { get; set; }
         public bool hasSetRelativeTint { get; set; }
         public bool hasSetWhiteBalanceMode { get; set; }
+        // the host names (blueLevel, redLevel, noiseReductionLevel) of the members held under other names
+        public double blueLevel { get { return whiteBalanceBlue; } set { whiteBalanceBlue = value; } }
+        public double redLevel { get { return whiteBalanceRed; } set { whiteBalanceRed = value; } }
+        public double noiseReductionLevel { get { return noiseReduction; } set { noiseReduction = value; } }
+        public SOLNOTECRange noiseReductionLevelRange { get { return noiseReductionRange; } set { noiseReductionRange = value; } }
+        public bool hasBlueLevel { get { return hasWhiteBalanceBlue; } set { hasWhiteBalanceBlue = value; } }
+        public bool hasRedLevel { get { return hasWhiteBalanceRed; } set { hasWhiteBalanceRed = value; } }
+        public bool hasNoiseReductionLevel { get { return hasNoiseReduction; } set { hasNoiseReduction = value; } }
+        public bool hasSetBlueLevel { get { return hasSetWhiteBalanceBlue; } set { hasSetWhiteBalanceBlue = value; } }
+        public bool hasSetRedLevel { get { return hasSetWhiteBalanceRed; } set { hasSetWhiteBalanceRed = value; } }
+        public bool hasSetNoiseReductionLevel { get { return hasSetNoiseReduction; } set { hasSetNoiseReduction = value; } }
+        public bool hasLowerBlueLevel { get { return hasLowerWhiteBalanceBlue; } set { hasLowerWhiteBalanceBlue = value; } }
+        public bool hasLowerRedLevel { get { return hasLowerWhiteBalanceRed; } set { hasLowerWhiteBalanceRed = value; } }
+        public bool hasLowerNoiseReductionLevel { get { return hasLowerNoiseReduction; } set { hasLowerNoiseReduction = value; } }
+        public bool hasRaiseBlueLevel { get { return hasRaiseWhiteBalanceBlue; } set { hasRaiseWhiteBalanceBlue = value; } }
+        public bool hasRaiseRedLevel { get { return hasRaiseWhiteBalanceRed; } set { hasRaiseWhiteBalanceRed = value; } }
+        public bool hasRaiseNoiseReductionLevel { get { return hasRaiseNoiseReduction; } set { hasRaiseNoiseReduction = value; } }
         #endregion
         #region public void invoke methods---------------------
         public void invokeonIsAutoWhiteBalanceEnabled(bool param)
@@ -208,6 +225,15 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public object SetWhiteBalanceMode(string mode) { if (onSetWhiteBalanceMode == null) return DriverEntityCommandResult.Failure; onSetWhiteBalanceMode(mode); return null; }
         public object SetWhiteBalanceRed(double whiteBalanceRed) { if (onSetWhiteBalanceRed == null) return DriverEntityCommandResult.Failure; onSetWhiteBalanceRed(whiteBalanceRed); return null; }
         public object TriggerWhiteBalance() { if (onTriggerWhiteBalance == null) return DriverEntityCommandResult.Failure; onTriggerWhiteBalance(); return null; }
+        public object LowerBlueLevel() => LowerWhiteBalanceBlue();
+        public object LowerRedLevel() => LowerWhiteBalanceRed();
+        public object LowerNoiseReductionLevel() => LowerNoiseReduction();
+        public object RaiseBlueLevel() => RaiseWhiteBalanceBlue();
+        public object RaiseRedLevel() => RaiseWhiteBalanceRed();
+        public object RaiseNoiseReductionLevel() => RaiseNoiseReduction();
+        public object SetBlueLevel(double blueLevel) => SetWhiteBalanceBlue(blueLevel);
+        public object SetRedLevel(double redLevel) => SetWhiteBalanceRed(redLevel);
+        public object SetNoiseReductionLevel(double noiseReductionLevel) => SetNoiseReduction(noiseReductionLevel);
         #endregion
     }
 }

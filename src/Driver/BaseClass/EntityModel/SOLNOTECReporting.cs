@@ -8,6 +8,7 @@ namespace SOLNOTEC.BaseClass.EntityModel
     public class SOLNOTECReporting
     {
         #region Member Properties
+        public Action<string, SOLNOTECReportingConfiguration> onConfigureProperty { get; set; }
         public Dictionary<string, SOLNOTECReportingConfiguration> propertyConfigurations { get; set; }
         public bool hasConfigureProperty { get; set; }
         public bool hasPropertyConfigurations { get; set; }

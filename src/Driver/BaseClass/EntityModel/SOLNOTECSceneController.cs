@@ -1,6 +1,7 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
+    using System.Collections.Generic;
     using Crestron.DeviceDrivers.EntityModel;
     using Crestron.DeviceDrivers.EntityModel.Data;
     using SOLNOTEC.BaseClass.SOLNOTECEnum;
@@ -15,6 +16,7 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public Action<int, int> onRecallScene { get; set; }
         public Action<int> onRemoveScene { get; set; }
         public Action<int, string> onRenameScene { get; set; }
+        public Action<int, int> onSaveScene { get; set; }
         public Action<bool> onIsAutomationActive { get; set; }
         public Action onDisableAutomation { get; set; }
         public Action onEnableAutomation { get; set; }
@@ -23,12 +25,19 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public Action<int> onToggleAutomation { get; set; }
         public bool isCycling { get; set; }
         public bool isAutomationActive { get; set; }
+        public SOLNOTECRange numberedScenes { get; set; }
+        public List<SOLNOTECSceneControllerSceneType> numberedScenesApplicableTypes { get; set; }
+        public Dictionary<string, SOLNOTECSceneControllerScene> scenes { get; set; }
         public bool hasClearScene { get; set; }
         public bool hasCreateScene { get; set; }
         public bool hasIsCycling { get; set; }
+        public bool hasNumberedScenes { get; set; }
+        public bool hasNumberedScenesApplicableTypes { get; set; }
         public bool hasReceallScene { get; set; }
         public bool hasRemoveScene { get; set; }
         public bool hasRenameScene { get; set; }
+        public bool hasSaveScene { get; set; }
+        public bool hasScenes { get; set; }
         public bool hasIsAutomationActive { get; set; }
         public bool hasDisableAutomation { get; set; }
         public bool hasEnableAutomation { get; set; }
@@ -46,5 +55,23 @@ namespace SOLNOTEC.BaseClass.EntityModel
             onIsAutomationActive?.Invoke(param);
         }
         #endregion-----------------------------------------
+    }
+
+    /// <summary>
+    /// A stored scene (an entry of scenes); no caller reads or writes a member yet.
+    /// </summary>
+    public class SOLNOTECSceneControllerScene
+    {
+    }
+
+    /// <summary>
+    /// What a scene controls (numberedScenesApplicableTypes; the type a scene is recalled or saved for).
+    /// </summary>
+    public enum SOLNOTECSceneControllerSceneType
+    {
+        lighting,
+        shades,
+        media,
+        climate
     }
 }

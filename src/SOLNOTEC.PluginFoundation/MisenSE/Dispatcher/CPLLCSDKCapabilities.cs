@@ -10,15 +10,15 @@ namespace SOLNOTEC.SDK.EntityModel
     {
         #region SDK Model SOLNOTECCameraPrivacy
 		
-        private void ConfigureEntityCapabilityCameraPrivacyGetter(SOLNOTECCameraPrivacy specification)
+        private void HandleResponseCapability(SOLNOTECCameraPrivacy specification)
         {
             onConsole?.Invoke($@"{Name}.{nameof(SOLNOTECCameraPrivacy)} Defining the specification");
 
             if (specification.hasIsAutoModeEnabled)
-                AddCapabilityGetter(nameof(specification.hasIsAutoModeEnabled), specification.isAutoModeEnabled);
+                AddCapabilityGetter(nameof(specification.isAutoModeEnabled), specification.isAutoModeEnabled);
 
             if (specification.hasIsEnabled)
-                AddCapabilityGetter(nameof(specification.hasIsEnabled), specification.isEnabled);
+                AddCapabilityGetter(nameof(specification.isEnabled), specification.isEnabled);
         }
 
         #endregion // SDK Model SOLNOTECCameraPrivacy
@@ -27,7 +27,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
         #region SDK Model SOLNOTECCameraTrackingFraming
 		
-        private void ConfigureEntityCapabilityCameraTrackingFraming(SOLNOTECCameraTrackingFraming specification)
+        private void HandleRequestCapability(SOLNOTECCameraTrackingFraming specification)
         {
             onConsole?.Invoke($@"{Name}.{nameof(SOLNOTECCameraTrackingFraming)} Defining the specification");
 
@@ -56,7 +56,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddCapability(nameof(specification.SetProfile), DescribeSetProfile, dis => specification.SetProfile((string) dis[@"profileName"].Value));
         }
 
-        private void ConfigureEntityCapabilityCameraTrackingFramingGetter(SOLNOTECCameraTrackingFraming specification)
+        private void HandleResponseCapability(SOLNOTECCameraTrackingFraming specification)
         {
             onConsole?.Invoke($@"{Name}.{nameof(SOLNOTECCameraTrackingFraming)} Defining the specification");
 
@@ -73,13 +73,16 @@ namespace SOLNOTEC.SDK.EntityModel
                 PublishCapabilityValues(nameof(specification.supportedProfiles), specification.supportedProfiles);
         }
 
+        private void DescribeSetModes(SOLNOTECAction action) => action.AddParameter<Dictionary<string, SOLNOTECCameraTrackingFramingMode>>(@"specification");
+        private void DescribeSetProfile(SOLNOTECAction action) => action.AddParameter<string>(@"profileName", null, null, @"supportedProfiles");
+
         #endregion // SDK Model SOLNOTECCameraTrackingFraming
 
 
 
         #region SDK Model SOLNOTECImageConfiguration
 		
-        private void ConfigureEntityCapabilityImageConfiguration(SOLNOTECImageConfiguration specification)
+        private void HandleRequestCapability(SOLNOTECImageConfiguration specification)
         {
             onConsole?.Invoke($@"{Name}.{nameof(SOLNOTECImageConfiguration)} Defining the specification");
 
@@ -290,6 +293,44 @@ namespace SOLNOTEC.SDK.EntityModel
             if (specification.hasTriggerWhiteBalance)
                 AddCapability(nameof(specification.TriggerWhiteBalance), null, dis => specification.TriggerWhiteBalance());
         }
+
+        private void DescribeLowerBlueLevel(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeLowerBrightness(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeLowerColorTemperature(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeLowerContrast(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeLowerGreenLevel(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeLowerNoiseReductionLevel(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeLowerRedLevel(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeLowerRelativeColorTemperature(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeLowerRelativeTint(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeLowerSaturation(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeLowerSharpness(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeRaiseBlueLevel(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeRaiseBrightness(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeRaiseColorTemperature(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeRaiseContrast(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeRaiseGreenLevel(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeRaiseNoiseReductionLevel(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeRaiseRedLevel(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeRaiseRelativeColorTemperature(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeRaiseRelativeTint(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeRaiseSaturation(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeRaiseSharpness(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");
+        private void DescribeSetAspectMode(SOLNOTECAction action) => action.AddParameter<string>(@"specification", null, null, @"supportedAspectModes");
+        private void DescribeSetBlueLevel(SOLNOTECAction action) => action.AddParameter<double>(@"specification");
+        private void DescribeSetBrightness(SOLNOTECAction action) => action.AddParameter<double>(@"specification");
+        private void DescribeSetColorMode(SOLNOTECAction action) => action.AddParameter<string>(@"mode", null, null, @"supportedColorModes");
+        private void DescribeSetColorTemperature(SOLNOTECAction action) => action.AddParameter<long>(@"specification");
+        private void DescribeSetContrast(SOLNOTECAction action) => action.AddParameter<double>(@"specification");
+        private void DescribeSetGammaMode(SOLNOTECAction action) => action.AddParameter<string>(@"mode", null, null, @"supportedGammaModes");
+        private void DescribeSetGreenLevel(SOLNOTECAction action) => action.AddParameter<double>(@"specification");
+        private void DescribeSetNoiseReductionLevel(SOLNOTECAction action) => action.AddParameter<double>(@"specification");
+        private void DescribeSetRedLevel(SOLNOTECAction action) => action.AddParameter<double>(@"specification");
+        private void DescribeSetRelativeColorTemperature(SOLNOTECAction action) => action.AddParameter<double>(@"specification");
+        private void DescribeSetRelativeTint(SOLNOTECAction action) => action.AddParameter<double>(@"specification");
+        private void DescribeSetSaturation(SOLNOTECAction action) => action.AddParameter<double>(@"specification");
+        private void DescribeSetSharpness(SOLNOTECAction action) => action.AddParameter<double>(@"specification");
+        private void DescribeSetWhiteBalanceMode(SOLNOTECAction action) => action.AddParameter<string>(@"mode", null, null, @"supportedWhiteBalanceModes");
 
         #endregion // SDK Model SOLNOTECImageConfiguration
     }

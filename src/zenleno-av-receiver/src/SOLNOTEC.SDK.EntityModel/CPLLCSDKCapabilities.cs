@@ -8,7 +8,7 @@ namespace SOLNOTEC.SDK.EntityModel
 {
     public partial class CPLLCSDKCapabilities : IDisposable
     {
-        private void Publish(SOLNOTECImageConfiguration entity)
+        private void HandleResponseCapability(SOLNOTECImageConfiguration entity)
         {
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECImageConfiguration));
             if (entity.hasAspectMode)
@@ -128,7 +128,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 SetValue<string>(nameof(entity.whiteBalanceMode), entity.whiteBalanceMode);
             }
         }
-        private void Register(SOLNOTECImageFocus entity)
+        private void HandleRequestCapability(SOLNOTECImageFocus entity)
         {
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECImageFocus));
             if (entity.hasAutoFocusSensitivity || entity.hasSetAutoFocusSensitivity)
@@ -161,7 +161,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasCloser)
             {
-                void onCloser(SOLNOTECAction im) => im.IncreaseFocus();
+                void onCloser(SOLNOTECAction im) => im.AddParameter<bool>("bump");
                 RegisterAction("closer", onCloser, (ActionIndex me) => entity.IncreaseFocus(me["bump"].BoolValue));
             }
             if (entity.hasDisableAutoAdjust)
@@ -174,22 +174,22 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasFarther)
             {
-                void onFarther(SOLNOTECAction im) => im.DecreaseFocus();
+                void onFarther(SOLNOTECAction im) => im.AddParameter<bool>("bump");
                 RegisterAction("farther", onFarther, (ActionIndex me) => entity.DecreaseFocus(me["bump"].BoolValue));
             }
             if (entity.hasSetAutoFocusMode)
             {
-                void onAutoFocusMode(SOLNOTECAction im) => im.SetFocusAutoMode(im.AutoFocusMode);
+                void onAutoFocusMode(SOLNOTECAction im) => im.AddParameter<ushort>("mode");
                 RegisterAction("setAutoFocusMode", onAutoFocusMode, (ActionIndex me) => entity.SetFocusAutoMode((uint)me["mode"].UShortValue));
             }
             if (entity.hasSetAutoFocusSensitivity)
             {
-                void onAutoFocusSensitivity(SOLNOTECAction im) => im.SetFocusAutoSensitivity(im.AutoFocusSensitivity);
+                void onAutoFocusSensitivity(SOLNOTECAction im) => im.AddParameter<ushort>("sensitivity");
                 RegisterAction("setAutoFocusSensitivity", onAutoFocusSensitivity, (ActionIndex me) => entity.SetFocusAutoSensitivity((uint)me["sensitivity"].UShortValue));
             }
             if (entity.hasSetLevel)
             {
-                void onLevel(SOLNOTECAction im) => im.SetFocusLevel(im.Level);
+                void onLevel(SOLNOTECAction im) => im.AddParameter<decimal>("level");
                 RegisterAction("setLevel", onLevel, (ActionIndex me) => entity.SetFocusLevel(me["level"].DecimalValue));
             }
             if (entity.hasTrigger)
@@ -197,7 +197,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 RegisterAction("trigger", null, (ActionIndex me) => entity.TriggerFocus());
             }
         }
-        private void Publish(SOLNOTECImageFocus entity)
+        private void HandleResponseCapability(SOLNOTECImageFocus entity)
         {
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECImageFocus));
             if (entity.hasAutoFocusMode)
@@ -229,7 +229,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 Publish(nameof(entity.supportedAutoFocusModes), entity.supportedAutoFocusModes);
             }
         }
-        private void Register(SOLNOTECImageZoom entity)
+        private void HandleRequestCapability(SOLNOTECImageZoom entity)
         {
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECImageZoom));
             if (entity.hasFieldOfView || entity.hasSetFieldOfView)
@@ -262,31 +262,31 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasIn)
             {
-                void onIn(SOLNOTECAction im) => im.ZoomIn();
+                void onIn(SOLNOTECAction im) => im.AddParameter<bool>("bump");
                 RegisterAction("in", onIn, (ActionIndex me) => entity.ZoomIn(me["bump"].BoolValue));
             }
             if (entity.hasOut)
             {
-                void onOut(SOLNOTECAction im) => im.ZoomOut();
+                void onOut(SOLNOTECAction im) => im.AddParameter<bool>("bump");
                 RegisterAction("out", onOut, (ActionIndex me) => entity.ZoomOut(me["bump"].BoolValue));
             }
             if (entity.hasSetFieldOfView)
             {
-                void onFieldOfView(SOLNOTECAction im) => im.SetFieldOfView(im.FieldOfView);
+                void onFieldOfView(SOLNOTECAction im) => im.AddParameter<decimal>("fieldOfView");
                 RegisterAction("setFieldOfView", onFieldOfView, (ActionIndex me) => entity.SetFieldOfView(me["fieldOfView"].DecimalValue));
             }
             if (entity.hasSetLevel)
             {
-                void onLevel(SOLNOTECAction im) => im.SetZoomLevel(im.Level);
+                void onLevel(SOLNOTECAction im) => im.AddParameter<decimal>("level");
                 RegisterAction("setLevel", onLevel, (ActionIndex me) => entity.SetZoomLevel(me["level"].DecimalValue));
             }
             if (entity.hasSetMode)
             {
-                void onMode(SOLNOTECAction im) => im.SetZoomMode(im.Mode);
+                void onMode(SOLNOTECAction im) => im.AddParameter<SOLNOTECImageZoomZoomMode>("mode");
                 RegisterAction("setMode", onMode, (ActionIndex me) => entity.SetZoomMode(Utilities.GenericEnumUtilities.ConvertEnumPropertyValueToEnum<SOLNOTECImageZoomZoomMode>(me["mode"])));
             }
         }
-        private void Publish(SOLNOTECImageZoom entity)
+        private void HandleResponseCapability(SOLNOTECImageZoom entity)
         {
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECImageZoom));
             if (entity.hasFieldOfView)
@@ -318,7 +318,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 SetValue<List<SOLNOTECImageZoomZoomMode>>(nameof(entity.supportedModes), entity.supportedModes);
             }
         }
-        private void Register(SOLNOTECMediaContentContext entity)
+        private void HandleRequestCapability(SOLNOTECMediaContentContext entity)
         {
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECMediaContentContext));
             if (entity.hasMicrophone)
@@ -338,7 +338,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 RegisterProperty<SOLNOTECMediaContentContextSuitability>(nameof(entity.videoDisplay), null, null, null, null, null, null);
             }
         }
-        private void Publish(SOLNOTECMediaContentContext entity)
+        private void HandleResponseCapability(SOLNOTECMediaContentContext entity)
         {
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECMediaContentContext));
             if (entity.hasMicrophone)
@@ -358,7 +358,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 SetValue<SOLNOTECMediaContentContextSuitability>(nameof(entity.videoDisplay), entity.videoDisplay);
             }
         }
-        private void Register(SOLNOTECMediaDevice entity)
+        private void HandleRequestCapability(SOLNOTECMediaDevice entity)
         {
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECMediaDevice));
             if (entity.hasActiveRoutes)
@@ -383,11 +383,11 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasRoute)
             {
-                void onRoute(SOLNOTECAction im) => im.Route(im.source.nodeSelector.channel, im.source.nodeSelector.connectorId, im.source.nodeSelector.nodeSelectorType, im.source.nodeSelector.nodeId, im.subscribe);
+                void onRoute(SOLNOTECAction im) { im.AddParameter<ushort>("channel"); im.AddParameter<string>("connectorId"); im.AddParameter<SOLNOTECMediaDeviceNodeSelectorType>("nodeSelectorType"); im.AddParameter<string>("nodeId"); im.AddParameter<bool>("subscribe"); }
                 RegisterAction("route", onRoute, (ActionIndex me) => entity.Route(me["channel"].UShortValue, me["connectorId"].StringValue, Utilities.GenericEnumUtilities.ConvertEnumPropertyValueToEnum<SOLNOTECMediaDeviceNodeSelectorType>(me["nodeSelectorType"]), me["nodeId"].StringValue, me["subscribe"].BoolValue));
             }
         }
-        private void Publish(SOLNOTECMediaDevice entity)
+        private void HandleResponseCapability(SOLNOTECMediaDevice entity)
         {
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECMediaDevice));
             if (entity.hasActiveRoutes)
@@ -411,7 +411,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 SetValue<Dictionary<string, SOLNOTECMediaDeviceNode>>(nameof(entity.nodes), entity.nodes);
             }
         }
-        private void Register(SOLNOTECMediaSignal entity)
+        private void HandleRequestCapability(SOLNOTECMediaSignal entity)
         {
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECMediaSignal));
             if (entity.hasAudioActiveThreshold || entity.hasSetAudioActiveThreshold)
@@ -489,11 +489,11 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasSetAudioActiveThreshold)
             {
-                void onAudioActiveThreshold(SOLNOTECAction im) => im.SetAudioActiveThreshold(im.AudioActiveThreshold);
+                void onAudioActiveThreshold(SOLNOTECAction im) => im.AddParameter<decimal>("audioActiveThreshold");
                 RegisterAction("setAudioActiveThreshold", onAudioActiveThreshold, (ActionIndex me) => entity.SetAudioActiveThreshold(me["audioActiveThreshold"].DecimalValue));
             }
         }
-        private void Publish(SOLNOTECMediaSignal entity)
+        private void HandleResponseCapability(SOLNOTECMediaSignal entity)
         {
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECMediaSignal));
             SetValue<string>(nameof(entity.audioActiveThresholdUnits), entity.audioActiveThresholdUnits);
