@@ -9,7 +9,7 @@ namespace SOLNOTEC.SDK.EntityModel
     ///
     public partial class CPLLCSDKCapabilities : System.IDisposable
     {
-        private void AddVirtualCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECPoolController poolController)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECPoolController poolController)
         {
             onConsole?.Invoke(string.Concat("Adding '", Name, "' Pool Controller Parent Capabilities"));
             if (poolController.hasIsPoolController)
@@ -22,7 +22,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void UpdateCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECPoolController poolController)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECPoolController poolController)
         {
             onConsole?.Invoke(string.Concat("Updating '", Name, "' Pool Controller Parent Capabilities"));
             if (poolController.hasIsPoolController)
@@ -36,7 +36,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void AddVirtualCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECPoolPart poolPart)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECPoolPart poolPart)
         {
             onConsole?.Invoke(string.Concat("Adding '", Name, "' Pool Part Parent Capabilities"));
             if (poolPart.hasProperties)
@@ -53,7 +53,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void UpdateCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECPoolPart poolPart)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECPoolPart poolPart)
         {
             onConsole?.Invoke(string.Concat("Updating '", Name, "' Pool Part Parent Capabilities"));
             if (poolPart.hasProperties)
@@ -73,7 +73,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void AddVirtualCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSchedulingService schedulingService)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSchedulingService schedulingService)
         {
             onConsole?.Invoke(string.Concat("Adding '", Name, "' Scheduling Service Parent Capabilities"));
             if (schedulingService.hasMeetings)
@@ -88,9 +88,43 @@ namespace SOLNOTEC.SDK.EntityModel
             if (schedulingService.hasExtendMeeting) { AddVirtualAction(BaseClass.EntityModel.SOLNOTECSchedulingService.KEY_ACTION_EXTENDMEETING, onDelegateExtendMeetingCallback, onDelegateExtendMeetingParameters); }
             // Virtual Action
             if (schedulingService.hasReserveNow) { AddVirtualAction(BaseClass.EntityModel.SOLNOTECSchedulingService.KEY_ACTION_RESERVENOW, onDelegateReserveNowCallback, onDelegateReserveNowParameters); }
+
+            void onDelegateCheckIntoMeetingCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
+            Dictionary<string, object> onDelegateCheckIntoMeetingParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
+            {
+                var eventParameters = default(Dictionary<string, object>);
+                var argMeetingId = (string)(parameters["meetingId"].Value);
+                eventParameters = new Dictionary<string, object>() { { "meetingId", argMeetingId } };
+                return eventParameters;
+            }
+            void onDelegateEndMeetingCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
+            Dictionary<string, object> onDelegateEndMeetingParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
+            {
+                var eventParameters = default(Dictionary<string, object>);
+                var argMeetingId = (string)(parameters["meetingId"].Value);
+                eventParameters = new Dictionary<string, object>() { { "meetingId", argMeetingId } };
+                return eventParameters;
+            }
+            void onDelegateExtendMeetingCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
+            Dictionary<string, object> onDelegateExtendMeetingParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
+            {
+                var eventParameters = default(Dictionary<string, object>);
+                var argMeetingId = (string)(parameters["meetingId"].Value);
+                var argMinutes = (long)(parameters["minutes"].Value);
+                eventParameters = new Dictionary<string, object>() { { "meetingId", argMeetingId }, { "minutes", argMinutes } };
+                return eventParameters;
+            }
+            void onDelegateReserveNowCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
+            Dictionary<string, object> onDelegateReserveNowParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
+            {
+                var eventParameters = default(Dictionary<string, object>);
+                var argMinutes = (long)(parameters["minutes"].Value);
+                eventParameters = new Dictionary<string, object>() { { "minutes", argMinutes } };
+                return eventParameters;
+            }
         }
 
-        private void UpdateCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSchedulingService schedulingService)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSchedulingService schedulingService)
         {
             onConsole?.Invoke(string.Concat("Updating '", Name, "' Scheduling Service Parent Capabilities"));
             if (schedulingService.hasMeetings)
@@ -100,7 +134,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void AddVirtualCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystem securitySystem)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystem securitySystem)
         {
             onConsole?.Invoke(string.Concat("Adding '", Name, "' Security System Parent Capabilities"));
             if (securitySystem.hasSetCustomArmingMode) { AddVirtualCapabilities(BaseClass.EntityModel.SOLNOTECSecuritySystem.KEY_PROPERTY_CUSTOMARMINGOPERATIONS, securitySystem.customArmingOperations); };
@@ -198,7 +232,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void UpdateCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystem securitySystem)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystem securitySystem)
         {
             onConsole?.Invoke(string.Concat("Updating '", Name, "' Security System Parent Capabilities"));
             if (securitySystem.hasArmingMode)
@@ -279,7 +313,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void AddVirtualCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystemArea securitySystemArea)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystemArea securitySystemArea)
         {
             onConsole?.Invoke(string.Concat("Adding '", Name, "' Security System Area Parent Capabilities"));
             if (securitySystemArea.hasZones)
@@ -288,7 +322,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void UpdateCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystemArea securitySystemArea)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystemArea securitySystemArea)
         {
             onConsole?.Invoke(string.Concat("Updating '", Name, "' Security System Area Parent Capabilities"));
             if (securitySystemArea.hasZones)
@@ -297,7 +331,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void AddVirtualCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystemAreaContainer securitySystemAreaContainer)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystemAreaContainer securitySystemAreaContainer)
         {
             onConsole?.Invoke(string.Concat("Adding '", Name, "' Security System AreaContainer Parent Capabilities"));
             if (securitySystemAreaContainer.hasAreas)
@@ -328,7 +362,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void UpdateCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystemAreaContainer securitySystemAreaContainer)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystemAreaContainer securitySystemAreaContainer)
         {
             onConsole?.Invoke(string.Concat("Updating '", Name, "' Security System AreaContainer Parent Capabilities"));
             if (securitySystemAreaContainer.hasAreas)
@@ -337,10 +371,10 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void AddVirtualCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystemZone securitySystemZone)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystemZone securitySystemZone)
         {
             onConsole?.Invoke(string.Concat("Adding '", Name, "' Security System Zone Parent Capabilities"));
-            if (securitySystemZone.hasIsBypassed)
+            if (securitySystemZone.hasBypass)
             {
                 AddCapability<bool>(BaseClass.EntityModel.SOLNOTECSecuritySystemZone.KEY_PROPERTY_ISBYPASSED);
             }
@@ -381,12 +415,12 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void UpdateCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystemZone securitySystemZone)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystemZone securitySystemZone)
         {
             onConsole?.Invoke(string.Concat("Updating '", Name, "' Security System Zone Parent Capabilities"));
-            if (securitySystemZone.hasIsBypassed)
+            if (securitySystemZone.hasBypass)
             {
-                UpdateCapability<bool>(BaseClass.EntityModel.SOLNOTECSecuritySystemZone.KEY_PROPERTY_ISBYPASSED, securitySystemZone.isBypassed);
+                UpdateCapability<bool>(BaseClass.EntityModel.SOLNOTECSecuritySystemZone.KEY_PROPERTY_ISBYPASSED, securitySystemZone.bypass);
 
             }
             if (securitySystemZone.hasIsFaulted)
@@ -411,7 +445,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void AddVirtualCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeAdvancedMotorControls shadeAdvancedMotorControls)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeAdvancedMotorControls shadeAdvancedMotorControls)
         {
             onConsole?.Invoke(string.Concat("Adding '", Name, "' Shade AdvancedMotorControls Parent Capabilities"));
             if ((shadeAdvancedMotorControls.hasJogTime || shadeAdvancedMotorControls.hasSetJogTime))
@@ -455,7 +489,7 @@ namespace SOLNOTEC.SDK.EntityModel
             Dictionary<string, object> onDelegateSetJogTimeParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
                 var eventParameters = default(Dictionary<string, object>);
-                var argValue = (long)(Convert.ToUInt32((uint)parameters["value"].Value, System.Globalization.CultureInfo.InvariantCulture));
+                var argValue = (long)(parameters["value"].Value);
                 eventParameters = new Dictionary<string, object>() { { "value", argValue } };
                 return eventParameters;
             }
@@ -463,7 +497,7 @@ namespace SOLNOTEC.SDK.EntityModel
             Dictionary<string, object> onDelegateSetLockoutTimeParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
                 var eventParameters = default(Dictionary<string, object>);
-                var argValue = (long)(Convert.ToUInt32((uint)parameters["value"].Value, System.Globalization.CultureInfo.InvariantCulture));
+                var argValue = (long)(parameters["value"].Value);
                 eventParameters = new Dictionary<string, object>() { { "value", argValue } };
                 return eventParameters;
             }
@@ -485,7 +519,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void UpdateCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeAdvancedMotorControls shadeAdvancedMotorControls)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeAdvancedMotorControls shadeAdvancedMotorControls)
         {
             onConsole?.Invoke(string.Concat("Updating '", Name, "' Shade AdvancedMotorControls Parent Capabilities"));
             if (shadeAdvancedMotorControls.hasJogTime)
@@ -510,7 +544,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void AddVirtualCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeErrorStatus shadeErrorStatus)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeErrorStatus shadeErrorStatus)
         {
             onConsole?.Invoke(string.Concat("Adding '", Name, "' Shade ErrorStatus Parent Capabilities"));
             if (shadeErrorStatus.hasFirmwareLoadError)
@@ -563,7 +597,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void UpdateCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeErrorStatus shadeErrorStatus)
+        private void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeErrorStatus shadeErrorStatus)
         {
             onConsole?.Invoke(string.Concat("Updating '", Name, "' Shade ErrorStatus Parent Capabilities"));
             if (shadeErrorStatus.hasFirmwareLoadError)
@@ -628,7 +662,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void AddVirtualCapabilities(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitAutomaticAdjustment shadeLimitAutomaticAdjustment)
+        private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitAutomaticAdjustment shadeLimitAutomaticAdjustment)
         {
             onConsole?.Invoke(string.Concat("Adding '", Name, "' Shade LimitAutomaticAdjustment Parent Capabilities"));
             if (shadeLimitAutomaticAdjustment.hasIsFindingLimits)
@@ -645,5 +679,10 @@ namespace SOLNOTEC.SDK.EntityModel
                 return eventParameters;
             }
         }
+
+        /// <summary>
+        /// A virtual action: the setup callback, and the function whose converted parameters go back to the host.
+        /// </summary>
+        private void AddVirtualAction(string action, Action<SOLNOTECAction> setup, Func<IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue>, object> func) => allocateAction(action, setup, func);
     }
 }

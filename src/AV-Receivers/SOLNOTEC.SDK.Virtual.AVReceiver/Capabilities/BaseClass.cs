@@ -7,33 +7,33 @@ namespace SOLNOTEC.SDK.EntityModel
 
     public partial class CPLLCSDKCapabilities : IDisposable
     {
-        private void setRanges(SOLNOTECPingDeviceMonitoring baseClass)
+        private void HandleRequestCapability(SOLNOTECPingDeviceMonitoring baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' range values...");
 
             if (baseClass.hasPingDelay || baseClass.hasSetPingDelay)
             {
-                this.setRange("pingDelay", baseClass.pingDelayRange);
+                this.setRange("pingDelayRange", baseClass.pingDelayRange);
             }
 
             if (baseClass.hasPingInterval || baseClass.hasSetPingInterval)
             {
-                this.setRange("pingInterval", baseClass.pingIntervalRange);
+                this.setRange("pingIntervalRange", baseClass.pingIntervalRange);
             }
 
             if (baseClass.hasPingRetries || baseClass.hasSetPingRetries)
             {
-                this.setRange("pingRetries", baseClass.pingRetriesRange);
+                this.setRange("pingRetriesRange", baseClass.pingRetriesRange);
             }
 
             if (baseClass.hasPingTimeout || baseClass.hasSetPingTimeout)
             {
-                this.setRange("pingTimeout", baseClass.pingTimeoutRange);
+                this.setRange("pingTimeoutRange", baseClass.pingTimeoutRange);
             }
 
             if (baseClass.hasRebootAttempts || baseClass.hasSetRebootAttempts)
             {
-                this.setRange("rebootAttempts", baseClass.rebootAttemptsRange);
+                this.setRange("rebootAttemptsRange", baseClass.rebootAttemptsRange);
             }
 
             if (baseClass.hasFailedPingAttempts)
@@ -53,17 +53,17 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasPingDelay)
             {
-                this.setRange<long>("pingDelay", "pingDelay", null, null, "ms");
+                this.setRange<long>("pingDelay", "pingDelayRange", null, null, "ms");
             }
 
             if (baseClass.hasPingInterval)
             {
-                this.setRange<long>("pingInterval", "pingInterval", null, null, "ms");
+                this.setRange<long>("pingInterval", "pingIntervalRange", null, null, "ms");
             }
 
             if (baseClass.hasPingRetries)
             {
-                this.setRange<long>("pingRetries", "pingRetries");
+                this.setRange<long>("pingRetries", "pingRetriesRange");
             }
 
             if (baseClass.hasPingTargets)
@@ -73,12 +73,12 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasPingTimeout)
             {
-                this.setRange<long>("pingTimeout", "pingTimeout", null, null, "s");
+                this.setRange<long>("pingTimeout", "pingTimeoutRange", null, null, "s");
             }
 
             if (baseClass.hasRebootAttempts)
             {
-                this.setRange<long>("rebootAttempts", "rebootAttempts");
+                this.setRange<long>("rebootAttempts", "rebootAttemptsRange");
             }
 
             if (baseClass.hasRebootMode)
@@ -88,7 +88,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasClearPingTargets)
             {
-                this.registerAction("clearPingTargets", null, valuesCropper: dynamic => new
+                this.registerAction("clearPingTargets", delta => invokeCallback(baseClass.onClearPingTargets), valuesCropper: dynamic => new
                 {
 
                 });
@@ -96,7 +96,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasDisable)
             {
-                this.registerAction("disable", null, valuesCropper: dynamic => new
+                this.registerAction("disable", delta => invokeCallback(baseClass.onDisable), valuesCropper: dynamic => new
                 {
 
                 });
@@ -104,7 +104,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasEnable)
             {
-                this.registerAction("enable", null, valuesCropper: dynamic => new
+                this.registerAction("enable", delta => invokeCallback(baseClass.onEnable), valuesCropper: dynamic => new
                 {
 
                 });
@@ -114,6 +114,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setPingDelay", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetPingDelay, (long)delta.pingDelay);
                 }, valuesCropper: dynamic => new
                 {
                     pingDelay = (long)dynamic["arg0"].values.value,
@@ -124,6 +125,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setPingInterval", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetPingInterval, (long)delta.pingInterval);
                 }, valuesCropper: dynamic => new
                 {
                     pingInterval = (long)dynamic["arg0"].values.value,
@@ -134,6 +136,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setPingRetries", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetPingRetries, (long)delta.pingRetries);
                 }, valuesCropper: dynamic => new
                 {
                     pingRetries = (long)dynamic["arg0"].values.value,
@@ -144,6 +147,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setPingTargets", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetPingTargets, (string)delta.pingTargets);
                 }, valuesCropper: dynamic => new
                 {
                     pingTargets = (string)dynamic["arg0"].values.value,
@@ -154,6 +158,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setPingTimeout", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetPingTimeout, (long)delta.pingTimeout);
                 }, valuesCropper: dynamic => new
                 {
                     pingTimeout = (long)dynamic["arg0"].values.value,
@@ -164,6 +169,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setRebootAttempts", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetRebootAttempts, (long)delta.rebootAttempts);
                 }, valuesCropper: dynamic => new
                 {
                     rebootAttempts = (long)dynamic["arg0"].values.value,
@@ -174,6 +180,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setRebootMode", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetRebootMode, (string)delta.rebootMode);
                 }, valuesCropper: dynamic => new
                 {
                     rebootMode = (string)dynamic["arg0"].values.value,
@@ -181,7 +188,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void setValues(SOLNOTECPingDeviceMonitoring baseClass)
+        private void HandleResponseCapability(SOLNOTECPingDeviceMonitoring baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' default values...");
 
@@ -206,7 +213,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (baseClass.hasPingDelay || baseClass.hasSetPingDelay)
             {
-                setValue("pingDelay", baseClass.pingDelayRange);
+                setValue("pingDelayRange", baseClass.pingDelayRange);
             }
 
             if (baseClass.hasPingInterval)
@@ -215,7 +222,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (baseClass.hasPingInterval || baseClass.hasSetPingInterval)
             {
-                setValue("pingInterval", baseClass.pingIntervalRange);
+                setValue("pingIntervalRange", baseClass.pingIntervalRange);
             }
 
             if (baseClass.hasPingRetries)
@@ -224,7 +231,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (baseClass.hasPingRetries || baseClass.hasSetPingRetries)
             {
-                setValue("pingRetries", baseClass.pingRetriesRange);
+                setValue("pingRetriesRange", baseClass.pingRetriesRange);
             }
 
             if (baseClass.hasPingTargets)
@@ -238,7 +245,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (baseClass.hasPingTimeout || baseClass.hasSetPingTimeout)
             {
-                setValue("pingTimeout", baseClass.pingTimeoutRange);
+                setValue("pingTimeoutRange", baseClass.pingTimeoutRange);
             }
 
             if (baseClass.hasRebootAttempts)
@@ -247,7 +254,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (baseClass.hasRebootAttempts || baseClass.hasSetRebootAttempts)
             {
-                setValue("rebootAttempts", baseClass.rebootAttemptsRange);
+                setValue("rebootAttemptsRange", baseClass.rebootAttemptsRange);
             }
 
             if (baseClass.hasRebootMode)
@@ -255,13 +262,13 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.setValue("rebootMode", baseClass.rebootMode);
             }
         }
-        private void setRanges(SOLNOTECPowerBank baseClass)
+        private void HandleRequestCapability(SOLNOTECPowerBank baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' range values...");
 
             if (baseClass.hasCyclePowerDelay || baseClass.hasSetCyclePowerDelay)
             {
-                this.setRange("cyclePowerDelay", baseClass.cyclePowerDelayRange);
+                this.setRange("cyclePowerDelayRange", baseClass.cyclePowerDelayRange);
             }
 
             if (baseClass.hasControlMode)
@@ -271,7 +278,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasCyclePowerDelay)
             {
-                this.setRange<double>("cyclePowerDelay", "cyclePowerDelay", null, null, "s");
+                this.setRange<double>("cyclePowerDelay", "cyclePowerDelayRange", null, null, "s");
             }
 
             if (baseClass.hasIsOn)
@@ -286,7 +293,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasCyclePower)
             {
-                this.registerAction("cyclePower", null, valuesCropper: dynamic => new
+                this.registerAction("cyclePower", delta => invokeCallback(baseClass.onCyclePower), valuesCropper: dynamic => new
                 {
 
                 });
@@ -294,7 +301,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasOff)
             {
-                this.registerAction("off", null, valuesCropper: dynamic => new
+                this.registerAction("off", delta => invokeCallback(baseClass.onOff), valuesCropper: dynamic => new
                 {
 
                 });
@@ -302,7 +309,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasOn)
             {
-                this.registerAction("on", null, valuesCropper: dynamic => new
+                this.registerAction("on", delta => invokeCallback(baseClass.onOn), valuesCropper: dynamic => new
                 {
 
                 });
@@ -312,6 +319,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setControlMode", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetControlMode, (string)delta.controlMode);
                 }, valuesCropper: dynamic => new
                 {
                     controlMode = (string)dynamic["arg0"].values.value,
@@ -322,6 +330,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setCyclePowerDelay", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetCyclePowerDelay, (double)delta.cyclePowerDelay);
                 }, valuesCropper: dynamic => new
                 {
                     cyclePowerDelay = (double)dynamic["arg0"].values.value,
@@ -330,14 +339,14 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasToggle)
             {
-                this.registerAction("toggle", null, valuesCropper: dynamic => new
+                this.registerAction("toggle", delta => invokeCallback(baseClass.onToggle), valuesCropper: dynamic => new
                 {
 
                 });
             }
         }
 
-        private void setValues(SOLNOTECPowerBank baseClass)
+        private void HandleResponseCapability(SOLNOTECPowerBank baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' default values...");
 
@@ -352,7 +361,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (baseClass.hasCyclePowerDelay || baseClass.hasSetCyclePowerDelay)
             {
-                setValue("cyclePowerDelay", baseClass.cyclePowerDelayRange);
+                setValue("cyclePowerDelayRange", baseClass.cyclePowerDelayRange);
             }
 
             if (baseClass.hasIsOn)
@@ -365,13 +374,13 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.setValue("numberOfLoads", baseClass.numberOfLoads);
             }
         }
-        private void setRanges(SOLNOTECPowerBankContainer baseClass)
+        private void HandleRequestCapability(SOLNOTECPowerBankContainer baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' range values...");
 
-            if (baseClass.hasBanks)
+            if (baseClass.hasPowerBanks)
             {
-                this.setRange("banks", baseClass.banks);
+                this.setRange("banks", toDevices(baseClass.powerBanks));
             }
 
             if (baseClass.hasPowerOnSequence)
@@ -383,6 +392,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setPowerOnSequence", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetPowerOnSequence, (string)delta.powerOnSequence);
                 }, valuesCropper: dynamic => new
                 {
                     powerOnSequence = (string)dynamic["arg0"].values.value,
@@ -390,13 +400,13 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void setValues(SOLNOTECPowerBankContainer baseClass)
+        private void HandleResponseCapability(SOLNOTECPowerBankContainer baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' default values...");
 
-            if (baseClass.hasBanks)
+            if (baseClass.hasPowerBanks)
             {
-                this.setValues("banks", baseClass.banks);
+                this.setValues("banks", toDevices(baseClass.powerBanks));
             }
 
             if (baseClass.hasPowerOnSequence)
@@ -404,7 +414,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.setValue("powerOnSequence", baseClass.powerOnSequence);
             }
         }
-        private void setRanges(SOLNOTECPowerFaults baseClass)
+        private void HandleRequestCapability(SOLNOTECPowerFaults baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' range values...");
 
@@ -455,7 +465,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasOverTemperatureThreshold)
             {
-                this.setRange<double>("overTemperatureThreshold", null, null, null, "Â°F");
+                this.setRange<double>("overTemperatureThreshold", null, null, null, "°F");
             }
 
             if (baseClass.hasOverVoltageThreshold)
@@ -472,6 +482,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setOverCurrentThreshold", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetOverCurrentThreshold, (double)delta.overCurrentThreshold);
                 }, valuesCropper: dynamic => new
                 {
                     overCurrentThreshold = (double)dynamic["arg0"].values.value,
@@ -482,6 +493,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setOverHumidityThreshold", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetOverHumidityThreshold, (double)delta.overHumidityThreshold);
                 }, valuesCropper: dynamic => new
                 {
                     overHumidityThreshold = (double)dynamic["arg0"].values.value,
@@ -492,6 +504,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setOverTemperatureThreshold", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetOverTemperatureThreshold, (double)delta.overTemperatureThreshold);
                 }, valuesCropper: dynamic => new
                 {
                     overTemperatureThreshold = (double)dynamic["arg0"].values.value,
@@ -502,6 +515,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setOverVoltageThreshold", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetOverVoltageThreshold, (double)delta.overVoltageThreshold);
                 }, valuesCropper: dynamic => new
                 {
                     overVoltageThreshold = (double)dynamic["arg0"].values.value,
@@ -512,6 +526,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("setUnderVoltageThreshold", action: delta =>
                 {
+                    return invokeCallback(baseClass.onSetUnderVoltageThreshold, (double)delta.underVoltageThreshold);
                 }, valuesCropper: dynamic => new
                 {
                     underVoltageThreshold = (double)dynamic["arg0"].values.value,
@@ -519,7 +534,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void setValues(SOLNOTECPowerFaults baseClass)
+        private void HandleResponseCapability(SOLNOTECPowerFaults baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' default values...");
 
@@ -583,7 +598,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.setValue("underVoltageThreshold", baseClass.underVoltageThreshold);
             }
         }
-        private void setRanges(SOLNOTECPowerOverEthernetPort baseClass)
+        private void HandleRequestCapability(SOLNOTECPowerOverEthernetPort baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' range values...");
 
@@ -603,7 +618,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void setValues(SOLNOTECPowerOverEthernetPort baseClass)
+        private void HandleResponseCapability(SOLNOTECPowerOverEthernetPort baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' default values...");
 
@@ -622,7 +637,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.setValue("powerClass", baseClass.powerClass);
             }
         }
-        private void setRanges(SOLNOTECPlatformEthernetController baseClass)
+        private void HandleRequestCapability(SOLNOTECPlatformEthernetController baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' range values...");
 
@@ -630,6 +645,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("addDevice", action: delta =>
                 {
+                    return invokeCallback(baseClass.onAddDevice, (string)delta.deviceTypeId, (string)delta.serialNumber);
                 }, valuesCropper: dynamic => new
                 {
                     deviceTypeId = (string)dynamic["arg0"].values.value,
@@ -641,6 +657,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("removeDevice", action: delta =>
                 {
+                    return invokeCallback(baseClass.onRemoveDevice, (string)delta.serialNumber);
                 }, valuesCropper: dynamic => new
                 {
                     serialNumber = (string)dynamic["arg0"].values.value,
@@ -648,11 +665,11 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void setValues(SOLNOTECPlatformEthernetController baseClass)
+        private void HandleResponseCapability(SOLNOTECPlatformEthernetController baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' default values...");
         }
-        private void setRanges(SOLNOTECPlatformPairing baseClass)
+        private void HandleRequestCapability(SOLNOTECPlatformPairing baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' range values...");
 
@@ -663,7 +680,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasDisablePairing)
             {
-                this.registerAction("disablePairing", null, valuesCropper: dynamic => new
+                this.registerAction("disablePairing", delta => invokeCallback(baseClass.onDisablePairing), valuesCropper: dynamic => new
                 {
 
                 });
@@ -671,14 +688,14 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasEnablePairing)
             {
-                this.registerAction("enablePairing", null, valuesCropper: dynamic => new
+                this.registerAction("enablePairing", delta => invokeCallback(baseClass.onEnablePairing), valuesCropper: dynamic => new
                 {
 
                 });
             }
         }
 
-        private void setValues(SOLNOTECPlatformPairing baseClass)
+        private void HandleResponseCapability(SOLNOTECPlatformPairing baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' default values...");
 
@@ -687,7 +704,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 this.setValue("isPairing", baseClass.isPairing);
             }
         }
-        private void setRanges(SOLNOTECPlatformWirelessController baseClass)
+        private void HandleRequestCapability(SOLNOTECPlatformWirelessController baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' range values...");
 
@@ -695,6 +712,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.registerAction("removeDevice", action: delta =>
                 {
+                    return invokeCallback(baseClass.onRemoveDevice, (string)delta.serialNumber);
                 }, valuesCropper: dynamic => new
                 {
                     serialNumber = (string)dynamic["arg0"].values.value,
@@ -702,11 +720,11 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void setValues(SOLNOTECPlatformWirelessController baseClass)
+        private void HandleResponseCapability(SOLNOTECPlatformWirelessController baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' default values...");
         }
-        private void setRanges(SOLNOTECPool baseClass)
+        private void HandleRequestCapability(SOLNOTECPool baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' range values...");
 
@@ -731,7 +749,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
         }
 
-        private void setValues(SOLNOTECPool baseClass)
+        private void HandleResponseCapability(SOLNOTECPool baseClass)
         {
             onConsole?.Invoke("Setting '" + Name + "' default values...");
 
@@ -754,6 +772,52 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 this.setValue("type", baseClass.type);
             }
+        }
+
+        /// <summary>
+        /// An action: the host's parameters ("arg0", "arg1", ...) go through the cropper, whose values the action hands to the feature.
+        /// </summary>
+        private void registerAction(string name, Func<dynamic, object> action, Func<dynamic, object> valuesCropper)
+        {
+            allocateAction(name, null, parameters => action(valuesCropper(System.Linq.Enumerable.ToDictionary(parameters, p => p.Key, p => (object)new { values = new { value = p.Value.Value } }))));
+        }
+
+        private static object invokeCallback(Action callback)
+        {
+            if (callback == null)
+            {
+                return DriverEntityCommandResult.Failure;
+            }
+            callback();
+            return null;
+        }
+
+        private static object invokeCallback<T>(Action<T> callback, T value)
+        {
+            if (callback == null)
+            {
+                return DriverEntityCommandResult.Failure;
+            }
+            callback(value);
+            return null;
+        }
+
+        private static object invokeCallback<T1, T2>(Action<T1, T2> callback, T1 value1, T2 value2)
+        {
+            if (callback == null)
+            {
+                return DriverEntityCommandResult.Failure;
+            }
+            callback(value1, value2);
+            return null;
+        }
+
+        /// <summary>
+        /// The power banks of a container as child devices, each holding its bank's feature, keyed by the bank's index.
+        /// </summary>
+        private static System.Collections.Generic.List<SOLNOTEC.BaseClass.SOLNOTECBaseDevice> toDevices(System.Collections.Generic.Dictionary<int, SOLNOTECPowerBank> banks)
+        {
+            return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(banks, b => new SOLNOTEC.BaseClass.SOLNOTECBaseDevice { ID = b.Key.ToString(), isAvailable = true, Capabilities = new SOLNOTECCapabilities { powerBank = b.Value } }));
         }
     }
 }

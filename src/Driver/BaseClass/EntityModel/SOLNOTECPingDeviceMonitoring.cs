@@ -9,6 +9,13 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public Action onClearPingTargets { get; set; }
         public Action onDisable { get; set; }
         public Action onEnable { get; set; }
+        public Action<long> onSetPingDelay { get; set; }
+        public Action<long> onSetPingInterval { get; set; }
+        public Action<long> onSetPingRetries { get; set; }
+        public Action<string> onSetPingTargets { get; set; }
+        public Action<long> onSetPingTimeout { get; set; }
+        public Action<long> onSetRebootAttempts { get; set; }
+        public Action<string> onSetRebootMode { get; set; }
         public long failedPingAttempts { get; set; }
         public bool isEnabled { get; set; }
         public long numberOfTargetsSupported { get; set; }

@@ -13,6 +13,8 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public Action onOff { get; set; }
         public Action onOn { get; set; }
         public Action onToggle { get; set; }
+        public Action<string> onSetControlMode { get; set; }
+        public Action<double> onSetCyclePowerDelay { get; set; }
         public bool isOn { get; set; }
         public bool hasCyclePower { get; set; }
         public bool hasIsOn { get; set; }

@@ -36,6 +36,11 @@ namespace SOLNOTEC.BaseClass.EntityModel
 
         public bool hasSetPowerOnSequence { get; set; }
 
+        /// <summary>
+        /// Runs when the host sets the power-on sequence.
+        /// </summary>
+        public Action<string> onSetPowerOnSequence { get; set; }
+
         #endregion
     }
 }

@@ -1,8 +1,15 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
+    using System;
+
     public class SOLNOTECPowerFaults
     {
         #region Member Properties
+        public Action<double> onSetOverCurrentThreshold { get; set; }
+        public Action<double> onSetOverHumidityThreshold { get; set; }
+        public Action<double> onSetOverTemperatureThreshold { get; set; }
+        public Action<double> onSetOverVoltageThreshold { get; set; }
+        public Action<double> onSetUnderVoltageThreshold { get; set; }
         public bool isDisabledByFault { get; set; }
         public bool isHighDcOffset { get; set; }
         public bool isOverCurrent { get; set; }

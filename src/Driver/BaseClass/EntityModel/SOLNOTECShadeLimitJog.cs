@@ -11,4 +11,13 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public bool hasOpen { get; set; }
         #endregion
     }
+
+    /// <summary>
+    /// The speed at which the shade jogs towards a limit.
+    /// </summary>
+    public enum SOLNOTECShadeLimitJogJogRate
+    {
+        slow,
+        fast
+    }
 }

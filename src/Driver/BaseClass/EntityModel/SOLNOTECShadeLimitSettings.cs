@@ -12,6 +12,7 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public Action onSetCloseLimit { get; set; }
         public Action onSetOpenLimit { get; set; }
         public Action onStopLimit { get; set; }
+        public Action<SOLNOTECShadeLimitSettingsDirection> onSetOpenDirection { get; set; }
         public bool isCloseLimitSet { get; set; }
         public bool isOpenLimitSet { get; set; }
         public SOLNOTECShadeLimitSettingsDirection openDirection { get; set; }
@@ -36,5 +37,32 @@ namespace SOLNOTEC.BaseClass.EntityModel
     {
         up,
         down
+    }
+
+    /// <summary>
+    /// The direction in which a limit is adjusted when it is set or cleared.
+    /// </summary>
+    public enum SOLNOTECShadeLimitSettingsAdjustmentDirection
+    {
+        up,
+        down
+    }
+
+    /// <summary>
+    /// The tilt button that stops a move that ignores the limits.
+    /// </summary>
+    public enum SOLNOTECShadeLimitSettingsStopTiltButton
+    {
+        tiltUp,
+        tiltDown
+    }
+
+    /// <summary>
+    /// The limit whose adjustment is stopped.
+    /// </summary>
+    public enum SOLNOTECShadeLimitSettingsLimitType
+    {
+        open,
+        close
     }
 }

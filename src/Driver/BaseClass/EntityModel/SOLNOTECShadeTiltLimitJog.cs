@@ -11,4 +11,13 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public bool hasTiltUp { get; set; }
         #endregion
     }
+
+    /// <summary>
+    /// Whether the tilt button of a jog is pressed or released.
+    /// </summary>
+    public enum SOLNOTECShadeTiltLimitJogTiltButtonState
+    {
+        pressed,
+        released
+    }
 }

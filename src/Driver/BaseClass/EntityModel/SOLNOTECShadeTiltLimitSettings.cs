@@ -24,4 +24,31 @@ namespace SOLNOTEC.BaseClass.EntityModel
         #region public void invoke methods---------------------
         #endregion-----------------------------------------
     }
+
+    /// <summary>
+    /// The direction in which the upper tilt limit is adjusted when it is set or cleared.
+    /// </summary>
+    public enum SOLNOTECShadeTiltLimitSettingsAdjustmentDirection
+    {
+        up,
+        down
+    }
+
+    /// <summary>
+    /// How a tilt starts: one step, or continuously until stopped.
+    /// </summary>
+    public enum SOLNOTECShadeTiltLimitSettingsJogType
+    {
+        step,
+        continuous
+    }
+
+    /// <summary>
+    /// The tilt limit whose adjustment is stopped.
+    /// </summary>
+    public enum SOLNOTECShadeTiltLimitSettingsLimitType
+    {
+        upper,
+        lower
+    }
 }

@@ -17,6 +17,8 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public Action onStop { get; set; }
         public Action onTiltDown { get; set; }
         public Action onTiltUp { get; set; }
+        public Action<SOLNOTECShadeTiltPositionSetPositionOptions> onSetPosition { get; set; }
+        public Action<SOLNOTECShadeTiltPositionSetTiltOptions> onSetTiltAmount { get; set; }
         public bool hasClose { get; set; }
         public bool hasJogClosed { get; set; }
         public bool hasJogDown { get; set; }
@@ -47,5 +49,68 @@ namespace SOLNOTEC.BaseClass.EntityModel
         #endregion
         #region public void invoke methods---------------------
         #endregion-----------------------------------------
+    }
+
+    /// <summary>
+    /// Whether the tilt is kept while the shade opens or closes.
+    /// </summary>
+    public enum SOLNOTECShadeTiltPositionPositionLockOption
+    {
+        none,
+        lockTilt
+    }
+
+    /// <summary>
+    /// Whether a jog towards closed also tilts the slats.
+    /// </summary>
+    public enum SOLNOTECShadeTiltPositionJogTiltWithClose
+    {
+        no,
+        yes
+    }
+
+    /// <summary>
+    /// Whether a jog towards open also tilts the slats.
+    /// </summary>
+    public enum SOLNOTECShadeTiltPositionJogTiltWithOpen
+    {
+        no,
+        yes
+    }
+
+    /// <summary>
+    /// Whether the jog button is pressed or released.
+    /// </summary>
+    public enum SOLNOTECShadeTiltPositionJogTiltState
+    {
+        pressed,
+        released
+    }
+
+    /// <summary>
+    /// How the tilt behaves when the position is set.
+    /// </summary>
+    public enum SOLNOTECShadeTiltPositionSetPositionOptions
+    {
+        none,
+        keepTilt
+    }
+
+    /// <summary>
+    /// How the position behaves when the tilt is set.
+    /// </summary>
+    public enum SOLNOTECShadeTiltPositionSetTiltOptions
+    {
+        none,
+        keepPosition
+    }
+
+    /// <summary>
+    /// Whether a stop also locks the current position.
+    /// </summary>
+    public enum SOLNOTECShadeTiltPositionPositionLock
+    {
+        none,
+        locked
     }
 }

@@ -19,14 +19,14 @@ namespace SOLNOTEC.SDK.EntityModel
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitJog> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397361863)].toSOLNOTECShadeLimitJogJogRate(out handler)(null);
+                return x[key = EncodedStrings.Get(397361863)].toSOLNOTECShadeLimitJogJogRate(out handler)(capability.onClose);
             });
             if (capability.hasOpen) this.RegisterCommand(EncodedStrings.Get(397361939), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitJog> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397361863)].toSOLNOTECShadeLimitJogJogRate(out handler)(null);
+                return x[key = EncodedStrings.Get(397361863)].toSOLNOTECShadeLimitJogJogRate(out handler)(capability.onOpen);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitJog capability)
@@ -45,14 +45,14 @@ namespace SOLNOTEC.SDK.EntityModel
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsClearCloseLimitAdjustmentDirection(out handler)(null);
+                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsClearCloseLimitAdjustmentDirection(out handler)(capability.onClearCloseLimit);
             });
             if (capability.hasClearOpenLimit) this.RegisterCommand(EncodedStrings.Get(397361693), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsClearOpenLimitAdjustmentDirection(out handler)(null);
+                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsClearOpenLimitAdjustmentDirection(out handler)(capability.onClearOpenLimit);
             });
             if (capability.hasCloseIgnoringLimit) this.RegisterCommand(EncodedStrings.Get(397361717), null, x =>
             {
@@ -61,41 +61,41 @@ namespace SOLNOTEC.SDK.EntityModel
                
                 key = EncodedStrings.Get(397361688);
                 handler = settings => { };
-                return null;
+                return x[key].toSOLNOTECShadeLimitSettingsCloseIgnoringLimitStopTiltButton(out handler)(capability.onCloseIgnoringLimit);
             });
             if (capability.hasOpenIgnoringLimit) this.RegisterCommand(EncodedStrings.Get(397361889), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
                
-                return x[EncodedStrings.Get(397361904)].toSOLNOTECShadeLimitSettingsOpenIgnoringLimitStopTiltButton(out handler)(null);
+                return x[EncodedStrings.Get(397361904)].toSOLNOTECShadeLimitSettingsOpenIgnoringLimitStopTiltButton(out handler)(capability.onOpenIgnoringLimit);
             });
             if (capability.hasSetCloseLimit) this.RegisterCommand(EncodedStrings.Get(397361818), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetCloseLimitAdjustmentDirection(out handler)(null);
+                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetCloseLimitAdjustmentDirection(out handler)(capability.onSetCloseLimit);
             });
             if (capability.hasSetOpenDirection) this.RegisterCommand(EncodedStrings.Get(397361843), action => { }, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetOpenDirection(out handler)(null);
+                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetOpenDirection(out handler)(capability.onSetOpenDirection);
             });
             if (capability.hasSetOpenLimit) this.RegisterCommand(EncodedStrings.Get(397361517), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetOpenLimitAdjustmentDirection(out handler)(null);
+                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetOpenLimitAdjustmentDirection(out handler)(capability.onSetOpenLimit);
             });
             if (capability.hasStopLimit) this.RegisterCommand(EncodedStrings.Get(397361411), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397361437)].toSOLNOTECShadeLimitSettingsStopLimitLimitType(out handler)(null);
+                return x[key = EncodedStrings.Get(397361437)].toSOLNOTECShadeLimitSettingsStopLimitLimitType(out handler)(capability.onStopLimit);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings capability)
@@ -114,14 +114,14 @@ namespace SOLNOTEC.SDK.EntityModel
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitJog> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397361572)].toSOLNOTECShadeTiltLimitJogTiltButtonState(out handler)(null);
+                return x[key = EncodedStrings.Get(397361572)].toSOLNOTECShadeTiltLimitJogTiltButtonState(out handler)(capability.onTiltDown);
             });
             if (capability.hasTiltUp) this.RegisterCommand(EncodedStrings.Get(397361563), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitJog> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397361572)].toSOLNOTECShadeTiltLimitJogTiltButtonState(out handler)(null);
+                return x[key = EncodedStrings.Get(397361572)].toSOLNOTECShadeTiltLimitJogTiltButtonState(out handler)(capability.onTiltUp);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitJog capability)
@@ -138,33 +138,33 @@ namespace SOLNOTEC.SDK.EntityModel
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitSettings> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeTiltLimitSettingsClearUpperLimitAdjustmentDirection(out handler)(null);
+                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeTiltLimitSettingsClearUpperLimitAdjustmentDirection(out handler)(capability.onClearUpperLimit);
             });
             if (capability.hasSetUpperLimit) this.RegisterCommand(EncodedStrings.Get(397361370), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitSettings> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeTiltLimitSettingsSetUpperLimitAdjustmentDirection(out handler)(null);
+                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeTiltLimitSettingsSetUpperLimitAdjustmentDirection(out handler)(capability.onSetUpperLimit);
             });
             if (capability.hasStartTiltDown) this.RegisterCommand(EncodedStrings.Get(397361399), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitSettings> handler;
                
-                return x[EncodedStrings.Get(397361325)].toSOLNOTECShadeTiltLimitSettingsStartTiltDownJogType(out handler)(null);
+                return x[EncodedStrings.Get(397361325)].toSOLNOTECShadeTiltLimitSettingsStartTiltDownJogType(out handler)(capability.onStartTiltDown);
             });
             if (capability.hasStartTiltUp) this.RegisterCommand(EncodedStrings.Get(397361312), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitSettings> handler;
                
-                return x[EncodedStrings.Get(397361325)].toSOLNOTECShadeTiltLimitSettingsStartTiltUpJogType(out handler)(null);
+                return x[EncodedStrings.Get(397361325)].toSOLNOTECShadeTiltLimitSettingsStartTiltUpJogType(out handler)(capability.onStartTiltUp);
             });
             if (capability.hasStopTilt) this.RegisterCommand(EncodedStrings.Get(397377371), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitSettings> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397361437)].toSOLNOTECShadeTiltLimitSettingsStopTiltLimitType(out handler)(null);
+                return x[key = EncodedStrings.Get(397361437)].toSOLNOTECShadeTiltLimitSettingsStopTiltLimitType(out handler)(capability.onStopTilt);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitSettings capability)
@@ -178,88 +178,88 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(EncodedStrings.Get(397347443) + Name + EncodedStrings.Get(397377300));
             if (capability.hasPosition || capability.hasSetPosition) this.RegisterRange(EncodedStrings.Get(397348856), capability.positionRange);
             if (capability.hasTiltAmount || capability.hasSetTiltAmount) this.RegisterRange(EncodedStrings.Get(397348766), capability.tiltAmountRange);
-            if (capability.hasFullyOpenTiltAmount) this.RegisterProperty<double>(EncodedStrings.Get(397377481), null, null, null, null, null, this.CreateRange(0d, 1d));
+            if (capability.hasFullyOpenTiltAmount) this.RegisterProperty<double>(EncodedStrings.Get(397377481), null, null, null, null, null, CreateRange(0d, 1d));
             if (capability.hasIsFullyClosed) this.RegisterProperty<bool>(EncodedStrings.Get(397377509));
             if (capability.hasIsFullyOpen) this.RegisterProperty<bool>(EncodedStrings.Get(397377435));
             if (capability.hasLevelTransition) this.RegisterProperty<SOLNOTEC.BaseClass.EntityModel.SOLNOTECLevelTransition>(EncodedStrings.Get(397377471));
-            if (capability.hasPosition) this.RegisterProperty<double>(EncodedStrings.Get(397377111), null, EncodedStrings.Get(397348856), null, null, null, this.CreateRange(0d, 1d));
+            if (capability.hasPosition) this.RegisterProperty<double>(EncodedStrings.Get(397377111), null, EncodedStrings.Get(397348856), null, null, null, CreateRange(0d, 1d));
             if (capability.hasSupportsTiltAtAnyPosition) this.RegisterProperty<bool>(EncodedStrings.Get(397377142));
-            if (capability.hasTiltAmount) this.RegisterProperty<double>(EncodedStrings.Get(397377080), null, EncodedStrings.Get(397348766), null, null, null, this.CreateRange(0d, 1d));
+            if (capability.hasTiltAmount) this.RegisterProperty<double>(EncodedStrings.Get(397377080), null, EncodedStrings.Get(397348766), null, null, null, CreateRange(0d, 1d));
             if (capability.hasClose) this.RegisterCommand(EncodedStrings.Get(397402146), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397377134)].toSOLNOTECShadeTiltPositionClosePositionLockOption(out handler)(null);
+                return x[key = EncodedStrings.Get(397377134)].toSOLNOTECShadeTiltPositionClosePositionLockOption(out handler)(capability.onClose);
             });
             if (capability.hasJogClosed) this.RegisterCommand(EncodedStrings.Get(397377245), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397377283)].toSOLNOTECShadeTiltPositionJogClosedJogTiltWithClose(out handler)(null);
+                return x[key = EncodedStrings.Get(397377283)].toSOLNOTECShadeTiltPositionJogClosedJogTiltWithClose(out handler)(capability.onJogClosed);
             });
             if (capability.hasJogDown) this.RegisterCommand(EncodedStrings.Get(397377279), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397377203)].toSOLNOTECShadeTiltPositionJogDownJogTiltState(out handler)(null);
+                return x[key = EncodedStrings.Get(397377203)].toSOLNOTECShadeTiltPositionJogDownJogTiltState(out handler)(capability.onJogDown);
             });
             if (capability.hasJogOpen) this.RegisterCommand(EncodedStrings.Get(397377183), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397377269)].toSOLNOTECShadeTiltPositionJogOpenJogTiltWithOpen(out handler)(null);
+                return x[key = EncodedStrings.Get(397377269)].toSOLNOTECShadeTiltPositionJogOpenJogTiltWithOpen(out handler)(capability.onJogOpen);
             });
             if (capability.hasJogUp) this.RegisterCommand(EncodedStrings.Get(397377215), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397377190)].toSOLNOTECShadeTiltPositionJogUpJogTiltState(out handler)(null);
+                return x[key = EncodedStrings.Get(397377190)].toSOLNOTECShadeTiltPositionJogUpJogTiltState(out handler)(capability.onJogUp);
             });
             if (capability.hasOpen) this.RegisterCommand(EncodedStrings.Get(397402119), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397377134)].toSOLNOTECShadeTiltPositionOpenPositionLockOption(out handler)(null);
+                return x[key = EncodedStrings.Get(397377134)].toSOLNOTECShadeTiltPositionOpenPositionLockOption(out handler)(capability.onOpen);
             });
             if (capability.hasSetPosition) this.RegisterCommand(EncodedStrings.Get(397376861), action => { }, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
                 var key = EncodedStrings.Get(397377163);
                
-                return x[key].toSOLNOTECShadeTiltPositionSetPositionSetPositionOptions(out handler)(null);
+                return x[key].toSOLNOTECShadeTiltPositionSetPositionSetPositionOptions(out handler)(capability.onSetPosition);
             });
             if (capability.hasSetTiltAmount) this.RegisterCommand(EncodedStrings.Get(397376881), action => { }, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
                 var key = EncodedStrings.Get(397377184);
                
-                return x[key].toSOLNOTECShadeTiltPositionSetTiltAmountSetTiltOptions(out handler)(null);
+                return x[key].toSOLNOTECShadeTiltPositionSetTiltAmountSetTiltOptions(out handler)(capability.onSetTiltAmount);
             });
             if (capability.hasStop) this.RegisterCommand(EncodedStrings.Get(397402304), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
                
-                return x[EncodedStrings.Get(397377123)].toSOLNOTECShadeTiltPositionStopPositionLock(out handler)(null);
+                return x[EncodedStrings.Get(397377123)].toSOLNOTECShadeTiltPositionStopPositionLock(out handler)(capability.onStop);
             });
             if (capability.hasTiltDown) this.RegisterCommand(EncodedStrings.Get(397376791), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionTiltDownSetTiltOptions(out handler)(null);
+                return x[key = EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionTiltDownSetTiltOptions(out handler)(capability.onTiltDown);
             });
             if (capability.hasTiltUp) this.RegisterCommand(EncodedStrings.Get(397376822), null, x =>
             {
                 Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
                 string key;
                
-                return x[key = EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionTiltUpSetTiltOptions(out handler)(null);
+                return x[key = EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionTiltUpSetTiltOptions(out handler)(capability.onTiltUp);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition capability)
