@@ -390,7 +390,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (scope.Feature.hasSetProgrammaticTimeout)
             {
-                this.RegisterAction("sensorActiveTimeout", StaticHandlers.OccupancySetProgrammaticTimeout ?? (StaticHandlers.OccupancySetProgrammaticTimeout = new System.Action<SOLNOTECAction>(StaticHandlers.Instance.OnOccupancySetProgrammaticTimeout)), scope.SetProgrammaticTimeout);
+                this.RegisterAction("setSensorActiveTimeout", StaticHandlers.OccupancySetProgrammaticTimeout ?? (StaticHandlers.OccupancySetProgrammaticTimeout = new System.Action<SOLNOTECAction>(StaticHandlers.Instance.OnOccupancySetProgrammaticTimeout)), scope.SetProgrammaticTimeout);
             }
             if (scope.Feature.hasSetTimeoutType)
             {

@@ -188,15 +188,15 @@ namespace SOLNOTEC.Tests
             var calls = new List<string>();
             device.Capabilities.occupancySensorConfiguration = new SOLNOTECOccupancySensorConfiguration
             {
-                hasSetProgrammaticTimeout = true, hasSetTimeoutType = true, programmaticTimeoutRange = new SOLNOTECRange { min = 60, max = 3600 },
+                hasProgrammaticTimeout = true, hasSetProgrammaticTimeout = true, hasSetTimeoutType = true, programmaticTimeoutRange = new SOLNOTECRange { min = 60, max = 3600 },
                 onSetProgrammaticTimeout = t => calls.Add("timeout " + t), onSetTimeoutType = t => calls.Add("type " + t)
             };
             device.Capabilities.networkPort = new SOLNOTECNetworkPort { hasDisable = true, hasEnable = true, onDisable = () => calls.Add("disable") };
 
             Link();
 
-            Assert.True(owner.Values.ContainsKey("sensorActiveTimeoutRange"));
-            Assert.Null(Execute("sensorActiveTimeout", "sensorActiveTimeout", 300L));
+            Assert.True(owner.Values.ContainsKey("sensorActiveTimeoutRange") && owner.Values.ContainsKey("sensorActiveTimeout"));
+            Assert.Null(Execute("setSensorActiveTimeout", "sensorActiveTimeout", 300L));
             Assert.Null(Execute("setType", "type", "programmatic"));
             Assert.Null(Execute("disable"));
             Assert.Same(DriverEntityCommandResult.Failure, Execute("enable"));

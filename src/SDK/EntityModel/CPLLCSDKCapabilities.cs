@@ -33,7 +33,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (capability.hasIntensity || capability.hasSetIntensity)
             {
-                EndpointsAddRange("intensityRange", capability.intensityRange);
+                EndpointsAdd("intensityRange", capability.intensityRange);
             }
             if (capability.hasIsBlinking)
             {

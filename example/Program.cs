@@ -1,0 +1,86 @@
+// The start: plays the host's part for one driver. It creates the driver's owner entity, an AV receiver
+// device whose features a driver author filled, and the device's model; then it drives the model the way
+// the host does (Link, the licence answer, Update, commands by name, Dispose) and prints what the host holds.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Crestron.DeviceDrivers.EntityModel.Data;
+using Crestron.DeviceDrivers.SDK;
+using SOLNOTEC.BaseClass;
+using SOLNOTEC.BaseClass.EntityModel.AV;
+using SOLNOTEC.SDK.EntityModel;
+using SOLNOTEC.SDK.Extension;
+
+var owner = new CPLLCSDKExtensionBase(null, null, "receiver-1");
+
+var receiver = new CPLLCAVReceiverDevice
+{
+    ID = "1", Name = "Living room receiver", Manufacturer = "Acme", Model = "AVR-100", SerialNumber = "A100-42", isAvailable = true
+};
+SOLNOTECAudioLevel level = receiver.Capabilities.audioLevel;
+level.decibelRange = new SOLNOTECRange { min = -80, max = 10, step = 0.5 };
+level.onMute = () => Console.WriteLine("  driver: mute");
+level.onSetDecibels = db => Console.WriteLine($"  driver: volume {db} dB");
+receiver.Capabilities.devicePower.hasOn = true;
+receiver.Capabilities.devicePower.hasOff = true;
+receiver.Capabilities.devicePower.onOn = () => Console.WriteLine("  driver: power on");
+receiver.Capabilities.devicePower.onOff = () => Console.WriteLine("  driver: power off");
+receiver.Capabilities.powerMetering = new SOLNOTECPowerMeter
+{
+    isPresent = true, hasPower = true, hasEnergy = true, hasResetEnergy = true, power = 35.5, energy = 1200,
+    onResetEnergy = () => Console.WriteLine("  driver: energy counter reset")
+};
+
+var model = new CPLLCSDKDeviceModel(owner, receiver);
+
+Console.WriteLine("== Link");
+model.Link();
+
+bool licensed = DriverLicense.IsLicensed(owner.ControllerId);
+Console.WriteLine($"== Licence answer: licensed = {licensed}");
+owner.licenseStateChanged(licensed);
+model.licenseStateChanged(licensed);
+
+Console.WriteLine("== Update");
+model.Update();
+
+Console.WriteLine("== Properties");
+foreach (KeyValuePair<string, object> property in owner.Values.OrderBy(p => p.Key))
+{
+    Console.WriteLine($"  {property.Key} = {show(property.Value)}");
+}
+Console.WriteLine("== Commands");
+Console.WriteLine("  " + string.Join(", ", owner.Commands.OrderBy(c => c)));
+
+Console.WriteLine("== Executing commands");
+execute("on", null);
+execute("Mute", null);
+execute("SetDecibels", new Dictionary<string, DriverEntityValue> { ["decibels"] = new DriverEntityValue(-20.5) });
+execute("resetEnergy", null);
+execute("Unmute", null);
+
+Console.WriteLine($"== Child entities: {owner.Children.Count}");
+
+Console.WriteLine("== Dispose");
+model.Dispose();
+
+void execute(string command, IDictionary<string, DriverEntityValue> parameters)
+{
+    Console.WriteLine($"{command}:");
+    object result = owner.ExecuteCommand(command, parameters);
+    Console.WriteLine($"  result = {result ?? "success"}");
+}
+
+static string show(object value)
+{
+    if (value == null)
+    {
+        return "(not published)";
+    }
+    if (value is IEnumerable items && !(value is string))
+    {
+        return "[" + string.Join(", ", items.Cast<object>()) + "]";
+    }
+    return value.ToString();
+}
