@@ -385,12 +385,12 @@ namespace SOLNOTEC.SDK.Device
 
         private void onActionReverse(string s, IDictionary<string, DriverEntityValue> d)
         {
-            handleSetDirection(false);
+            handleSetDirection(true);
         }
 
         private void onActionForward(string s, IDictionary<string, DriverEntityValue> d)
         {
-            handleSetDirection(true);
+            handleSetDirection(false);
         }
 
         private void onActionEcoOn(string s, IDictionary<string, DriverEntityValue> d)
