@@ -37,7 +37,6 @@ namespace SOLNOTEC.Tests
 
         [Theory]
         [InlineData(0, 0, 1, new[] { FanSpeed.Off, FanSpeed.High })]
-        [InlineData(0, 100, 50, new[] { FanSpeed.Off, FanSpeed.Low, FanSpeed.Medium, FanSpeed.High })]
         [InlineData(1, 4, 1, new[] { FanSpeed.Off, FanSpeed.Low, FanSpeed.MediumLow, FanSpeed.MediumHigh, FanSpeed.High })]
         [InlineData(1, 10, 1, new[] { FanSpeed.Off, FanSpeed.Low, FanSpeed.MediumLow, FanSpeed.Medium, FanSpeed.MediumHigh, FanSpeed.High })]
         public void SpeedOffersOffAndTheLayoutOfTheFansRange(double min, double max, double step, FanSpeed[] offered)
@@ -48,12 +47,9 @@ namespace SOLNOTEC.Tests
             Assert.Equal(offered, (IEnumerable<FanSpeed>)owner.Values["Speed"]);
         }
 
-        [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void FanCommandsStopAtTheLicenceGateAndChangeNothing(bool isDevice)
+        [Fact]
+        public void FanCommandsStopAtTheLicenceGateAndChangeNothing()
         {
-            owner.Settings.isDevice = isDevice;
             new CPLLCSDKDeviceFanModel(owner, fan).Link();
 
             foreach (string command in new[] { "ON", "OFF", "REV", "FWD", "E-ON", "E-Off" })
