@@ -7,7 +7,6 @@ using Crestron.DeviceDrivers.EntityModel.Data;
 using Crestron.DeviceDrivers.SDK;
 using Crestron.DeviceDrivers.SDK.EntityModel;
 using SOLNOTEC.BaseClass.EntityModel.AV;
-using SOLNOTEC.BaseClass.SDK.AV;
 
 namespace SOLNOTEC.SDK.EntityModel
 {
@@ -802,7 +801,7 @@ namespace SOLNOTEC.SDK.EntityModel
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECImageZoom();
 
             var extf0 = new DriverExtensionData<ushort>(ab.iu(397348315));
-            extf0.GetStateValue = () => { return capability.level; };
+            extf0.GetStateValue = () => { return (ushort) capability.level; };
             extf0.SetStateValue = (d) => { capability.level = d; SetDirty(capability); };
             extf0.GetConstraints = () => { return new DriverConstraints(capability.levelMin, capability.levelMax, 1, 1); };
             Capabilities.Add(extf0);

@@ -3,6 +3,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     using System;
     using System.Collections.Generic;
     using Crestron.DeviceDrivers.EntityModel;
+    using Crestron.DeviceDrivers.SDK;
 
     [SOLNOTECApi("audioTone")]
     public class SOLNOTECAudioTone
@@ -60,6 +61,12 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
         public Action onToggleControl;
         private bool m_HasToggleLoudness = true;
         public Action onToggleLoudness;
+        public CommandDelegate onTurnOffControl;
+        public CommandDelegate onTurnOnControl;
+        public CommandDelegate onTurnOffLoudness;
+        public CommandDelegate onTurnOnLoudness;
+        public CommandDelegate onSetBassToDefaultLevel;
+        public CommandDelegate onSetTrebleToDefaultLevel;
 
         public bool hasActiveProfile
         {

@@ -313,6 +313,8 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     public class SOLNOTECMediaMenuButton
     {
         public SOLNOTECMediaMenuButton() { }
+        public bool isDisabled { get; set; }
+        public bool isActive { get; set; }
         bool _hasAudio = true;
         public bool hasAudio
         {

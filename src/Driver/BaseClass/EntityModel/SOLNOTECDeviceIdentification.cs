@@ -2,12 +2,15 @@ namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
     using Crestron.DeviceDrivers.EntityModel;
+    using Crestron.DeviceDrivers.SDK;
 
     public class SOLNOTECDeviceIdentification
     {
         #region Member Properties
         public Action onStartIdentifying { get; set; }
         public Action onStopIdentifying { get; set; }
+        public CommandDelegate startIdentifying { get; set; }
+        public CommandDelegate stopIdentifying { get; set; }
         public bool isIdentifying { get; set; }
         public bool hasIsIdentifying { get; set; }
         public bool hasStartIdentifying { get; set; }

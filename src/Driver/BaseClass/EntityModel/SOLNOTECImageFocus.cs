@@ -4,6 +4,7 @@ namespace SOLNOTEC.BaseClass.EntityModel
     using System.Collections.Generic;
     using Crestron.DeviceDrivers.EntityModel;
     using Crestron.DeviceDrivers.EntityModel.Data;
+    using Crestron.DeviceDrivers.SDK;
 
     public class SOLNOTECImageFocus
     {
@@ -16,6 +17,7 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public Action onDisableAutoAdjust { get; set; }
         public Action onEnableAutoAdjust { get; set; }
         public Action onTrigger { get; set; }
+        public CommandDelegate trigger { get; set; }
         public string autoFocusMode { get; set; }
         public long autoFocusSensitivity { get; set; }
         public bool isAutoAdjustEnabled { get; set; }

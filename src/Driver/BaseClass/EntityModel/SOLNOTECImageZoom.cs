@@ -19,6 +19,8 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public List<SOLNOTECImageZoomZoomMode> supportedModes { get; set; }
         public SOLNOTECRange fieldOfViewRange { get; set; }
         public SOLNOTECRange levelRange { get; set; }
+        public double levelMin { get { return levelRange?.min ?? 0; } }
+        public double levelMax { get { return levelRange?.max ?? 0; } }
         public SOLNOTECRange speedRange { get; set; }
         public bool hasFieldOfView { get; set; }
         public bool hasIn { get; set; }

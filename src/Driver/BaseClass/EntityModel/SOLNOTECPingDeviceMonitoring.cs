@@ -2,11 +2,13 @@ namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
     using System.Collections.Generic;
+    using Crestron.DeviceDrivers.SDK;
 
     public class SOLNOTECPingDeviceMonitoring
     {
         #region Member Properties
         public Action onClearPingTargets { get; set; }
+        public CommandDelegate clearPingTargets { get; set; }
         public Action onDisable { get; set; }
         public Action onEnable { get; set; }
         public Action<long> onSetPingDelay { get; set; }

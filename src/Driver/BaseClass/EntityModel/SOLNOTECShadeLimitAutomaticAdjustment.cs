@@ -1,6 +1,7 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
+    using Crestron.DeviceDrivers.SDK;
 
     public class SOLNOTECShadeLimitAutomaticAdjustment
     {
@@ -9,6 +10,7 @@ namespace SOLNOTEC.BaseClass.EntityModel
 
         #region Member Properties
         public Action onTrigger { get; set; }
+        public CommandDelegate trigger { get; set; }
         public bool isFindingLimits { get; set; }
         public bool hasIsFindingLimits { get; set; }
         public bool hasFindLimits { get; set; }

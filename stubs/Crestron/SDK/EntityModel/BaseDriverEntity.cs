@@ -10,7 +10,7 @@ namespace Crestron.DeviceDrivers.SDK.EntityModel
     /// An entity the host holds for a driver: the properties and values, the commands and the child
     /// entities the driver registers, and the definition-changed events it raises.
     /// </summary>
-    public class BaseDriverEntity
+    public partial class BaseDriverEntity
     {
         private readonly Dictionary<string, object> properties = new Dictionary<string, object>();
         private readonly Dictionary<string, Func<IDictionary<string, DriverEntityValue>, object>> commands =

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Crestron.DeviceDrivers.SDK;
 using SOLNOTEC.BaseClass.Attributes;
 using SOLNOTEC.BaseClass;
 using SOLNOTEC.BaseClass.EntityModel;
@@ -82,5 +83,23 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
         /// Defines the onSendAudio
         /// </summary>
         public Action<string> onSendAudio;
+
+
+        /// <summary>
+        /// Gets or sets a value indicating whether a voice session is in progress
+        /// </summary>
+        public bool sessionInProgress { get; set; }
+
+
+        /// <summary>
+        /// The cancelSession command, run when the host cancels the session
+        /// </summary>
+        public CommandDelegate cancelSession;
+
+
+        /// <summary>
+        /// The endSession command, run when the host ends the session
+        /// </summary>
+        public CommandDelegate endSession;
     }
 }
