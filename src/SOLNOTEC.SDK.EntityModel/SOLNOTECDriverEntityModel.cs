@@ -669,7 +669,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onToggleControl.Invoke();
                             return null;
                         });
-            var csfc6 = new DriverCsfCommand(ab.iu(397348238), toggleControl);
+            var csfc6 = new DriverCsfCommand(ab.iu(397348245), toggleControl);
             Csfs.Add(csfc6);
 
             var toggleLoudness = ProcessCapabilityCommandWithParse(ab.iu(397348246), null, (p) =>
@@ -681,7 +681,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onToggleLoudness.Invoke();
                             return null;
                         });
-            var csfc7 = new DriverCsfCommand(ab.iu(397348236), toggleLoudness);
+            var csfc7 = new DriverCsfCommand(ab.iu(397348246), toggleLoudness);
             Csfs.Add(csfc7);
 
             Capabilities.Add(capability);
