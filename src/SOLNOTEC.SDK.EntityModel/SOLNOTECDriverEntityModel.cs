@@ -7,7 +7,6 @@ using Crestron.DeviceDrivers.EntityModel.Data;
 using Crestron.DeviceDrivers.SDK;
 using Crestron.DeviceDrivers.SDK.EntityModel;
 using SOLNOTEC.BaseClass.EntityModel.AV;
-using SOLNOTEC.BaseClass.SDK.AV;
 
 namespace SOLNOTEC.SDK.EntityModel
 {
@@ -670,7 +669,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onToggleControl.Invoke();
                             return null;
                         });
-            var csfc6 = new DriverCsfCommand(ab.iu(397348238), toggleControl);
+            var csfc6 = new DriverCsfCommand(ab.iu(397348245), toggleControl);
             Csfs.Add(csfc6);
 
             var toggleLoudness = ProcessCapabilityCommandWithParse(ab.iu(397348246), null, (p) =>
@@ -682,7 +681,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onToggleLoudness.Invoke();
                             return null;
                         });
-            var csfc7 = new DriverCsfCommand(ab.iu(397348236), toggleLoudness);
+            var csfc7 = new DriverCsfCommand(ab.iu(397348246), toggleLoudness);
             Csfs.Add(csfc7);
 
             Capabilities.Add(capability);
@@ -802,7 +801,7 @@ namespace SOLNOTEC.SDK.EntityModel
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECImageZoom();
 
             var extf0 = new DriverExtensionData<ushort>(ab.iu(397348315));
-            extf0.GetStateValue = () => { return capability.level; };
+            extf0.GetStateValue = () => { return (ushort) capability.level; };
             extf0.SetStateValue = (d) => { capability.level = d; SetDirty(capability); };
             extf0.GetConstraints = () => { return new DriverConstraints(capability.levelMin, capability.levelMax, 1, 1); };
             Capabilities.Add(extf0);
