@@ -4,12 +4,11 @@ using System.ComponentModel;
 using System.Linq;
 using Crestron.DeviceDrivers.EntityModel;
 using Crestron.DeviceDrivers.EntityModel.Capability;
-using Crestron.DeviceDrivers.EntityModel.Capability.SignalPath;
 using Crestron.DeviceDrivers.EntityModel.Data;
+using Crestron.DeviceDrivers.SDK.EntityModel;
 using SOLNOTEC.BaseClass;
 using SOLNOTEC.BaseClass.EntityModel;
 using SOLNOTEC.BaseClass.EntityModel.AV;
-using SOLNOTEC.Framework.Extensions;
 using SOLNOTEC.SDK.EntityModel.AV;
 
 namespace SOLNOTEC.SDK.EntityModel
@@ -24,15 +23,15 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region AuxiliaryDevice
 
-            CommandAction<SOLNOTECAuxiliaryDevice>(auxiliaryDevice, "auxiliaryDevice/disable", auxiliaryDevice.onDisable);
-            CommandAction<SOLNOTECAuxiliaryDevice>(auxiliaryDevice, "auxiliaryDevice/enable", auxiliaryDevice.onEnable);
+            CommandAction<SOLNOTECAuxiliaryDevice>(auxiliaryDevice, "auxiliaryDevice/disable", auxiliaryDevice?.onDisable);
+            CommandAction<SOLNOTECAuxiliaryDevice>(auxiliaryDevice, "auxiliaryDevice/enable", auxiliaryDevice?.onEnable);
 
             #endregion
 
             #region BackgroundMusic
 
-            CommandAction<SOLNOTECBackgroundMusic>(backgroundMusic, "backgroundMusic/backgroundMusicOff", backgroundMusic.onBackgroundMusicOff);
-            CommandAction<SOLNOTECBackgroundMusic>(backgroundMusic, "backgroundMusic/backgroundMusicOn", backgroundMusic.onBackgroundMusicOn);
+            CommandAction<SOLNOTECBackgroundMusic>(backgroundMusic, "backgroundMusic/backgroundMusicOff", backgroundMusic?.onBackgroundMusicOff);
+            CommandAction<SOLNOTECBackgroundMusic>(backgroundMusic, "backgroundMusic/backgroundMusicOn", backgroundMusic?.onBackgroundMusicOn);
 
             #endregion
 
@@ -70,7 +69,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region DeviceName
 
-            CommandAction<SOLNOTECDeviceName>(deviceName, "deviceName/save", deviceName.onSave);
+            CommandAction<SOLNOTECDeviceName>(deviceName, "deviceName/save", deviceName?.onSave);
             CommandAction<SOLNOTECDeviceName>(deviceName, "deviceName/setName",
                 x =>
                 {
@@ -81,14 +80,14 @@ namespace SOLNOTEC.SDK.EntityModel
                     while (!isValidDeviceName)
                     {
                         tempDeviceName = Guid.NewGuid().ToString();
-                        match = Device.DeviceMap.Any(d => ((SOLNOTECBaseDevice)d.Value).deviceName.deviceName == tempDeviceName);
+                        match = Device.DeviceMap.Any(d => ((SOLNOTECBaseDevice)d.Value).Capabilities.deviceName?.deviceName == tempDeviceName);
                         if (!match)
                         {
                             isValidDeviceName = true;
                         }
                     }
 
-                    x.deviceName = tempDeviceName;
+                    deviceName.deviceName = tempDeviceName;
                     Device.UpdateEntity(deviceName);
                 });
 
@@ -199,22 +198,22 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region MediaChannel
 
-            CommandAction<SOLNOTECMediaChannel>(mediaChannel, "mediaChannel/channelDown", mediaChannel.onChannelDown);
-            CommandAction<SOLNOTECMediaChannel>(mediaChannel, "mediaChannel/channelUp", mediaChannel.onChannelUp);
+            CommandFunc<SOLNOTECMediaChannel>(mediaChannel, "mediaChannel/channelDown", b => mediaChannel.down());
+            CommandFunc<SOLNOTECMediaChannel>(mediaChannel, "mediaChannel/channelUp", b => mediaChannel.up());
 
             #endregion
 
             #region MediaDevice
 
-            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/guide", mediaDevice.onGuide);
-            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/last", mediaDevice.onLast);
-            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/pause", mediaDevice.onPause);
-            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/play", mediaDevice.onPlay);
-            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/previous", mediaDevice.onPrevious);
-            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/rewind", mediaDevice.onRewind);
-            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/skipBackward", mediaDevice.onSkipBackward);
-            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/skipForward", mediaDevice.onSkipForward);
-            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/stop", mediaDevice.onStop);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/guide", mediaDevice?.onGuide);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/last", mediaDevice?.onLast);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/pause", mediaDevice?.onPause);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/play", mediaDevice?.onPlay);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/previous", mediaDevice?.onPrevious);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/rewind", mediaDevice?.onRewind);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/skipBackward", mediaDevice?.onSkipBackward);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/skipForward", mediaDevice?.onSkipForward);
+            CommandAction<SOLNOTECMediaDevice>(mediaDevice, "mediaDevice/stop", mediaDevice?.onStop);
 
             #endregion
 
@@ -266,13 +265,17 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
+            var signal = new fe { elx = mediaSignal };
+            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/enableIsAudioActive", signal.emd);
+            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/enableIsAudioClipping", signal.eme);
+
             #endregion
 
             #region OccupancySensorConfiguration
 
             CommandAction<SOLNOTECOccupancySensorConfiguration>(occupancySensorConfiguration,
                 "occupancySensorConfiguration/clearOccupancy",
-                occupancySensorConfiguration.onClearOccupancy);
+                occupancySensorConfiguration?.onClearOccupancy);
 
             #endregion
 
@@ -313,10 +316,10 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region SecuritySystem
 
-            CommandAction<SOLNOTECSecuritySystem>(securitySystem, "securitySystem/disarm", securitySystem.onDisarm);
-            CommandAction<SOLNOTECSecuritySystem>(securitySystem, "securitySystem/nightArm", securitySystem.onNightArm);
-            CommandAction<SOLNOTECSecuritySystem>(securitySystem, "securitySystem/snooze", securitySystem.onSnooze);
-            CommandAction<SOLNOTECSecuritySystem>(securitySystem, "securitySystem/stayArm", securitySystem.onStayArm);
+            CommandAction<SOLNOTECSecuritySystem>(securitySystem, "securitySystem/disarm", securitySystem?.onDisarm);
+            CommandAction<SOLNOTECSecuritySystem>(securitySystem, "securitySystem/nightArm", securitySystem?.onNightArm);
+            CommandAction<SOLNOTECSecuritySystem>(securitySystem, "securitySystem/snooze", securitySystem?.onSnooze);
+            CommandAction<SOLNOTECSecuritySystem>(securitySystem, "securitySystem/stayArm", securitySystem?.onStayArm);
 
             #endregion
 
@@ -629,13 +632,108 @@ namespace SOLNOTEC.SDK.EntityModel
             return missing;
         }
         
-        public void Dispose()
+        private void disposeEntityModel()
         {
             SaveDeviceChildEntities(Device);
 
             foreach (var container in Device.DriverEntityModel.GetEntities<DriverEntityModelContainer>())
                 container.Dispose();
             Device.DriverEntityModel = null;
+        }
+
+        #endregion
+
+        #region The device of the command table
+
+        // The commands are registered on this handler's own device: its owner's host entity and its backing device.
+        private CPLLCSDKCapabilities Device
+        {
+            get { return this; }
+        }
+
+        // The entity model of the device: a container of commands per feature.
+        private DriverEntityModel DriverEntityModel { get; set; } = new DriverEntityModel();
+
+        // The devices by id: the backing device and its children.
+        private IEnumerable<KeyValuePair<string, SOLNOTECBaseDevice>> DeviceMap
+        {
+            get
+            {
+                return new[] { cyo }.Concat(cys.Values.Select(c => c.Child))
+                    .Select(d => new KeyValuePair<string, SOLNOTECBaseDevice>(d.ID, d));
+            }
+        }
+
+        // The features of the backing device the commands act on; a feature the device lacks is null.
+        private SOLNOTECAuxiliaryDevice auxiliaryDevice { get { return cyo.Capabilities.auxiliaryDevice; } }
+        private SOLNOTECBackgroundMusic backgroundMusic { get { return cyo.Capabilities.backgroundMusic; } }
+        private SOLNOTECCameraExposure cameraExposure { get { return cyo.Capabilities.cameraExposure; } }
+        private SOLNOTECDeviceName deviceName { get { return cyo.Capabilities.deviceName; } }
+        private SOLNOTECNetworkPort networkPort { get { return cyo.Capabilities.networkPort; } }
+        private SOLNOTECDevicePowerSaving devicePowerSaving { get { return cyo.Capabilities.devicePowerSaving; } }
+        private SOLNOTECIndicatorLight indicatorLight { get { return cyo.Capabilities.indicatorLight; } }
+        private SOLNOTECMediaChannel mediaChannel { get { return cyo.Capabilities.mediaChannel; } }
+        private SOLNOTECMediaDevice mediaDevice { get { return cyo.Capabilities.mediaDevice; } }
+        private SOLNOTECMediaSignal mediaSignal { get { return cyo.Capabilities.mediaSignal; } }
+        private SOLNOTECOccupancySensorConfiguration occupancySensorConfiguration { get { return cyo.Capabilities.occupancySensorConfiguration; } }
+        private SOLNOTECPlatformPairing platformPairing { get { return cyo.Capabilities.platformPairing; } }
+        private SOLNOTECRebootController rebootController { get { return cyo.Capabilities.rebootController; } }
+        private SOLNOTECSecuritySystem securitySystem { get { return cyo.Capabilities.securitySystem; } }
+        private SOLNOTECAudioLevel audioLevel { get { return cyo.Capabilities.audioLevel; } }
+        private SOLNOTECAudioLevelConfiguration audioLevelConfiguration { get { return cyo.Capabilities.audioLevelConfiguration; } }
+        private SOLNOTECAudioStereoBalance audioStereoBalance { get { return cyo.Capabilities.audioStereoBalance; } }
+        private SOLNOTECCameraPrivacy cameraPrivacy { get { return cyo.Capabilities.cameraPrivacy; } }
+        private SOLNOTECShadeLimitJog shadeLimitJog { get { return cyo.Capabilities.shadeLimitJog; } }
+        private SOLNOTECShadeLimitSettings shadeLimitSettings { get { return cyo.Capabilities.shadeLimitSettings; } }
+
+        /// <summary>
+        /// Registers a command of a feature with the host, the way allocateAction does, and keeps it in the
+        /// feature's container of the entity model. A feature the device lacks registers nothing.
+        /// </summary>
+        private DriverCommandFunc<INotifyPropertyChanged> AddCommand<T>(T instance, string command,
+            Func<IDictionary<string, DriverEntityValue>, object> func) where T : INotifyPropertyChanged
+        {
+            if (instance == null)
+                return null;
+
+            var handle = new DriverCommandFunc<INotifyPropertyChanged>(command, func);
+            allocateAction(command, null, handle.Execute);
+            DriverEntityModel.AddCommand((BaseDriverEntity)cyn.Entity, command.Split('/')[0], command);
+            return handle;
+        }
+
+        private DriverCommandAction<INotifyPropertyChanged> AddCommand<T>(T instance, string command,
+            Action<IDictionary<string, DriverEntityValue>> action) where T : INotifyPropertyChanged
+        {
+            if (instance == null)
+                return null;
+
+            var handle = new DriverCommandAction<INotifyPropertyChanged>(command, action);
+            allocateAction(command, null, handle.Execute);
+            DriverEntityModel.AddCommand((BaseDriverEntity)cyn.Entity, command.Split('/')[0], command);
+            return handle;
+        }
+
+        // A feature's update step, behind the licence gate like Update: it pushes the feature's state.
+        private void UpdateEntity(SOLNOTECCameraExposure feature) { if (isEnabled()) HandleResponseCapability(feature); }
+        private void UpdateEntity(SOLNOTECDeviceName feature) { if (isEnabled()) HandleResponseCapability(feature); }
+        private void UpdateEntity(SOLNOTECNetworkPort feature) { if (isEnabled()) HandleResponseCapability(feature); }
+        private void UpdateEntity(SOLNOTECIndicatorLight feature) { if (isEnabled()) HandleResponseCapability(feature); }
+        private void UpdateEntity(SOLNOTECMediaSignal feature) { if (isEnabled()) HandleResponseCapability(feature); }
+        private void UpdateEntity(SOLNOTECAudioLevel feature) { if (isEnabled()) HandleResponseCapability(feature); }
+        private void UpdateEntity(SOLNOTECCameraPrivacy feature) { if (isEnabled()) HandleResponseCapability(feature); }
+
+        /// <summary>
+        /// Saves the child entities of the device before they are removed: each pushes its last state to the host
+        /// (behind its own licence gate).
+        /// </summary>
+        private void SaveDeviceChildEntities(CPLLCSDKCapabilities device)
+        {
+            foreach (CPLLCSDKDeviceChild child in device.cys.Values.ToList())
+            {
+                onConsole?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": save " + GetEntityType(child) + " " + child.ControllerId);
+                child.Update();
+            }
         }
 
         #endregion

@@ -4,8 +4,9 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     using Crestron.DeviceDrivers.EntityModel;
 
     [SOLNOTECApi("audioStereoBalance")]
-    public class SOLNOTECAudioStereoBalance
+    public class SOLNOTECAudioStereoBalance : System.ComponentModel.INotifyPropertyChanged
     {
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         private bool m_HasBalance = true;
         private long m_Balance;
         private SOLNOTECRange m_BalanceRange = new SOLNOTECRange();

@@ -218,8 +218,9 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
     /// </summary>
 
     [SOLNOTECApi("mediaChannel")]
-    public class SOLNOTECMediaChannel
+    public class SOLNOTECMediaChannel : System.ComponentModel.INotifyPropertyChanged
     {
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         public SOLNOTECMediaChannel() { }
         bool _hasCurrent = true;
         public bool hasCurrent

@@ -1,6 +1,15 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
-    public class SOLNOTECBackgroundMusic
+    using System;
+    using System.ComponentModel;
+    using SOLNOTEC.SDK.EntityModel;
+
+    public class SOLNOTECBackgroundMusic : INotifyPropertyChanged
     {
+        #region Member Properties
+        public event PropertyChangedEventHandler PropertyChanged;
+        public Action<SOLNOTECAction> onBackgroundMusicOff { get; set; }
+        public Action<SOLNOTECAction> onBackgroundMusicOn { get; set; }
+        #endregion
     }
 }

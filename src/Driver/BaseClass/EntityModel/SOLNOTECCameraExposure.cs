@@ -2,12 +2,14 @@ namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel;
     using Crestron.DeviceDrivers.EntityModel;
     using Crestron.DeviceDrivers.EntityModel.Data;
 
-    public class SOLNOTECCameraExposure
+    public class SOLNOTECCameraExposure : INotifyPropertyChanged
     {
         #region Member Properties
+        public event PropertyChangedEventHandler PropertyChanged;
         public Action onDisableExposureCompensation { get; set; }
         public Action onEnableExposureCompensation { get; set; }
         public Action<SOLNOTECCommandFunction> onLowerExposureCompensation { get; set; }

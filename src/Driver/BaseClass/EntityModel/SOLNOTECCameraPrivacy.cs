@@ -1,12 +1,14 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
+    using System.ComponentModel;
     using Crestron.DeviceDrivers.EntityModel;
     using Crestron.DeviceDrivers.EntityModel.Data;
 
-    public class SOLNOTECCameraPrivacy
+    public class SOLNOTECCameraPrivacy : INotifyPropertyChanged
     {
         #region Member Properties
+        public event PropertyChangedEventHandler PropertyChanged;
         public Action onDisable { get; set; }
         public Action onDisableAutoMode { get; set; }
         public Action onEnable { get; set; }

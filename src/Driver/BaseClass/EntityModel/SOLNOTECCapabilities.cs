@@ -92,5 +92,7 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public SOLNOTECVideoContent videoContent { get; set; }
         public SOLNOTECVoiceControl voiceControl { get; set; }
         public SOLNOTECPowerMeter powerMetering { get; set; }
+        public SOLNOTECAuxiliaryDevice auxiliaryDevice { get; set; }
+        public SOLNOTECBackgroundMusic backgroundMusic { get; set; }
     }
 }

@@ -1,10 +1,14 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
+    using System.ComponentModel;
+    using SOLNOTEC.SDK.EntityModel;
 
-    public class SOLNOTECDeviceName
+    public class SOLNOTECDeviceName : INotifyPropertyChanged
     {
         #region Member Properties
+        public event PropertyChangedEventHandler PropertyChanged;
+        public Action<SOLNOTECAction> onSave { get; set; }
         public string name { get; set; }
         public string deviceName { get { return name; } set { name = value; } }
         public bool hasName { get; set; }

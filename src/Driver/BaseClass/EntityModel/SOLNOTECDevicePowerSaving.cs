@@ -2,11 +2,13 @@ namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel;
     using Crestron.DeviceDrivers.EntityModel;
 
-    public class SOLNOTECDevicePowerSaving
+    public class SOLNOTECDevicePowerSaving : INotifyPropertyChanged
     {
         #region Member Properties
+        public event PropertyChangedEventHandler PropertyChanged;
         public Action<string> onSetMode { get; set; }
         public Action onSleep { get; set; }
         public Action onWake { get; set; }

@@ -2,11 +2,13 @@ namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel;
     using Crestron.DeviceDrivers.EntityModel;
 
-    public class SOLNOTECIndicatorLight
+    public class SOLNOTECIndicatorLight : INotifyPropertyChanged
     {
         #region Member Properties
+        public event PropertyChangedEventHandler PropertyChanged;
         public Action onBlinkOff { get; set; }
         public Action onBlinkOn { get; set; }
         public Action onOff { get; set; }

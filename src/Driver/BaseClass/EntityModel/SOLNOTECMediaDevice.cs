@@ -2,12 +2,24 @@ namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel;
     using Crestron.DeviceDrivers.EntityModel;
     using Crestron.DeviceDrivers.EntityModel.Data;
+    using SOLNOTEC.SDK.EntityModel;
 
-    public class SOLNOTECMediaDevice
+    public class SOLNOTECMediaDevice : INotifyPropertyChanged
     {
         #region Member Properties
+        public event PropertyChangedEventHandler PropertyChanged;
+        public Action<SOLNOTECAction> onGuide { get; set; }
+        public Action<SOLNOTECAction> onLast { get; set; }
+        public Action<SOLNOTECAction> onPause { get; set; }
+        public Action<SOLNOTECAction> onPlay { get; set; }
+        public Action<SOLNOTECAction> onPrevious { get; set; }
+        public Action<SOLNOTECAction> onRewind { get; set; }
+        public Action<SOLNOTECAction> onSkipBackward { get; set; }
+        public Action<SOLNOTECAction> onSkipForward { get; set; }
+        public Action<SOLNOTECAction> onStop { get; set; }
         public Action<ushort, string, SOLNOTECMediaDeviceNodeSelectorType, string, bool> onRoute { get; set; }
         public Dictionary<string, SOLNOTECMediaDeviceActiveRoute> activeRoutes { get; set; }
         public Dictionary<string, SOLNOTECMediaDeviceAvailableRoute> availableRoutes { get; set; }

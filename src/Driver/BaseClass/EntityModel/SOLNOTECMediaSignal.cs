@@ -1,12 +1,14 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
+    using System.ComponentModel;
     using Crestron.DeviceDrivers.EntityModel;
     using Crestron.DeviceDrivers.EntityModel.Data;
 
-    public class SOLNOTECMediaSignal
+    public class SOLNOTECMediaSignal : INotifyPropertyChanged
     {
         #region Member Properties
+        public event PropertyChangedEventHandler PropertyChanged;
         public Action<decimal> onSetAudioActiveThreshold { get; set; }
         public Action onDisableAudioSignalLevel { get; set; }
         public Action onDisableIsAudioActive { get; set; }

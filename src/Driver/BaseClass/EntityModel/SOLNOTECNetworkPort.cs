@@ -1,10 +1,12 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
+    using System.ComponentModel;
 
-    public class SOLNOTECNetworkPort
+    public class SOLNOTECNetworkPort : INotifyPropertyChanged
     {
         #region Member Properties
+        public event PropertyChangedEventHandler PropertyChanged;
         public Action onDisable { get; set; }
         public Action onEnable { get; set; }
         public bool isEnabled { get; set; }

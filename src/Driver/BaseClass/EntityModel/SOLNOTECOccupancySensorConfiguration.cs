@@ -2,10 +2,14 @@ namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel;
+    using SOLNOTEC.SDK.EntityModel;
 
-    public class SOLNOTECOccupancySensorConfiguration
+    public class SOLNOTECOccupancySensorConfiguration : INotifyPropertyChanged
     {
         #region Member Properties
+        public event PropertyChangedEventHandler PropertyChanged;
+        public Action<SOLNOTECAction> onClearOccupancy { get; set; }
         public Action<SOLNOTECOccupancySensorConfigurationIndicatorOperation> onSetIndicatorOperation { get; set; }
         public Action<long> onSetProgrammaticTimeout { get; set; }
         public Action<SOLNOTECOccupancySensorConfigurationTimeoutType> onSetTimeoutType { get; set; }

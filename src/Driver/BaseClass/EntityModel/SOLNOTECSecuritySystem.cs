@@ -1,8 +1,11 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
+    using System;
     using System.Collections.Generic;
+    using System.ComponentModel;
+    using SOLNOTEC.SDK.EntityModel;
 
-    public class SOLNOTECSecuritySystem
+    public class SOLNOTECSecuritySystem : INotifyPropertyChanged
     {
         public const string KEY_PROPERTY_ARMINGMODE = "armingMode";
         public const string KEY_PROPERTY_CUSTOMARMINGMODE = "customArmingMode";
@@ -25,6 +28,11 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public const string KEY_ACTION_TRIGGERFUNCTIONBUTTON = "triggerFunctionButton";
 
         #region Member Properties
+        public event PropertyChangedEventHandler PropertyChanged;
+        public Action<SOLNOTECAction> onDisarm { get; set; }
+        public Action<SOLNOTECAction> onNightArm { get; set; }
+        public Action<SOLNOTECAction> onSnooze { get; set; }
+        public Action<SOLNOTECAction> onStayArm { get; set; }
         public SOLNOTECSecuritySystemArmingMode armingMode { get; set; }
         public string customArmingMode { get; set; }
         public List<SOLNOTECBaseDevice> customArmingOperations { get; set; }

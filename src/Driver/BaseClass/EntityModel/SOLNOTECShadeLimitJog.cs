@@ -1,10 +1,12 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
+    using System.ComponentModel;
 
-    public class SOLNOTECShadeLimitJog
+    public class SOLNOTECShadeLimitJog : INotifyPropertyChanged
     {
         #region Member Properties
+        public event PropertyChangedEventHandler PropertyChanged;
         public Action onClose { get; set; }
         public Action onOpen { get; set; }
         public bool hasClose { get; set; }

@@ -1,10 +1,12 @@
 namespace SOLNOTEC.BaseClass.EntityModel
 {
     using System;
+    using System.ComponentModel;
 
-    public class SOLNOTECShadeLimitSettings
+    public class SOLNOTECShadeLimitSettings : INotifyPropertyChanged
     {
         #region Member Properties
+        public event PropertyChangedEventHandler PropertyChanged;
         public Action onClearCloseLimit { get; set; }
         public Action onClearOpenLimit { get; set; }
         public Action onCloseIgnoringLimit { get; set; }

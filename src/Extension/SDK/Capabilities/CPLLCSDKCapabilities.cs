@@ -106,6 +106,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
         // link this entity with other related entities
         this.HandleRequestCapabilities(capabilities);
+        this.InitializeCommands();
 
         // force a property update
         if (capabilities.powerMetering != null)
@@ -183,6 +184,9 @@ namespace SOLNOTEC.SDK.EntityModel
     {
       // console message sent regardless of test mode
       onConsole?.Invoke($"{SOLNOTECEntityConvert.Tag}{Name}: dispose child, pool = {cys.Count}");
+
+      // save the child entities and release the entity model's containers
+      disposeEntityModel();
 
       // none to remove
       if (cys.Count == 0)

@@ -7,8 +7,9 @@ using SOLNOTEC.SDK.EntityModel;
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
 	[SOLNOTECApi("audioLevel")]
-	public class SOLNOTECAudioLevel
+	public class SOLNOTECAudioLevel : System.ComponentModel.INotifyPropertyChanged
 	{
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		private SOLNOTECRange _decibelRange = new SOLNOTECRange();
 		/// <summary>
 		/// Gets the decibel range.

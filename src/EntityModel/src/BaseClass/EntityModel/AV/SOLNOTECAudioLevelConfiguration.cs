@@ -7,8 +7,9 @@ using SOLNOTEC.SDK.EntityModel;
 namespace SOLNOTEC.BaseClass.EntityModel.AV
 {
 	[SOLNOTECApi("audioLevelConfiguration")]
-	public class SOLNOTECAudioLevelConfiguration
+	public class SOLNOTECAudioLevelConfiguration : System.ComponentModel.INotifyPropertyChanged
 	{
+		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		private bool b_hasMaximum = true;
 		/// <summary>
 		/// Represents whether the `maximum` state can be retrieved. This property is optional, and its existence is indicated via the boolean.
