@@ -5,5 +5,9 @@ namespace SOLNOTEC.BaseClass
     /// </summary>
     public class SOLNOTECListButtonsDevice : SOLNOTECBaseDevice
     {
+        /// <summary>
+        /// The type (group) the device's buttons are shown as.
+        /// </summary>
+        public string coverType { get; set; }
     }
 }

@@ -1,11 +1,113 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+
+using Crestron.DeviceDrivers.SDK.EntityModel;
 
 using SOLNOTEC.BaseClass;
 using SOLNOTEC.SDK.Extension;
 
 namespace SOLNOTEC.SDK.Device {
     public partial class CPLLCSDKDeviceMount:ICPLLCDevice, ICPLLCDeviceExtension, IDisposable {
+        private readonly ICPLLCOwner owner;
+        private readonly SOLNOTECTriStateDevice device;
+
+        /// <summary>
+        /// A mount served by a tri-state device: Previous closes, Next opens, Left stops, Right tilts
+        /// (as the device has open/close tilt), the Position and Tilt sliders set its position and tilt.
+        /// </summary>
+        public CPLLCSDKDeviceMount(ICPLLCOwner owner, SOLNOTECTriStateDevice device) {
+            this.owner = owner;
+            this.device = device;
+            Previous = new CPLLCSDKExtensionUIButton(owner, "Close", device.setClose);
+            Next = new CPLLCSDKExtensionUIButton(owner, "Open", device.setOpen);
+            Left = new List<CPLLCSDKExtensionUIButton> { new CPLLCSDKExtensionUIButton(owner, "Stop", device.setStop) };
+            Right = new List<CPLLCSDKExtensionUIButton>();
+            if (device.hasOpenTilt) {
+                Right.Add(new CPLLCSDKExtensionUIButton(owner, "TiltOpen", device.setTiltOpen));
+            }
+            if (device.hasCloseTilt) {
+                Right.Add(new CPLLCSDKExtensionUIButton(owner, "TiltClose", device.setTiltClose));
+            }
+            if (device.hasPosition) {
+                Position = new CPLLCSDKExtensionUISlider<long>(owner, "Position", value => { device.setPosition(value); return value; });
+            }
+            if (device.hasTilt) {
+                Tilt = new CPLLCSDKExtensionUISlider<long>(owner, "Tilt", value => { device.setTiltPosition(value); return value; });
+            }
+        }
+
+        public CPLLCSDKExtensionUIButton Previous { get; private set; }
+
+        public CPLLCSDKExtensionUIButton Next { get; private set; }
+
+        public List<CPLLCSDKExtensionUIButton> Left { get; private set; }
+
+        public List<CPLLCSDKExtensionUIButton> Right { get; private set; }
+
+        public CPLLCSDKExtensionUISlider<long> Position { get; private set; }
+
+        public CPLLCSDKExtensionUISlider<long> Tilt { get; private set; }
+
+        IEnumerable<CPLLCSDKExtensionUIBase> items() {
+            return getItems().Concat<CPLLCSDKExtensionUIBase>(itemsSliderInteger());
+        }
+
+        public void Update() {
+            onConsole?.Invoke($"Updating {device.Name} position {device.position} tilt {device.tilt}");
+            if (Position != null) {
+                Position.Value = (long)Math.Round(device.position);
+            }
+            if (Tilt != null) {
+                Tilt.Value = (long)Math.Round(device.tilt);
+            }
+            foreach (CPLLCSDKExtensionUIBase ui in items()) {
+                ui.updateUI();
+            }
+        }
+
+        public Action<string> onConsole { get; set; }
+
+        public void Link() {
+            onConsole?.Invoke($"Linking {device.Name}");
+            foreach (CPLLCSDKExtensionUIBase ui in items()) {
+                ui.initializeUI();
+            }
+            ((BaseDriverEntity)owner.Entity).RaiseDefinitionChangedEvent();
+            Update();
+        }
+
+        public void licenseStateChanged(bool state) {
+            onConsole?.Invoke($"licenseStateChanged to {state} for {device.Name}");
+        }
+
+        public void RetrieveAttributes() {
+            onConsole?.Invoke($"Retrieving attributes for {device.Name}");
+        }
+
+        public void Dispose() {
+            onConsole?.Invoke($"Disposing {device.Name}");
+            foreach (CPLLCSDKExtensionUIBase ui in items()) {
+                ui.removeProperties();
+            }
+        }
+
+        public void establishAttributes(DelegateDataDrivenConfigurationController.ApplyConfigurationItemValuesFunc func) {
+            onConsole?.Invoke($"Establishing attributes for {device.Name}");
+        }
+
+        public void establishActions() {
+            onConsole?.Invoke($"Establishing actions for {device.Name}");
+        }
+
+        public void establishEvents() {
+            onConsole?.Invoke($"Establishing events for {device.Name}");
+        }
+
+        public void handleInitialization() {
+            onConsole?.Invoke($"handleInitialization {device.Name}");
+        }
+
         IEnumerable<CPLLCSDKExtensionUIButton> getItems() {
             if (this.Previous != null) {
                 yield return this.Previous;

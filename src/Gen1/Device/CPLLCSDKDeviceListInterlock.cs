@@ -1,5 +1,3 @@
-using Crestron.SimplSharp;
-
 using SOLNOTEC.SDK.Device;
 
 using SOLNOTEC.BaseClass;
