@@ -2,22 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Crestron.DeviceDrivers.SDK.EntityModel;
-
 using SOLNOTEC.BaseClass;
 using SOLNOTEC.SDK.Extension;
 
 namespace SOLNOTEC.SDK.Device {
-    public partial class CPLLCSDKDeviceMount:ICPLLCDevice, ICPLLCDeviceExtension, IDisposable {
-        private readonly ICPLLCOwner owner;
+    public partial class CPLLCSDKDeviceMount : CPLLCSDKDeviceExtension, ICPLLCDevice, ICPLLCDeviceExtension, IDisposable {
         private readonly SOLNOTECTriStateDevice device;
 
         /// <summary>
         /// A mount served by a tri-state device: Previous closes, Next opens, Left stops, Right tilts
         /// (as the device has open/close tilt), the Position and Tilt sliders set its position and tilt.
         /// </summary>
-        public CPLLCSDKDeviceMount(ICPLLCOwner owner, SOLNOTECTriStateDevice device) {
-            this.owner = owner;
+        public CPLLCSDKDeviceMount(ICPLLCOwner owner, SOLNOTECTriStateDevice device) : base(owner, device) {
             this.device = device;
             Previous = new CPLLCSDKExtensionUIButton(owner, "Close", device.setClose);
             Next = new CPLLCSDKExtensionUIButton(owner, "Open", device.setOpen);
@@ -49,11 +45,11 @@ namespace SOLNOTEC.SDK.Device {
 
         public CPLLCSDKExtensionUISlider<long> Tilt { get; private set; }
 
-        IEnumerable<CPLLCSDKExtensionUIBase> items() {
+        protected override IEnumerable<CPLLCSDKExtensionUIBase> items() {
             return getItems().Concat<CPLLCSDKExtensionUIBase>(itemsSliderInteger());
         }
 
-        public void Update() {
+        protected override void refresh() {
             onConsole?.Invoke($"Updating {device.Name} position {device.position} tilt {device.tilt}");
             if (Position != null) {
                 Position.Value = (long)Math.Round(device.position);
@@ -61,51 +57,6 @@ namespace SOLNOTEC.SDK.Device {
             if (Tilt != null) {
                 Tilt.Value = (long)Math.Round(device.tilt);
             }
-            foreach (CPLLCSDKExtensionUIBase ui in items()) {
-                ui.updateUI();
-            }
-        }
-
-        public Action<string> onConsole { get; set; }
-
-        public void Link() {
-            onConsole?.Invoke($"Linking {device.Name}");
-            foreach (CPLLCSDKExtensionUIBase ui in items()) {
-                ui.initializeUI();
-            }
-            ((BaseDriverEntity)owner.Entity).RaiseDefinitionChangedEvent();
-            Update();
-        }
-
-        public void licenseStateChanged(bool state) {
-            onConsole?.Invoke($"licenseStateChanged to {state} for {device.Name}");
-        }
-
-        public void RetrieveAttributes() {
-            onConsole?.Invoke($"Retrieving attributes for {device.Name}");
-        }
-
-        public void Dispose() {
-            onConsole?.Invoke($"Disposing {device.Name}");
-            foreach (CPLLCSDKExtensionUIBase ui in items()) {
-                ui.removeProperties();
-            }
-        }
-
-        public void establishAttributes(DelegateDataDrivenConfigurationController.ApplyConfigurationItemValuesFunc func) {
-            onConsole?.Invoke($"Establishing attributes for {device.Name}");
-        }
-
-        public void establishActions() {
-            onConsole?.Invoke($"Establishing actions for {device.Name}");
-        }
-
-        public void establishEvents() {
-            onConsole?.Invoke($"Establishing events for {device.Name}");
-        }
-
-        public void handleInitialization() {
-            onConsole?.Invoke($"handleInitialization {device.Name}");
         }
 
         IEnumerable<CPLLCSDKExtensionUIButton> getItems() {

@@ -1,6 +1,4 @@
-using System;
-
-using Crestron.DeviceDrivers.SDK.EntityModel;
+using System.Collections.Generic;
 
 using SOLNOTEC.BaseClass;
 using SOLNOTEC.SDK.Extension;
@@ -10,13 +8,14 @@ namespace SOLNOTEC.SDK.Device
 	/// <summary>
 	/// A device served as a list of buttons on its owner; the kind of list is the subclass's newList.
 	/// </summary>
-	public abstract class CPLLCSDKDeviceButtonList : ICPLLCDevice, ICPLLCDeviceExtension, IDisposable
+	public abstract class CPLLCSDKDeviceButtonList : CPLLCSDKDeviceExtension
 	{
 		private readonly ICPLLCOwner owner;
 		private readonly SOLNOTECListButtonsDevice device;
 		protected CPLLCSDKExtensionUIButtonList _list;
 
 		protected CPLLCSDKDeviceButtonList(ICPLLCOwner owner, SOLNOTECListButtonsDevice device, string item, int number)
+			: base(owner, device)
 		{
 			this.owner = owner;
 			this.device = device;
@@ -24,8 +23,6 @@ namespace SOLNOTEC.SDK.Device
 		}
 
 		protected abstract CPLLCSDKExtensionUIButtonList newList(string item, int number);
-
-		public Action<string> onConsole { get; set; }
 
 		protected string ObjTypeOfOwner() => GetType().Name;
 
@@ -38,54 +35,9 @@ namespace SOLNOTEC.SDK.Device
 		/// </summary>
 		protected SOLNOTECListButtonsDevice OwnerOfItemType() => device;
 
-		public void Link()
+		protected override IEnumerable<CPLLCSDKExtensionUIBase> items()
 		{
-			onConsole?.Invoke($"Linking {device.Name}");
-			_list.initializeUI();
-			((BaseDriverEntity)owner.Entity).RaiseDefinitionChangedEvent();
-			Update();
-		}
-
-		public void Update()
-		{
-			onConsole?.Invoke($"Updating {device.Name}");
-			_list.updateUI();
-		}
-
-		public void licenseStateChanged(bool state)
-		{
-			onConsole?.Invoke($"licenseStateChanged to {state} for {device.Name}");
-		}
-
-		public void RetrieveAttributes()
-		{
-			onConsole?.Invoke($"Retrieving attributes for {device.Name}");
-		}
-
-		public void Dispose()
-		{
-			onConsole?.Invoke($"Disposing {device.Name}");
-			_list.removeProperties();
-		}
-
-		public void establishAttributes(DelegateDataDrivenConfigurationController.ApplyConfigurationItemValuesFunc func)
-		{
-			onConsole?.Invoke($"Establishing attributes for {device.Name}");
-		}
-
-		public void establishActions()
-		{
-			onConsole?.Invoke($"Establishing actions for {device.Name}");
-		}
-
-		public void establishEvents()
-		{
-			onConsole?.Invoke($"Establishing events for {device.Name}");
-		}
-
-		public void handleInitialization()
-		{
-			onConsole?.Invoke($"handleInitialization {device.Name}");
+			yield return _list;
 		}
 	}
 }
