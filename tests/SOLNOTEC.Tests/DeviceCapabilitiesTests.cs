@@ -56,7 +56,7 @@ namespace SOLNOTEC.Tests
         }
 
         [Fact]
-        public void PanelLockAndPowerCommandsReachTheFeatureCallbacks()
+        public void PanelLockPowerAndCustomCommandsReachTheFeatureCallbacks()
         {
             var calls = new List<string>();
             device.Capabilities.controlPanel = new SOLNOTECControlPanel
@@ -67,6 +67,7 @@ namespace SOLNOTEC.Tests
             {
                 hasOff = true, hasOn = true, hasToggle = true, onOff = () => calls.Add("off"), onToggle = () => calls.Add("toggle")
             };
+            device.Capabilities.customCommand = new SOLNOTECCustomCommand { hasSendData = true, onSendData = data => calls.Add("send " + data) };
 
             Link();
 
@@ -75,7 +76,8 @@ namespace SOLNOTEC.Tests
             Assert.Null(Execute(SOLNOTECDevicePowerMethods.OFF));
             Assert.Same(DriverEntityCommandResult.Failure, Execute(SOLNOTECDevicePowerMethods.ON));
             Assert.Null(Execute(SOLNOTECDevicePowerMethods.TOGGLE));
-            Assert.Equal(new[] { "unlock", "off", "toggle" }, calls);
+            Assert.Null(Execute(SOLNOTECCustomCommandMethods.SEND_DATA, SOLNOTECCustomCommandArguments.DATA, "PING"));
+            Assert.Equal(new[] { "unlock", "off", "toggle", "send PING" }, calls);
         }
 
         [Fact]

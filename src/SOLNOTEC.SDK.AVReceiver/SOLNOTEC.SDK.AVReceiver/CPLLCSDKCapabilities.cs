@@ -11,10 +11,10 @@ public partial class CPLLCSDKCapabilities : IDisposable {
                 UpdateRange(nameof(j.gainRange), j.gainRange);
             }
             if (j.hasMinIsNegativeInfinity) {
-                UpdateProperty<bool>(nameof(j.minIsNegativeInfinity), j.minIsNegativeInfinity);
+                UpdateProperty<bool>("MinIsNegativeInfinity", j.minIsNegativeInfinity);
             }
             if (j.hasNodes) {
-                UpdateProperty<Dictionary<string, SOLNOTECAudioMixerNode>>(nameof(j.nodes), j.nodes);
+                UpdateProperty<Dictionary<string, SOLNOTECAudioMixerNode>>("Nodes", j.nodes);
             }
         }
         private void HandleRequestCapability(SOLNOTECAudioOutputMonitoring j) {

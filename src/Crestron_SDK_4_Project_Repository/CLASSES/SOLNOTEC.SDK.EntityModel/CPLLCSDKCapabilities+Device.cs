@@ -143,7 +143,7 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke("Add: SOLNOTECCustomCommand: " + Name);
 
             if (entity.hasSendData)
-                AddMethod(SOLNOTECCustomCommandMethods.SEND_DATA, SOLNOTECInvoke_CustomCommand_SendData, (args) => entity.SendData());
+                AddMethod(SOLNOTECCustomCommandMethods.SEND_DATA, SOLNOTECInvoke_CustomCommand_SendData, (args) => entity.SendData((string)args[SOLNOTECCustomCommandArguments.DATA]));
         }
 
         internal void HandleResponseCapability(SOLNOTECCustomCommand entity)

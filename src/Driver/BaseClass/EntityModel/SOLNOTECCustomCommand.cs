@@ -6,11 +6,11 @@ namespace SOLNOTEC.BaseClass.EntityModel
     public class SOLNOTECCustomCommand
     {
         #region Member Properties
-        public Action onSendData { get; set; }
+        public Action<string> onSendData { get; set; }
         public bool hasSendData { get; set; }
         #endregion
         #region Methods
-        public object SendData() { if (onSendData == null) return DriverEntityCommandResult.Failure; onSendData(); return null; }
+        public object SendData(string data) { if (onSendData == null) return DriverEntityCommandResult.Failure; onSendData(data); return null; }
         #endregion
     }
 
