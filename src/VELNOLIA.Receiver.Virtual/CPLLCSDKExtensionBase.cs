@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -14,7 +15,7 @@ namespace SOLNOTEC.SDK.Extension
   /// </summary>
   public class CPLLCSDKExtensionBase : BaseDriverEntity, ICPLLCOwner
   {
-    private readonly Dictionary<string, object> properties = new Dictionary<string, object>();
+    private readonly ConcurrentDictionary<string, object> properties = new ConcurrentDictionary<string, object>();
     private readonly Dictionary<string, SOLNOTECAction> actions = new Dictionary<string, SOLNOTECAction>();
     private CPLLCSDKExtensionSteps extension;
     private Timer polling;

@@ -84,6 +84,13 @@ namespace SOLNOTEC.Tests
             owner.ExecuteCommand("setRepeatMode", Args("repeatMode", SOLNOTECMediaPlaybackRepeatMode.all, "source", "app"));
             Assert.Equal(new[] { "down press", "ch7tv", "all app" }, calls);
             Assert.Same(DriverEntityCommandResult.Failure, owner.ExecuteCommand("play", null));
+
+            var changed = new List<string>();
+            var channel = new SOLNOTECMediaChannel();
+            channel.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+            channel.current = "7";
+            channel.name = "News";
+            Assert.Equal(new[] { "current", "name" }, changed);
         }
 
         [Fact]

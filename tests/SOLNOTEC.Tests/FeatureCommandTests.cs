@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Crestron.DeviceDrivers.EntityModel;
 using Crestron.DeviceDrivers.EntityModel.Data;
@@ -84,22 +83,26 @@ namespace SOLNOTEC.Tests
         {
             device.Capabilities.rebootController = new SOLNOTECRebootController();
             device.Capabilities.mediaSignal = new SOLNOTECMediaSignal();
+            device.Capabilities.mediaDevice = new SOLNOTECMediaDevice();
             Link();
 
             Assert.Same(DriverEntityCommandResult.Failure, Execute("rebootController/reboot"));
             Assert.Same(DriverEntityCommandResult.Failure, Execute("mediaSignal/enableIsAudioClipping"));
+            Assert.Same(DriverEntityCommandResult.Failure, Execute("mediaDevice/play"));
+            Assert.Empty(errors);
         }
 
         [Fact]
-        public void SetNameGivesTheDeviceANameNoOtherDeviceHas()
+        public void SetNameGivesTheDeviceTheRequestedName()
         {
             device.Capabilities.deviceName = new SOLNOTECDeviceName { name = "Old" };
             Link();
 
-            Assert.Null(Execute("deviceName/setName"));
+            Assert.Null(owner.ExecuteCommand("deviceName/setName", new Dictionary<string, DriverEntityValue> { { "name", new DriverEntityValue("Kitchen") } }));
+            Assert.Equal("Kitchen", device.Capabilities.deviceName.deviceName);
 
-            Guid name;
-            Assert.True(Guid.TryParse(device.Capabilities.deviceName.deviceName, out name));
+            Assert.Null(owner.ExecuteCommand("deviceName/setName", new Dictionary<string, DriverEntityValue> { { "name", new DriverEntityValue("Kitchen") } }));
+            Assert.Equal("Kitchen", device.Capabilities.deviceName.deviceName);
         }
 
         [Fact]

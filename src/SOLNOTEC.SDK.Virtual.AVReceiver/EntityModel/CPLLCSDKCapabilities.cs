@@ -76,14 +76,17 @@ namespace SOLNOTEC.SDK.EntityModel
                     var isValidDeviceName = false;
 
                     var match = false;
-                    var tempDeviceName = deviceName.deviceName;
+                    var tempDeviceName = (string)x[SOLNOTECDeviceNameArguments.NAME];
                     while (!isValidDeviceName)
                     {
-                        tempDeviceName = Guid.NewGuid().ToString();
-                        match = Device.DeviceMap.Any(d => ((SOLNOTECBaseDevice)d.Value).Capabilities.deviceName?.deviceName == tempDeviceName);
+                        match = Device.DeviceMap.Any(d => d.Value != cyo && ((SOLNOTECBaseDevice)d.Value).Capabilities.deviceName?.deviceName == tempDeviceName);
                         if (!match)
                         {
                             isValidDeviceName = true;
+                        }
+                        else
+                        {
+                            tempDeviceName = Guid.NewGuid().ToString();
                         }
                     }
 
@@ -601,9 +604,9 @@ namespace SOLNOTEC.SDK.EntityModel
             #endregion
         }
 
-        private DriverCommandAction<INotifyPropertyChanged> CommandAction<T>(T instance, string command,
+        private DriverCommandFunc<INotifyPropertyChanged> CommandAction<T>(T instance, string command,
             Action<SOLNOTECAction> body) where T : INotifyPropertyChanged =>
-            Device.AddCommand<T>(instance, command, b => body(new SOLNOTECAction(command, b)));
+            Device.AddCommand<T>(instance, command, b => { if (body == null) return DriverEntityCommandResult.Failure; body(new SOLNOTECAction(command, b)); return null; });
 
         private DriverCommandFunc<INotifyPropertyChanged> CommandFunc<T>(T instance, string command,
             Func<IDictionary<string, DriverEntityValue>, object> body) where T : INotifyPropertyChanged =>

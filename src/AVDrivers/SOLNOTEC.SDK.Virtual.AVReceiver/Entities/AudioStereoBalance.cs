@@ -36,7 +36,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
         public long balance
         {
             get { return m_Balance; }
-            set { m_Balance = value; }
+            set { m_Balance = value; PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs("balance")); }
         }
 
         public SOLNOTECRange balanceRange
@@ -54,7 +54,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
         public bool isMono
         {
             get { return m_IsMono; }
-            set { m_IsMono = value; }
+            set { m_IsMono = value; PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs("isMono")); }
         }
 
         public bool hasBalanceLeft

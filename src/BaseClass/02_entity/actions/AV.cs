@@ -238,6 +238,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
             set
             {
                 _current = value;
+                PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs("current"));
             }
         }
         bool _hasName = true;
@@ -256,6 +257,7 @@ namespace SOLNOTEC.BaseClass.EntityModel.AV
             set
             {
                 _name = value;
+                PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs("name"));
             }
         }
         public Action<SOLNOTECCommandFunction> onDown;

@@ -864,8 +864,8 @@ namespace SOLNOTEC.SDK.EntityModel
       SOLNOTECBaseDevice cpl = value as SOLNOTECBaseDevice;
       if (cpl != null)
       {
-        // do not store device model
-        sb.Append(cpl.ID).Append('|');
+        // do not store device model, only its id and whether it is available
+        sb.Append(cpl.ID).Append(':').Append(cpl.isAvailable).Append('|');
         return;
       }
 
