@@ -705,18 +705,6 @@ namespace SOLNOTEC.SDK.EntityModel
             return handle;
         }
 
-        private DriverCommandAction<INotifyPropertyChanged> AddCommand<T>(T instance, string command,
-            Action<IDictionary<string, DriverEntityValue>> action) where T : INotifyPropertyChanged
-        {
-            if (instance == null)
-                return null;
-
-            var handle = new DriverCommandAction<INotifyPropertyChanged>(command, action);
-            allocateAction(command, null, handle.Execute);
-            DriverEntityModel.AddCommand((BaseDriverEntity)cyn.Entity, command.Split('/')[0], command);
-            return handle;
-        }
-
         // A feature's update step, behind the licence gate like Update: it pushes the feature's state.
         private void UpdateEntity(SOLNOTECCameraExposure feature) { if (isEnabled()) HandleResponseCapability(feature); }
         private void UpdateEntity(SOLNOTECDeviceName feature) { if (isEnabled()) HandleResponseCapability(feature); }
