@@ -98,10 +98,11 @@ namespace SOLNOTEC.Tests
             device.Capabilities.deviceName = new SOLNOTECDeviceName { name = "Old" };
             Link();
 
-            Assert.Null(owner.ExecuteCommand("deviceName/setName", new Dictionary<string, DriverEntityValue> { { "name", new DriverEntityValue("Kitchen") } }));
+            var kitchen = new Dictionary<string, DriverEntityValue> { { "name", new DriverEntityValue("Kitchen") } };
+            Assert.Null(owner.ExecuteCommand("deviceName/setName", kitchen));
             Assert.Equal("Kitchen", device.Capabilities.deviceName.deviceName);
 
-            Assert.Null(owner.ExecuteCommand("deviceName/setName", new Dictionary<string, DriverEntityValue> { { "name", new DriverEntityValue("Kitchen") } }));
+            Assert.Null(owner.ExecuteCommand("deviceName/setName", kitchen));
             Assert.Equal("Kitchen", device.Capabilities.deviceName.deviceName);
         }
 
