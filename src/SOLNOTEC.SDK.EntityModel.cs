@@ -228,7 +228,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (scope.Feature.hasRaiseLowerTime)
             {
-                this.RegisterProperty<long>("raiseLowerTime", null, null, null, StringTable.Get(397407519));
+                this.RegisterProperty<long>("raiseLowerTime", null, null, null, EncodedStrings.Get(397407519));
             }
             if (scope.Feature.hasSetMaximumLevel)
             {
@@ -374,7 +374,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (scope.Feature.hasProgrammaticTimeout)
             {
-                this.RegisterProperty<long>("sensorActiveTimeout", "sensorActiveTimeoutRange", null, null, StringTable.Get(397407519));
+                this.RegisterProperty<long>("sensorActiveTimeout", "sensorActiveTimeoutRange", null, null, EncodedStrings.Get(397407519));
             }
             if (scope.Feature.hasSupportedIndicatorOperations)
             {

@@ -58,7 +58,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
     public void Link()
     {
-      onConsole?.Invoke(ab.iu(397319082) + Child.Name + ab.iu(397389041));
+      onConsole?.Invoke(EncodedStrings.Get(397319082) + Child.Name + EncodedStrings.Get(397389041));
       Model.onConsole = toConsole;
       Model.onException = onException;
       Model.Link();
@@ -66,13 +66,13 @@ namespace SOLNOTEC.SDK.EntityModel
 
     public void Update()
     {
-      onConsole?.Invoke(ab.iu(397319082) + Child.Name + ab.iu(397386750));
+      onConsole?.Invoke(EncodedStrings.Get(397319082) + Child.Name + EncodedStrings.Get(397386750));
       Model.Update();
     }
 
     public override void licenseStateChanged(bool state)
     {
-      onConsole?.Invoke(string.Format(ab.iu(397319095), Child.Name, state));
+      onConsole?.Invoke(string.Format(EncodedStrings.Get(397319095), Child.Name, state));
       isLicensed = state;
       Model.licenseStateChanged(state);
     }
@@ -90,7 +90,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
     public void Remove()
     {
-      onConsole?.Invoke(ab.iu(397319082) + Child.Name + ab.iu(397383322));
+      onConsole?.Invoke(EncodedStrings.Get(397319082) + Child.Name + EncodedStrings.Get(397383322));
       Model.Dispose();
     }
   }

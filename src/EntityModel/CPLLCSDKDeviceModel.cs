@@ -79,19 +79,19 @@ namespace SOLNOTEC.SDK.EntityModel
 
     public void Link()
     {
-      onConsole?.Invoke(ab.iu(397318780) + getDevice().Name + ab.iu(397389041));
+      onConsole?.Invoke(EncodedStrings.Get(397318780) + getDevice().Name + EncodedStrings.Get(397389041));
       try
       {
         Capabilities.onConsole = console;
         Capabilities.onException = onException;
-        if (!getOwner().Properties.ContainsKey(ab.iu(397390631)))
+        if (!getOwner().Properties.ContainsKey(EncodedStrings.Get(397390631)))
         {
-          getOwner().Properties[ab.iu(397390631)] = new SOLNOTECProperty<bool>(getOwner(), ab.iu(397390631));
+          getOwner().Properties[EncodedStrings.Get(397390631)] = new SOLNOTECProperty<bool>(getOwner(), EncodedStrings.Get(397390631));
         }
 
-        if (!getOwner().Properties.ContainsKey(ab.iu(397389010)))
+        if (!getOwner().Properties.ContainsKey(EncodedStrings.Get(397389010)))
         {
-          getOwner().Properties[ab.iu(397389010)] = new SOLNOTECProperty<bool>(getOwner(), ab.iu(397389010))
+          getOwner().Properties[EncodedStrings.Get(397389010)] = new SOLNOTECProperty<bool>(getOwner(), EncodedStrings.Get(397389010))
           {
             Value = true
           };
@@ -105,25 +105,25 @@ namespace SOLNOTEC.SDK.EntityModel
       }
       catch (Exception ex)
       {
-        onException?.Invoke(ab.iu(397318780) + getDevice().Name + ab.iu(397389041), ex);
+        onException?.Invoke(EncodedStrings.Get(397318780) + getDevice().Name + EncodedStrings.Get(397389041), ex);
       }
     }
 
     public void licenseStateChanged(bool state)
     {
-      onConsole?.Invoke(string.Format(ab.iu(397390045), ab.iu(397318681), getDevice().Name, state));
-      ((SOLNOTECProperty<bool>) getOwner().Properties[ab.iu(397390631)]).Value = state && getDevice().isAvailable;
+      onConsole?.Invoke(string.Format(EncodedStrings.Get(397390045), EncodedStrings.Get(397318681), getDevice().Name, state));
+      ((SOLNOTECProperty<bool>) getOwner().Properties[EncodedStrings.Get(397390631)]).Value = state && getDevice().isAvailable;
       Capabilities.licenseStateChanged(state);
     }
 
     public void RetrieveAttributes()
     {
-      onConsole?.Invoke(ab.iu(397318780) + getDevice().Name + ab.iu(397400063));
+      onConsole?.Invoke(EncodedStrings.Get(397318780) + getDevice().Name + EncodedStrings.Get(397400063));
     }
 
     public void Dispose()
     {
-      onConsole?.Invoke(ab.iu(397318780) + getDevice().Name + ab.iu(397388968));
+      onConsole?.Invoke(EncodedStrings.Get(397318780) + getDevice().Name + EncodedStrings.Get(397388968));
       getOwner().stopPolling();
       Capabilities.Dispose();
     }
@@ -131,7 +131,7 @@ namespace SOLNOTEC.SDK.EntityModel
     private void updateDeviceInformation()
     {
       var array = getDevice().Capabilities?.deviceInformation;
-      onConsole?.Invoke(string.Format(ab.iu(397318691), ab.iu(397318681), getDevice().Name, array != null));
+      onConsole?.Invoke(string.Format(EncodedStrings.Get(397318691), EncodedStrings.Get(397318681), getDevice().Name, array != null));
 
       if (array == null)
       {
@@ -164,45 +164,45 @@ namespace SOLNOTEC.SDK.EntityModel
           return;
         }
 
-        onConsole?.Invoke(string.Format(ab.iu(397318852), ab.iu(397318681), getDevice().Name, getOwner().isTesting,
+        onConsole?.Invoke(string.Format(EncodedStrings.Get(397318852), EncodedStrings.Get(397318681), getDevice().Name, getOwner().isTesting,
           getDevice().Model, getDevice().ID));
         getOwner().beginExtension();
-        getOwner().nd.addStep(ab.iu(397388640));
+        getOwner().nd.addStep(EncodedStrings.Get(397388640));
         getOwner().nd.addPolling(getDevice());
         getOwner().endExtension(func);
       }
       catch (Exception ex)
       {
-        onException?.Invoke(ab.iu(397318780) + getDevice().Name + ab.iu(397390672), ex);
+        onException?.Invoke(EncodedStrings.Get(397318780) + getDevice().Name + EncodedStrings.Get(397390672), ex);
       }
     }
 
     public void establishActions()
     {
-      onConsole?.Invoke(ab.iu(397318780) + getDevice().Name + ab.iu(397390788));
+      onConsole?.Invoke(EncodedStrings.Get(397318780) + getDevice().Name + EncodedStrings.Get(397390788));
     }
 
     public void establishEvents()
     {
-      onConsole?.Invoke(ab.iu(397318780) + getDevice().Name + ab.iu(397390767));
+      onConsole?.Invoke(EncodedStrings.Get(397318780) + getDevice().Name + EncodedStrings.Get(397390767));
     }
 
     public void handleInitialization()
     {
       try
       {
-        onConsole?.Invoke(ab.iu(397318780) + getDevice().Name + ab.iu(397390426));
+        onConsole?.Invoke(EncodedStrings.Get(397318780) + getDevice().Name + EncodedStrings.Get(397390426));
         getOwner().startPolling();
       }
       catch (Exception ex)
       {
-        onException?.Invoke(ab.iu(397318780) + getDevice().Name + ab.iu(397390426), ex);
+        onException?.Invoke(EncodedStrings.Get(397318780) + getDevice().Name + EncodedStrings.Get(397390426), ex);
       }
     }
 
     public void Update()
     {
-      onConsole?.Invoke(string.Format(ab.iu(397318793), ab.iu(397318681), getDevice().Name, getOwner().isLicensed,
+      onConsole?.Invoke(string.Format(EncodedStrings.Get(397318793), EncodedStrings.Get(397318681), getDevice().Name, getOwner().isLicensed,
         getDevice().isAvailable));
       if (!getOwner().isLicensed)
       {
@@ -213,7 +213,7 @@ namespace SOLNOTEC.SDK.EntityModel
       {
         using (((BaseDriverEntity) getOwner().Entity).PropertyChangeTracker.StartBatchedUpdate())
         {
-          ((SOLNOTECProperty<bool>) getOwner().Properties[ab.iu(397390631)]).Value = getDevice().isAvailable;
+          ((SOLNOTECProperty<bool>) getOwner().Properties[EncodedStrings.Get(397390631)]).Value = getDevice().isAvailable;
           if (!getDevice().isAvailable)
           {
             return;
@@ -225,7 +225,7 @@ namespace SOLNOTEC.SDK.EntityModel
       }
       catch (Exception ex)
       {
-        onException?.Invoke(ab.iu(397318780) + getDevice().Name + ab.iu(397386750), ex);
+        onException?.Invoke(EncodedStrings.Get(397318780) + getDevice().Name + EncodedStrings.Get(397386750), ex);
       }
     }
   }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace SOLNOTEC.SDK.EntityModel
 {
   /// <summary>
-  /// The string table of the encoded ids passed to ab.iu, EncodedStrings.Get and StringTable.Get.
+  /// The string table: the text of each string id that the code looks up.
   /// </summary>
   internal static class EncodedStrings
   {

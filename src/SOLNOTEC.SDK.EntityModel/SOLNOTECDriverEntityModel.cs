@@ -16,7 +16,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECSpeakerProtection();
 
-            var csfc0 = new DriverCsfCommand(ab.iu(397347780), ProcessCapabilityCommandWithParse(ab.iu(397347780), null, (p) =>
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397347780), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347780), null, (p) =>
             {
                 if (capability.onOff != null)
                 {
@@ -31,7 +31,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }));
             Csfs.Add(csfc0);
 
-            var csfc1 = new DriverCsfCommand(ab.iu(397347782), ProcessCapabilityCommandWithParse(ab.iu(397347782), null, (p) =>
+            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397347782), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347782), null, (p) =>
             {
                 if (capability.onOn != null)
                 {
@@ -63,7 +63,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECSoftwareUpdate();
 
-            var csfc0 = new DriverCsfCommand(ab.iu(397347870), ProcessCapabilityCommandWithParse(ab.iu(397347870), null, (p) =>
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397347870), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347870), null, (p) =>
             {
                 if (capability.onDisableAutoUpdate != null)
                 {
@@ -78,7 +78,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }));
             Csfs.Add(csfc0);
 
-            var csfc1 = new DriverCsfCommand(ab.iu(397347871), ProcessCapabilityCommandWithParse(ab.iu(397347871), null, (p) =>
+            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397347871), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347871), null, (p) =>
             {
                 if (capability.onEnableAutoUpdate != null)
                 {
@@ -101,7 +101,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECDeviceIdentification();
 
-            capability.startIdentifying = ProcessCapabilityCommandWithParse(ab.iu(397347897), null, (p) =>
+            capability.startIdentifying = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347897), null, (p) =>
                         {
                             if (capability.onStartIdentifying == null)
                             {
@@ -110,10 +110,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onStartIdentifying.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(ab.iu(397347895), capability.startIdentifying);
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397347895), capability.startIdentifying);
             Csfs.Add(csfc0);
 
-            capability.stopIdentifying = ProcessCapabilityCommandWithParse(ab.iu(397347898), null, (p) =>
+            capability.stopIdentifying = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347898), null, (p) =>
                         {
                             if (capability.onStopIdentifying == null)
                             {
@@ -122,7 +122,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onStopIdentifying.Invoke();
                             return null;
                         });
-            var csfc1 = new DriverCsfCommand(ab.iu(397347896), capability.stopIdentifying);
+            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397347896), capability.stopIdentifying);
             Csfs.Add(csfc1);
 
             Capabilities.Add(capability);
@@ -142,11 +142,11 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECImageFocus();
 
-            var csvs0 = new DriverCsfStateValue<bool>(ab.iu(397347954), (Func<bool>)(() => capability.isAutoAdjustEnabled));
+            var csvs0 = new DriverCsfStateValue<bool>(EncodedStrings.Get(397347954), (Func<bool>)(() => capability.isAutoAdjustEnabled));
             ((DriverCsfState<bool>)csvs0.State).IsDynamic = true;
             Csfs.Add(csvs0);
 
-            var csfc0 = new DriverCsfCommand(ab.iu(397347953), ProcessCapabilityCommandWithParse(ab.iu(397347953), null, (p) =>
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397347953), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347953), null, (p) =>
             {
                 if (capability.onDisableAutoAdjust != null)
                 {
@@ -161,7 +161,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }));
             Csfs.Add(csfc0);
 
-            var csfc1 = new DriverCsfCommand(ab.iu(397347955), ProcessCapabilityCommandWithParse(ab.iu(397347955), null, (p) =>
+            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397347955), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347955), null, (p) =>
             {
                 if (capability.onEnableAutoAdjust != null)
                 {
@@ -176,7 +176,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }));
             Csfs.Add(csfc1);
 
-            capability.trigger = ProcessCapabilityCommandWithParse(ab.iu(397347956), null, (p) =>
+            capability.trigger = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347956), null, (p) =>
                         {
                             if (capability.onTrigger == null)
                             {
@@ -185,7 +185,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onTrigger.Invoke();
                             return null;
                         });
-            var csfc2 = new DriverCsfCommand(ab.iu(397347957), capability.trigger);
+            var csfc2 = new DriverCsfCommand(EncodedStrings.Get(397347957), capability.trigger);
             Csfs.Add(csfc2);
 
             Capabilities.Add(capability);
@@ -197,7 +197,7 @@ namespace SOLNOTEC.SDK.EntityModel
             var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioDrc();
 
 
-            var drcOff = ProcessCapabilityCommandWithParse(ab.iu(397347962), null, (p) =>
+            var drcOff = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347962), null, (p) =>
                         {
                             if (capability.onDrcOff == null)
                             {
@@ -206,10 +206,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onDrcOff.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(ab.iu(397347960), drcOff);
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397347960), drcOff);
             Csfs.Add(csfc0);
 
-            var drcOn = ProcessCapabilityCommandWithParse(ab.iu(397347963), null, (p) =>
+            var drcOn = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347963), null, (p) =>
                         {
                             if (capability.onDrcOn == null)
                             {
@@ -218,10 +218,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onDrcOn.Invoke();
                             return null;
                         });
-            var csfc1 = new DriverCsfCommand(ab.iu(397347961), drcOn);
+            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397347961), drcOn);
             Csfs.Add(csfc1);
 
-            var toggleDrc = ProcessCapabilityCommandWithParse(ab.iu(397347964), null, (p) =>
+            var toggleDrc = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347964), null, (p) =>
                         {
                             if (capability.onToggleDrc == null)
                             {
@@ -230,7 +230,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onToggleDrc.Invoke();
                             return null;
                         });
-            var csfc2 = new DriverCsfCommand(ab.iu(397347959), toggleDrc);
+            var csfc2 = new DriverCsfCommand(EncodedStrings.Get(397347959), toggleDrc);
             Csfs.Add(csfc2);
 
             Capabilities.Add(capability);
@@ -250,7 +250,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECVideoContent();
 
-            var freeze = ProcessCapabilityCommandWithParse(ab.iu(397348006), null, (p) =>
+            var freeze = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348006), null, (p) =>
                         {
                             if (capability.onFreeze == null)
                             {
@@ -259,10 +259,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onFreeze.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(ab.iu(397347998), freeze);
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397347998), freeze);
             Csfs.Add(csfc0);
 
-            var hide = ProcessCapabilityCommandWithParse(ab.iu(397348008), null, (p) =>
+            var hide = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348008), null, (p) =>
                         {
                             if (capability.onHide == null)
                             {
@@ -271,10 +271,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onHide.Invoke();
                             return null;
                         });
-            var csfc1 = new DriverCsfCommand(ab.iu(397348001), hide);
+            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348001), hide);
             Csfs.Add(csfc1);
 
-            var takeSnapshot = ProcessCapabilityCommandWithParse(ab.iu(397348012), null, (p) =>
+            var takeSnapshot = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348012), null, (p) =>
                         {
                             if (capability.onTakeSnapshot == null)
                             {
@@ -283,10 +283,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onTakeSnapshot.Invoke();
                             return null;
                         });
-            var csfc2 = new DriverCsfCommand(ab.iu(397348004), takeSnapshot);
+            var csfc2 = new DriverCsfCommand(EncodedStrings.Get(397348004), takeSnapshot);
             Csfs.Add(csfc2);
 
-            var toggleFreeze = ProcessCapabilityCommandWithParse(ab.iu(397348007), null, (p) =>
+            var toggleFreeze = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348007), null, (p) =>
                         {
                             if (capability.onToggleFreeze == null)
                             {
@@ -295,10 +295,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onToggleFreeze.Invoke();
                             return null;
                         });
-            var csfc3 = new DriverCsfCommand(ab.iu(397347999), toggleFreeze);
+            var csfc3 = new DriverCsfCommand(EncodedStrings.Get(397347999), toggleFreeze);
             Csfs.Add(csfc3);
 
-            var toggleHide = ProcessCapabilityCommandWithParse(ab.iu(397348009), null, (p) =>
+            var toggleHide = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348009), null, (p) =>
                         {
                             if (capability.onToggleHide == null)
                             {
@@ -307,10 +307,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onToggleHide.Invoke();
                             return null;
                         });
-            var csfc4 = new DriverCsfCommand(ab.iu(397348002), toggleHide);
+            var csfc4 = new DriverCsfCommand(EncodedStrings.Get(397348002), toggleHide);
             Csfs.Add(csfc4);
 
-            var unfreeze = ProcessCapabilityCommandWithParse(ab.iu(397348010), null, (p) =>
+            var unfreeze = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348010), null, (p) =>
                         {
                             if (capability.onUnfreeze == null)
                             {
@@ -319,10 +319,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onUnfreeze.Invoke();
                             return null;
                         });
-            var csfc5 = new DriverCsfCommand(ab.iu(397348000), unfreeze);
+            var csfc5 = new DriverCsfCommand(EncodedStrings.Get(397348000), unfreeze);
             Csfs.Add(csfc5);
 
-            var unhide = ProcessCapabilityCommandWithParse(ab.iu(397348011), null, (p) =>
+            var unhide = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348011), null, (p) =>
                         {
                             if (capability.onUnhide == null)
                             {
@@ -331,7 +331,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onUnhide.Invoke();
                             return null;
                         });
-            var csfc6 = new DriverCsfCommand(ab.iu(397348003), unhide);
+            var csfc6 = new DriverCsfCommand(EncodedStrings.Get(397348003), unhide);
             Csfs.Add(csfc6);
 
             Capabilities.Add(capability);
@@ -378,7 +378,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitJog();
 
-            var tiltDown = ProcessCapabilityCommandWithParse(ab.iu(397348108), null, (p) =>
+            var tiltDown = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348108), null, (p) =>
                         {
                             if (capability.onTiltDown == null)
                             {
@@ -387,10 +387,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onTiltDown.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(ab.iu(397348106), tiltDown);
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348106), tiltDown);
             Csfs.Add(csfc0);
 
-            var tiltUp = ProcessCapabilityCommandWithParse(ab.iu(397348109), null, (p) =>
+            var tiltUp = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348109), null, (p) =>
                         {
                             if (capability.onTiltUp == null)
                             {
@@ -399,7 +399,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onTiltUp.Invoke();
                             return null;
                         });
-            var csfc1 = new DriverCsfCommand(ab.iu(397348107), tiltUp);
+            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348107), tiltUp);
             Csfs.Add(csfc1);
 
             Capabilities.Add(capability);
@@ -410,7 +410,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioLimiter();
 
-            var csfc0 = new DriverCsfCommand(ab.iu(397348128), ProcessCapabilityCommandWithParse(ab.iu(397348128), null, (p) =>
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348128), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348128), null, (p) =>
             {
                 if (capability.onDisable != null)
                 {
@@ -425,7 +425,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }));
             Csfs.Add(csfc0);
 
-            var csfc1 = new DriverCsfCommand(ab.iu(397348129), ProcessCapabilityCommandWithParse(ab.iu(397348129), null, (p) =>
+            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348129), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348129), null, (p) =>
             {
                 if (capability.onEnable != null)
                 {
@@ -448,7 +448,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECCameraTrackingFraming();
 
-            var csfc0 = new DriverCsfCommand(ab.iu(397348151), ProcessCapabilityCommandWithParse(ab.iu(397348151), null, (p) =>
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348151), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348151), null, (p) =>
             {
                 if (capability.onDisable != null)
                 {
@@ -463,7 +463,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }));
             Csfs.Add(csfc0);
 
-            var csfc1 = new DriverCsfCommand(ab.iu(397348152), ProcessCapabilityCommandWithParse(ab.iu(397348152), null, (p) =>
+            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348152), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348152), null, (p) =>
             {
                 if (capability.onEnable != null)
                 {
@@ -504,7 +504,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECPingDeviceMonitoring();
 
-            capability.clearPingTargets = ProcessCapabilityCommandWithParse(ab.iu(397348203), null, (p) =>
+            capability.clearPingTargets = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348203), null, (p) =>
                         {
                             if (capability.onClearPingTargets == null)
                             {
@@ -513,10 +513,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onClearPingTargets.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(ab.iu(397348200), capability.clearPingTargets);
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348200), capability.clearPingTargets);
             Csfs.Add(csfc0);
 
-            var csfc1 = new DriverCsfCommand(ab.iu(397348201), ProcessCapabilityCommandWithParse(ab.iu(397348201), null, (p) =>
+            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348201), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348201), null, (p) =>
             {
                 if (capability.onDisable != null)
                 {
@@ -531,7 +531,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }));
             Csfs.Add(csfc1);
 
-            var csfc2 = new DriverCsfCommand(ab.iu(397348202), ProcessCapabilityCommandWithParse(ab.iu(397348202), null, (p) =>
+            var csfc2 = new DriverCsfCommand(EncodedStrings.Get(397348202), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348202), null, (p) =>
             {
                 if (capability.onEnable != null)
                 {
@@ -554,11 +554,11 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECMediaMenuButton();
 
-            var csvs0 = new DriverCsfStateValue<bool>(ab.iu(397348215), (Func<bool>)(() => capability.isDisabled));
+            var csvs0 = new DriverCsfStateValue<bool>(EncodedStrings.Get(397348215), (Func<bool>)(() => capability.isDisabled));
             ((DriverCsfState<bool>)csvs0.State).IsDynamic = true;
             Csfs.Add(csvs0);
 
-            var csvs1 = new DriverCsfStateValue<bool>(ab.iu(397348214), (Func<bool>)(() => capability.isActive));
+            var csvs1 = new DriverCsfStateValue<bool>(EncodedStrings.Get(397348214), (Func<bool>)(() => capability.isActive));
             ((DriverCsfState<bool>)csvs1.State).IsDynamic = true;
             Csfs.Add(csvs1);
 
@@ -588,7 +588,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioTone();
 
-            capability.onTurnOffControl = ProcessCapabilityCommandWithParse(ab.iu(397348239), null, (p) =>
+            capability.onTurnOffControl = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348239), null, (p) =>
                         {
                             if (capability.onControlOff == null)
                             {
@@ -597,10 +597,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onControlOff.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(ab.iu(397348237), capability.onTurnOffControl);
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348237), capability.onTurnOffControl);
             Csfs.Add(csfc0);
 
-            capability.onTurnOnControl = ProcessCapabilityCommandWithParse(ab.iu(397348240), null, (p) =>
+            capability.onTurnOnControl = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348240), null, (p) =>
                         {
                             if (capability.onControlOn == null)
                             {
@@ -609,10 +609,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onControlOn.Invoke();
                             return null;
                         });
-            var csfc1 = new DriverCsfCommand(ab.iu(397348238), capability.onTurnOnControl);
+            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348238), capability.onTurnOnControl);
             Csfs.Add(csfc1);
 
-            capability.onTurnOffLoudness = ProcessCapabilityCommandWithParse(ab.iu(397348241), null, (p) =>
+            capability.onTurnOffLoudness = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348241), null, (p) =>
                         {
                             if (capability.onLoudnessOff == null)
                             {
@@ -621,10 +621,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onLoudnessOff.Invoke();
                             return null;
                         });
-            var csfc2 = new DriverCsfCommand(ab.iu(397348235), capability.onTurnOffLoudness);
+            var csfc2 = new DriverCsfCommand(EncodedStrings.Get(397348235), capability.onTurnOffLoudness);
             Csfs.Add(csfc2);
 
-            capability.onTurnOnLoudness = ProcessCapabilityCommandWithParse(ab.iu(397348242), null, (p) =>
+            capability.onTurnOnLoudness = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348242), null, (p) =>
                         {
                             if (capability.onLoudnessOn == null)
                             {
@@ -633,10 +633,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onLoudnessOn.Invoke();
                             return null;
                         });
-            var csfc3 = new DriverCsfCommand(ab.iu(397348236), capability.onTurnOnLoudness);
+            var csfc3 = new DriverCsfCommand(EncodedStrings.Get(397348236), capability.onTurnOnLoudness);
             Csfs.Add(csfc3);
 
-            capability.onSetBassToDefaultLevel = ProcessCapabilityCommandWithParse(ab.iu(397348243), null, (p) =>
+            capability.onSetBassToDefaultLevel = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348243), null, (p) =>
                         {
                             if (capability.onSetBassToDefault == null)
                             {
@@ -645,10 +645,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onSetBassToDefault.Invoke();
                             return null;
                         });
-            var csfc4 = new DriverCsfCommand(ab.iu(397348233), capability.onSetBassToDefaultLevel);
+            var csfc4 = new DriverCsfCommand(EncodedStrings.Get(397348233), capability.onSetBassToDefaultLevel);
             Csfs.Add(csfc4);
 
-            capability.onSetTrebleToDefaultLevel = ProcessCapabilityCommandWithParse(ab.iu(397348244), null, (p) =>
+            capability.onSetTrebleToDefaultLevel = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348244), null, (p) =>
                         {
                             if (capability.onSetTrebleToDefault == null)
                             {
@@ -657,10 +657,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onSetTrebleToDefault.Invoke();
                             return null;
                         });
-            var csfc5 = new DriverCsfCommand(ab.iu(397348234), capability.onSetTrebleToDefaultLevel);
+            var csfc5 = new DriverCsfCommand(EncodedStrings.Get(397348234), capability.onSetTrebleToDefaultLevel);
             Csfs.Add(csfc5);
 
-            var toggleControl = ProcessCapabilityCommandWithParse(ab.iu(397348245), null, (p) =>
+            var toggleControl = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348245), null, (p) =>
                         {
                             if (capability.onToggleControl == null)
                             {
@@ -669,10 +669,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onToggleControl.Invoke();
                             return null;
                         });
-            var csfc6 = new DriverCsfCommand(ab.iu(397348245), toggleControl);
+            var csfc6 = new DriverCsfCommand(EncodedStrings.Get(397348245), toggleControl);
             Csfs.Add(csfc6);
 
-            var toggleLoudness = ProcessCapabilityCommandWithParse(ab.iu(397348246), null, (p) =>
+            var toggleLoudness = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348246), null, (p) =>
                         {
                             if (capability.onToggleLoudness == null)
                             {
@@ -681,7 +681,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onToggleLoudness.Invoke();
                             return null;
                         });
-            var csfc7 = new DriverCsfCommand(ab.iu(397348246), toggleLoudness);
+            var csfc7 = new DriverCsfCommand(EncodedStrings.Get(397348246), toggleLoudness);
             Csfs.Add(csfc7);
 
             Capabilities.Add(capability);
@@ -692,7 +692,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitAutomaticAdjustment();
 
-            capability.trigger = ProcessCapabilityCommandWithParse(ab.iu(397348256), null, (p) =>
+            capability.trigger = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348256), null, (p) =>
                         {
                             if (capability.onTrigger == null)
                             {
@@ -701,7 +701,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onTrigger.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(ab.iu(397348257), capability.trigger);
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348257), capability.trigger);
             Csfs.Add(csfc0);
 
             Capabilities.Add(capability);
@@ -712,7 +712,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECCameraBrightness();
 
-            var csfc0 = new DriverCsfCommand(ab.iu(397348272), ProcessCapabilityCommandWithParse(ab.iu(397348272), null, (p) =>
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348272), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348272), null, (p) =>
             {
                 if (capability.onDisableAutoAdjust != null)
                 {
@@ -727,7 +727,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }));
             Csfs.Add(csfc0);
 
-            var csfc1 = new DriverCsfCommand(ab.iu(397348273), ProcessCapabilityCommandWithParse(ab.iu(397348273), null, (p) =>
+            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348273), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348273), null, (p) =>
             {
                 if (capability.onEnableAutoAdjust != null)
                 {
@@ -749,7 +749,7 @@ namespace SOLNOTEC.SDK.EntityModel
         private CommandDelegate ProcessCapabilityCommandWithParse(string name, KeyValuePair<string, DriverCsfCommandParam>? param, Func<IDictionary<string, DriverEntityValue>, object> d)
         {
             return (s, g) => {
-                onConsole?.Invoke(string.Format(ab.iu(397347764), ab.iu(397347414), Name, s, LicenseState().isLicensed, CapabilityState().isAvailable));
+                onConsole?.Invoke(string.Format(EncodedStrings.Get(397347764), EncodedStrings.Get(397347414), Name, s, LicenseState().isLicensed, CapabilityState().isAvailable));
                 if (!IsValid())
                 {
                     return DriverEntityCommandResult.Failure;
@@ -762,7 +762,7 @@ namespace SOLNOTEC.SDK.EntityModel
             var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioOutputMonitoring();
 
 
-            var csfc0 = new DriverCsfCommand(ab.iu(397348297), ProcessCapabilityCommandWithParse(ab.iu(397348297), null, (p) =>
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348297), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348297), null, (p) =>
             {
                 if (capability.onDisableLoadMonitoring != null)
                 {
@@ -777,7 +777,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }));
             Csfs.Add(csfc0);
 
-            var csfc1 = new DriverCsfCommand(ab.iu(397348298), ProcessCapabilityCommandWithParse(ab.iu(397348298), null, (p) =>
+            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348298), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348298), null, (p) =>
             {
                 if (capability.onEnableLoadMonitoring != null)
                 {
@@ -800,7 +800,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECImageZoom();
 
-            var extf0 = new DriverExtensionData<ushort>(ab.iu(397348315));
+            var extf0 = new DriverExtensionData<ushort>(EncodedStrings.Get(397348315));
             extf0.GetStateValue = () => { return (ushort) capability.level; };
             extf0.SetStateValue = (d) => { capability.level = d; SetDirty(capability); };
             extf0.GetConstraints = () => { return new DriverConstraints(capability.levelMin, capability.levelMax, 1, 1); };
@@ -833,11 +833,11 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECVoiceControl();
 
-            var csvs0 = new DriverCsfStateValue<bool>(ab.iu(397348334), (Func<bool>)(() => capability.sessionInProgress));
+            var csvs0 = new DriverCsfStateValue<bool>(EncodedStrings.Get(397348334), (Func<bool>)(() => capability.sessionInProgress));
             ((DriverCsfState<bool>)csvs0.State).IsDynamic = true;
             Csfs.Add(csvs0);
 
-            capability.cancelSession = ProcessCapabilityCommandWithParse(ab.iu(397348335), null, (p) =>
+            capability.cancelSession = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348335), null, (p) =>
                         {
                             if (capability.onCancelSession == null)
                             {
@@ -846,10 +846,10 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onCancelSession.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(ab.iu(397348336), capability.cancelSession);
+            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348336), capability.cancelSession);
             Csfs.Add(csfc0);
 
-            capability.endSession = ProcessCapabilityCommandWithParse(ab.iu(397348337), null, (p) =>
+            capability.endSession = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348337), null, (p) =>
                         {
                             if (capability.onEndSession == null)
                             {
@@ -858,7 +858,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onEndSession.Invoke();
                             return null;
                         });
-            var csfc1 = new DriverCsfCommand(ab.iu(397348338), capability.endSession);
+            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348338), capability.endSession);
             Csfs.Add(csfc1);
 
             Capabilities.Add(capability);
@@ -869,7 +869,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECDeviceAutoPowerOff();
 
-            var cexts0 = new DriverExtensionData<float>(ab.iu(397348348));
+            var cexts0 = new DriverExtensionData<float>(EncodedStrings.Get(397348348));
             cexts0.GetStateValue = () => { return capability.idleTimeoutMinutes; };
             cexts0.SetStateValue = (d) => { capability.idleTimeoutMinutes = d; SetDirty(capability); };
             cexts0.GetConstraints = () => { return new DriverConstraints(capability.idleTimeoutMinutesMin, capability.idleTimeoutMinutesMax, 1, 1); };
