@@ -69,7 +69,7 @@ namespace SOLNOTEC.Tests
             var recalled = new List<int>();
             device.Capabilities.sceneController = new SOLNOTECSceneController
             {
-                hasReceallScene = true, hasNumberedScenes = true, numberedScenes = new SOLNOTECRange { min = 1, max = 8, step = 1 },
+                hasRecallScene = true, hasNumberedScenes = true, numberedScenes = new SOLNOTECRange { min = 1, max = 8, step = 1 },
                 onRecallScene = (index, type) => { recalled.Add(index); recalled.Add(type); }
             };
             Link();

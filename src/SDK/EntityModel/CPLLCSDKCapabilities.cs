@@ -159,7 +159,7 @@ namespace SOLNOTEC.SDK.EntityModel
             {
                 ObjectsAdd<System.Collections.Generic.Dictionary<string, SOLNOTECSceneControllerScene>>("scenes", null, null, null, null, null, null);
             }
-            if (capability.hasReceallScene)
+            if (capability.hasRecallScene)
             {
                 ActionsAdd("recallScene", (actionObject => DescribeRecallScene(actionObject)), RecallScene); ;
             }

@@ -33,7 +33,7 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public bool hasIsCycling { get; set; }
         public bool hasNumberedScenes { get; set; }
         public bool hasNumberedScenesApplicableTypes { get; set; }
-        public bool hasReceallScene { get; set; }
+        public bool hasRecallScene { get; set; }
         public bool hasRemoveScene { get; set; }
         public bool hasRenameScene { get; set; }
         public bool hasSaveScene { get; set; }
