@@ -24,16 +24,11 @@ namespace SOLNOTEC.SDK.Device
 
 		protected abstract CPLLCSDKExtensionUIButtonList newList(string item, int number);
 
-		protected string ObjTypeOfOwner() => GetType().Name;
+		protected string typeName() => GetType().Name;
 
-		protected SOLNOTECListButtonsDevice DeviceOfOwner() => device;
+		protected SOLNOTECListButtonsDevice getDevice() => device;
 
-		protected ICPLLCOwner OwnerOfOwner() => owner;
-
-		/// <summary>
-		/// The device, which tells the type its buttons are shown as.
-		/// </summary>
-		protected SOLNOTECListButtonsDevice OwnerOfItemType() => device;
+		protected ICPLLCOwner getOwner() => owner;
 
 		protected override IEnumerable<CPLLCSDKExtensionUIBase> items()
 		{

@@ -68,10 +68,10 @@ namespace SOLNOTEC.SDK.Device
             capabilities?.Update();
         }
 
-        private void capabilitiesLicenseStateChanged(bool b)
+        private void capabilitiesLicenseStateChanged(bool state)
         {
-            onConsole?.Invoke($"licenseStateChanged to {b} for {Device.Name}");
-            capabilities?.licenseStateChanged(b);
+            onConsole?.Invoke($"licenseStateChanged to {state} for {Device.Name}");
+            capabilities?.licenseStateChanged(state);
         }
 
         private void disposeCapabilities()
@@ -112,9 +112,9 @@ namespace SOLNOTEC.SDK.Device
                 Update();
                 Owner.startPolling();
             }
-            catch (Exception d)
+            catch (Exception ex)
             {
-                onException?.Invoke($"Link for {Device.Name} exception:", d);
+                onException?.Invoke($"Link for {Device.Name} exception:", ex);
             }
         }
 
@@ -141,13 +141,13 @@ namespace SOLNOTEC.SDK.Device
                 if (Device.hasPolling == false) return;
                 onConsole?.Invoke($"Establishing attributes for {Device.Name} isTesting {Owner.isTesting} device.Model {Device.Model} device.Id {Device.ID} device.Owner {Owner}");
                 Owner.beginExtension();
-                Owner.nd.addStep("Force establish for polling driver");
-                Owner.nd.addPolling(Device);
+                Owner.ExtensionSteps.addStep("Force establish for polling driver");
+                Owner.ExtensionSteps.addPolling(Device);
                 Owner.endExtension(func);
             }
-            catch (Exception d)
+            catch (Exception ex)
             {
-                onException?.Invoke($"Process establishAttributes for {Device.Name}", d);
+                onException?.Invoke($"Process establishAttributes for {Device.Name}", ex);
             }
         }
 
@@ -171,26 +171,26 @@ namespace SOLNOTEC.SDK.Device
             SOLNOTECAction.UI(Owner, "OFF").onExecuted += onActionOff;
         }
         #region UI Control
-        private void handleSetOn(bool b)
+        private void handleSetOn(bool on)
         {
-            onConsole?.Invoke($"handleSetOn {Device.Name} to {b} isOn {Device.isOn} isLicensed {Owner.isLicensed}");
+            onConsole?.Invoke($"handleSetOn {Device.Name} to {on} isOn {Device.isOn} isLicensed {Owner.isLicensed}");
             if (isOperational() == false) return;
             try
             {
                 if (Settings.isDevice)
                 {
-                    if (b) Device.setOn(); else Device.setOff();
+                    if (on) Device.setOn(); else Device.setOff();
                 }
                 else
                 {
-                    Device.isOn = b;
+                    Device.isOn = on;
                 }
-                onStateChanged?.Invoke(b);
+                onStateChanged?.Invoke(on);
                 if (Settings.isDevice == false) Update();
             }
-            catch (Exception d)
+            catch (Exception ex)
             {
-                onException?.Invoke($"{Device.Name} handleSetOn", d);
+                onException?.Invoke($"{Device.Name} handleSetOn", ex);
             }
         }
 
@@ -213,17 +213,17 @@ namespace SOLNOTEC.SDK.Device
             Owner.Actions["SetSpeed"].onExecuted += onActionSetSpeed;
         }
 
-        private void handleSetSpeed(FanSpeed b)
+        private void handleSetSpeed(FanSpeed speed)
         {
             if (isOperational() == false) return;
-            if (b == FanSpeed.Off)
+            if (speed == FanSpeed.Off)
             {
                 handleSetOn(false);
                 return;
             }
-            int items = FanSpeeds.IndexOf(b);
-            if (items < 0) return;
-            long actual = speedValueForIndex(items);
+            int index = FanSpeeds.IndexOf(speed);
+            if (index < 0) return;
+            long actual = speedValueForIndex(index);
             if (Settings.isDevice)
             {
                 Device.setFanSpeed(actual);
@@ -264,17 +264,17 @@ namespace SOLNOTEC.SDK.Device
             SOLNOTECAction.UI(Owner, "FWD").onExecuted += onActionForward;
         }
 
-        private void handleSetDirection(bool b)
+        private void handleSetDirection(bool reverse)
         {
-            onConsole?.Invoke($"handleSetDirection {Device.Name} to {b} isLicensed {Owner.isLicensed}");
+            onConsole?.Invoke($"handleSetDirection {Device.Name} to {reverse} isLicensed {Owner.isLicensed}");
             if (isOperational() == false) return;
             if (Settings.isDevice)
             {
-                Device.setFanDirection(b);
+                Device.setFanDirection(reverse);
             }
             else
             {
-                Device.isReverse = b;
+                Device.isReverse = reverse;
                 Update();
             }
         }
@@ -287,17 +287,17 @@ namespace SOLNOTEC.SDK.Device
             SOLNOTECAction.UI(Owner, "E-Off").onExecuted += onActionEcoOff;
         }
 
-        private void handleSetEco(bool b)
+        private void handleSetEco(bool eco)
         {
-            onConsole?.Invoke($"handleSetEco {Device.Name} to {b} isLicensed {Owner.isLicensed}");
+            onConsole?.Invoke($"handleSetEco {Device.Name} to {eco} isLicensed {Owner.isLicensed}");
             if (isOperational() == false) return;
             if (Settings.isDevice)
             {
-                Device.setFanEco(b);
+                Device.setFanEco(eco);
             }
             else
             {
-                Device.eco = b;
+                Device.eco = eco;
                 Update();
             }
         }
@@ -305,14 +305,14 @@ namespace SOLNOTEC.SDK.Device
         private void createPresets()
         {
             onConsole?.Invoke($"Creating presets {Device.Name} for presets list:{string.Join(", ", Device.presets)}");
-            var il = new List<DriverEntityAvailableValue>();
+            var presetValues = new List<DriverEntityAvailableValue>();
             foreach (var preset in Device.presets)
             {
-                il.Add(CPLLCIO.CreateAvailableValue(preset, preset));
+                presetValues.Add(CPLLCIO.CreateAvailableValue(preset, preset));
             }
             Owner.Properties["Preset"] = new SOLNOTECProperty<IEnumerable<DriverEntityAvailableValue>>(Owner, "Preset")
             {
-                Value = il
+                Value = presetValues
             };
             Owner.Properties["PresetState"] = new SOLNOTECProperty<string>(Owner, "PresetState", null, "Preset");
             Owner.Actions["SetPreset"] = new SOLNOTECAction(Owner, "SetPreset");
@@ -329,9 +329,9 @@ namespace SOLNOTEC.SDK.Device
                 onConsole?.Invoke($"handleInitialization {Device.Name}");
                 Owner.startPolling();
             }
-            catch (Exception d)
+            catch (Exception ex)
             {
-                onException?.Invoke($"handleInitialization {Device.Name}", d);
+                onException?.Invoke($"handleInitialization {Device.Name}", ex);
             }
         }
 
@@ -353,9 +353,9 @@ namespace SOLNOTEC.SDK.Device
                     if (hasPresets() && !string.IsNullOrEmpty(Device.preset)) ((SOLNOTECProperty<string>)Owner.Properties["PresetState"]).Value = Device.preset;
                 }
             }
-            catch (Exception d)
+            catch (Exception ex)
             {
-                onException?.Invoke($"Process {Device.Name} update", d);
+                onException?.Invoke($"Process {Device.Name} update", ex);
             }
         }
 
@@ -377,9 +377,9 @@ namespace SOLNOTEC.SDK.Device
                 onConsole?.Invoke($"handleAction {Device.Name} name SetSpeed value {value} isLicensed {Owner.isLicensed}");
                 handleSetSpeed(value);
             }
-            catch (Exception d2)
+            catch (Exception ex)
             {
-                onException?.Invoke($"handleAction {Device.Name}", d2);
+                onException?.Invoke($"handleAction {Device.Name}", ex);
             }
         }
 
@@ -420,9 +420,9 @@ namespace SOLNOTEC.SDK.Device
                     Update();
                 }
             }
-            catch (Exception d2)
+            catch (Exception ex)
             {
-                onException?.Invoke($"handleAction {Device.Name}", d2);
+                onException?.Invoke($"handleAction {Device.Name}", ex);
             }
         }
     }

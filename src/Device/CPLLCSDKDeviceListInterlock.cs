@@ -14,16 +14,16 @@ namespace SOLNOTEC.SDK.Device
 		}
 		protected override SDK.Extension.CPLLCSDKExtensionUIButtonList newList(string item, int number)
 		{
-			onConsole?.Invoke(string.Format(ObjTypeOfOwner() +"[{0}].newList({1},{2})\n",DeviceOfOwner().Name,item,number));
+			onConsole?.Invoke(string.Format(typeName() +"[{0}].newList({1},{2})\n",getDevice().Name,item,number));
 
-			return new SDK.Extension.CPLLCSDKExtensionUIListInterlock(this.OwnerOfOwner(),this.OwnerOfItemType().coverType,100,item,number);
+			return new SDK.Extension.CPLLCSDKExtensionUIListInterlock(this.getOwner(),this.getDevice().coverType,100,item,number);
         }
 
 		public string Current => (_list as SDK.Extension.CPLLCSDKExtensionUIListInterlock)?.Current ?? string.Empty;
 
 		public void setMode(string mode) 
 		{
-			onConsole?.Invoke(ObjTypeOfOwner() +"[" + DeviceOfOwner().Name +"].setMode("+mode);
+			onConsole?.Invoke(typeName() +"[" + getDevice().Name +"].setMode("+mode);
 
 			(_list as SDK.Extension.CPLLCSDKExtensionUIListInterlock)?.setMode(mode);
 		}

@@ -130,27 +130,27 @@ namespace SOLNOTEC.SDK.EntityModel
 
     private void updateDeviceInformation()
     {
-      var array = getDevice().Capabilities?.deviceInformation;
-      onConsole?.Invoke(string.Format(EncodedStrings.Get(397318691), EncodedStrings.Get(397318681), getDevice().Name, array != null));
+      var information = getDevice().Capabilities?.deviceInformation;
+      onConsole?.Invoke(string.Format(EncodedStrings.Get(397318691), EncodedStrings.Get(397318681), getDevice().Name, information != null));
 
-      if (array == null)
+      if (information == null)
       {
         return;
       }
 
-      if (string.IsNullOrEmpty(array.manufacturer))
+      if (string.IsNullOrEmpty(information.manufacturer))
       {
-        array.manufacturer = getDevice().Manufacturer ?? string.Empty;
+        information.manufacturer = getDevice().Manufacturer ?? string.Empty;
       }
 
-      if (string.IsNullOrEmpty(array.model))
+      if (string.IsNullOrEmpty(information.model))
       {
-        array.model = getDevice().Model ?? string.Empty;
+        information.model = getDevice().Model ?? string.Empty;
       }
 
-      if (string.IsNullOrEmpty(array.serialNumber))
+      if (string.IsNullOrEmpty(information.serialNumber))
       {
-        array.serialNumber = getDevice().SerialNumber ?? string.Empty;
+        information.serialNumber = getDevice().SerialNumber ?? string.Empty;
       }
     }
 
@@ -167,8 +167,8 @@ namespace SOLNOTEC.SDK.EntityModel
         onConsole?.Invoke(string.Format(EncodedStrings.Get(397318852), EncodedStrings.Get(397318681), getDevice().Name, getOwner().isTesting,
           getDevice().Model, getDevice().ID));
         getOwner().beginExtension();
-        getOwner().nd.addStep(EncodedStrings.Get(397388640));
-        getOwner().nd.addPolling(getDevice());
+        getOwner().ExtensionSteps.addStep(EncodedStrings.Get(397388640));
+        getOwner().ExtensionSteps.addPolling(getDevice());
         getOwner().endExtension(func);
       }
       catch (Exception ex)

@@ -34,7 +34,7 @@ namespace SOLNOTEC.SDK
     /// <summary>
     /// The steps and polled devices of the extension being established.
     /// </summary>
-    CPLLCSDKExtensionSteps nd { get; }
+    CPLLCSDKExtensionSteps ExtensionSteps { get; }
 
     void beginExtension();
 

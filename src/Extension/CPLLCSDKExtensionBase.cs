@@ -27,7 +27,7 @@ namespace SOLNOTEC.SDK.Extension
       Entity = this;
       Base = this;
       Settings = new CPLLCSDKDeviceSettings();
-      nd = new CPLLCSDKExtensionSteps();
+      ExtensionSteps = new CPLLCSDKExtensionSteps();
       PollingInterval = TimeSpan.FromSeconds(30);
     }
 
@@ -68,7 +68,7 @@ namespace SOLNOTEC.SDK.Extension
       get { return actions; }
     }
 
-    public CPLLCSDKExtensionSteps nd { get; private set; }
+    public CPLLCSDKExtensionSteps ExtensionSteps { get; private set; }
 
     /// <summary>
     /// The configuration controller the extension was established with.
@@ -120,7 +120,7 @@ namespace SOLNOTEC.SDK.Extension
     /// </summary>
     public void beginExtension()
     {
-      nd = new CPLLCSDKExtensionSteps();
+      ExtensionSteps = new CPLLCSDKExtensionSteps();
     }
 
     /// <summary>
@@ -128,7 +128,7 @@ namespace SOLNOTEC.SDK.Extension
     /// </summary>
     public void endExtension(DelegateDataDrivenConfigurationController.ApplyConfigurationItemValuesFunc func)
     {
-      extension = nd;
+      extension = ExtensionSteps;
       ConfigurationController = new DelegateDataDrivenConfigurationController(func);
       foreach (string step in extension.Steps)
       {

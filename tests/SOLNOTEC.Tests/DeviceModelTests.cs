@@ -73,8 +73,8 @@ namespace SOLNOTEC.Tests
             device.hasPolling = true;
             var model = new CPLLCSDKDeviceModel(owner, device);
             model.establishAttributes(values => true);
-            Assert.Contains(device, owner.nd.Polled);
-            Assert.Contains("Force establish for polling driver", owner.nd.Steps);
+            Assert.Contains(device, owner.ExtensionSteps.Polled);
+            Assert.Contains("Force establish for polling driver", owner.ExtensionSteps.Steps);
 
             model.Link();
             device.isAvailable = false;

@@ -106,8 +106,8 @@ namespace SOLNOTEC.Tests
             fan.hasPolling = true;
             var model = new CPLLCSDKDeviceFanModel(owner, fan);
             model.establishAttributes(values => true);
-            Assert.Contains(fan, owner.nd.Polled);
-            Assert.Contains("Force establish for polling driver", owner.nd.Steps);
+            Assert.Contains(fan, owner.ExtensionSteps.Polled);
+            Assert.Contains("Force establish for polling driver", owner.ExtensionSteps.Steps);
 
             model.Link();
             fan.isAvailable = false;
