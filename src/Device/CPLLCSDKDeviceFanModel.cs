@@ -241,7 +241,7 @@ namespace SOLNOTEC.SDK.Device
             double step = Device.speed.step > 0 ? Device.speed.step : 1;
             long steps = speedSteps();
             int count = FanSpeeds.Count;
-            long offset = count > 1 ? (long)Math.Round((double)index * (double)(steps - 1) / (count - 1)) : (steps - 1);
+            long offset = count > 1 ? (long)Math.Round((double)index * (steps - 1) / (count - 1)) : (steps - 1);
             return (long)Math.Round(Device.speed.min + offset * step);
         }
 
@@ -250,9 +250,9 @@ namespace SOLNOTEC.SDK.Device
             if (Device.isOn == false || FanSpeeds.Count == 0) return FanSpeed.Off;
             double step = Device.speed.step > 0 ? Device.speed.step : 1;
             long steps = speedSteps();
-            long position = Math.Max(0, Math.Min(steps - 1, (long)Math.Round(((double)Device.speed.value - (double)Device.speed.min) / step)));
+            long position = Math.Max(0, Math.Min(steps - 1, (long)Math.Round((Device.speed.value - Device.speed.min) / step)));
             int count = FanSpeeds.Count;
-            int index = steps > 1 ? (int)Math.Round((double)position * (double)(count - 1) / (double)(steps - 1)) : count - 1;
+            int index = steps > 1 ? (int)Math.Round((double)position * (count - 1) / (steps - 1)) : count - 1;
             return FanSpeeds[Math.Max(0, Math.Min(count - 1, index))];
         }
 

@@ -2,8 +2,6 @@ using SOLNOTEC.SDK.Device;
 
 using SOLNOTEC.BaseClass;
 
-using SOLNOTEC.SDK.Device;
-
 namespace SOLNOTEC.SDK.Device 
 {
 	public class CPLLCSDKDeviceListInterlock : CPLLCSDKDeviceButtonList 
