@@ -44,16 +44,16 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddCapability<bool>(nameof(specification.isEnabled), null, null, null, null, null, null);
 
             if (specification.hasDisable)
-                AddCapability(nameof(specification.Disable), null, dis => specification.Disable());
+                AddCapability(nameof(specification.Disable), null, args => specification.Disable());
 
             if (specification.hasEnable)
-                AddCapability(nameof(specification.Enable), null, dis => specification.Enable());
+                AddCapability(nameof(specification.Enable), null, args => specification.Enable());
 
             if (specification.hasSetModes)
-                AddCapability(nameof(specification.SetModes), DescribeSetModes, dis => specification.SetModes((Dictionary<string, SOLNOTECCameraTrackingFramingMode>) dis[@"specification"].Value));
+                AddCapability(nameof(specification.SetModes), DescribeSetModes, args => specification.SetModes((Dictionary<string, SOLNOTECCameraTrackingFramingMode>) args[@"specification"].Value));
 
             if (specification.hasSetProfile)
-                AddCapability(nameof(specification.SetProfile), DescribeSetProfile, dis => specification.SetProfile((string) dis[@"profileName"].Value));
+                AddCapability(nameof(specification.SetProfile), DescribeSetProfile, args => specification.SetProfile((string) args[@"profileName"].Value));
         }
 
         private void HandleResponseCapability(SOLNOTECCameraTrackingFraming specification)
@@ -174,124 +174,124 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddCapability<string>(nameof(specification.whiteBalanceMode), null, null, nameof(specification.supportedWhiteBalanceModes), null, null, null);
 
             if (specification.hasDisableAutoWhiteBalance)
-                AddCapability(nameof(specification.DisableAutoWhiteBalance), null, dis => specification.DisableAutoWhiteBalance());
+                AddCapability(nameof(specification.DisableAutoWhiteBalance), null, args => specification.DisableAutoWhiteBalance());
 
             if (specification.hasEnableAutoWhiteBalance)
-                AddCapability(nameof(specification.EnableAutoWhiteBalance), null, dis => specification.EnableAutoWhiteBalance());
+                AddCapability(nameof(specification.EnableAutoWhiteBalance), null, args => specification.EnableAutoWhiteBalance());
 
             if (specification.hasLowerBlueLevel)
-                AddCapability(nameof(specification.LowerBlueLevel), DescribeLowerBlueLevel, dis => specification.LowerBlueLevel());
+                AddCapability(nameof(specification.LowerBlueLevel), DescribeLowerBlueLevel, args => specification.LowerBlueLevel());
 
             if (specification.hasLowerBrightness)
-                AddCapability(nameof(specification.LowerBrightness), DescribeLowerBrightness, dis => specification.LowerBrightness());
+                AddCapability(nameof(specification.LowerBrightness), DescribeLowerBrightness, args => specification.LowerBrightness());
 
             if (specification.hasLowerColorTemperature)
-                AddCapability(nameof(specification.LowerColorTemperature), DescribeLowerColorTemperature, dis => specification.LowerColorTemperature());
+                AddCapability(nameof(specification.LowerColorTemperature), DescribeLowerColorTemperature, args => specification.LowerColorTemperature());
 
             if (specification.hasLowerContrast)
-                AddCapability(nameof(specification.LowerContrast), DescribeLowerContrast, dis => specification.LowerContrast());
+                AddCapability(nameof(specification.LowerContrast), DescribeLowerContrast, args => specification.LowerContrast());
 
             if (specification.hasLowerGreenLevel)
-                AddCapability(nameof(specification.LowerGreenLevel), DescribeLowerGreenLevel, dis => specification.LowerGreenLevel());
+                AddCapability(nameof(specification.LowerGreenLevel), DescribeLowerGreenLevel, args => specification.LowerGreenLevel());
 
             if (specification.hasLowerNoiseReductionLevel)
-                AddCapability(nameof(specification.LowerNoiseReductionLevel), DescribeLowerNoiseReductionLevel, dis => specification.LowerNoiseReductionLevel());
+                AddCapability(nameof(specification.LowerNoiseReductionLevel), DescribeLowerNoiseReductionLevel, args => specification.LowerNoiseReductionLevel());
 
             if (specification.hasLowerRedLevel)
-                AddCapability(nameof(specification.LowerRedLevel), DescribeLowerRedLevel, dis => specification.LowerRedLevel());
+                AddCapability(nameof(specification.LowerRedLevel), DescribeLowerRedLevel, args => specification.LowerRedLevel());
 
             if (specification.hasLowerRelativeColorTemperature)
-                AddCapability(nameof(specification.LowerRelativeColorTemperature), DescribeLowerRelativeColorTemperature, dis => specification.LowerRelativeColorTemperature());
+                AddCapability(nameof(specification.LowerRelativeColorTemperature), DescribeLowerRelativeColorTemperature, args => specification.LowerRelativeColorTemperature());
 
             if (specification.hasLowerRelativeTint)
-                AddCapability(nameof(specification.LowerRelativeTint), DescribeLowerRelativeTint, dis => specification.LowerRelativeTint());
+                AddCapability(nameof(specification.LowerRelativeTint), DescribeLowerRelativeTint, args => specification.LowerRelativeTint());
 
             if (specification.hasLowerSaturation)
-                AddCapability(nameof(specification.LowerSaturation), DescribeLowerSaturation, dis => specification.LowerSaturation());
+                AddCapability(nameof(specification.LowerSaturation), DescribeLowerSaturation, args => specification.LowerSaturation());
 
             if (specification.hasLowerSharpness)
-                AddCapability(nameof(specification.LowerSharpness), DescribeLowerSharpness, dis => specification.LowerSharpness());
+                AddCapability(nameof(specification.LowerSharpness), DescribeLowerSharpness, args => specification.LowerSharpness());
 
             if (specification.hasRaiseBlueLevel)
-                AddCapability(nameof(specification.RaiseBlueLevel), DescribeRaiseBlueLevel, dis => specification.RaiseBlueLevel());
+                AddCapability(nameof(specification.RaiseBlueLevel), DescribeRaiseBlueLevel, args => specification.RaiseBlueLevel());
 
             if (specification.hasRaiseBrightness)
-                AddCapability(nameof(specification.RaiseBrightness), DescribeRaiseBrightness, dis => specification.RaiseBrightness());
+                AddCapability(nameof(specification.RaiseBrightness), DescribeRaiseBrightness, args => specification.RaiseBrightness());
 
             if (specification.hasRaiseColorTemperature)
-                AddCapability(nameof(specification.RaiseColorTemperature), DescribeRaiseColorTemperature, dis => specification.RaiseColorTemperature());
+                AddCapability(nameof(specification.RaiseColorTemperature), DescribeRaiseColorTemperature, args => specification.RaiseColorTemperature());
 
             if (specification.hasRaiseContrast)
-                AddCapability(nameof(specification.RaiseContrast), DescribeRaiseContrast, dis => specification.RaiseContrast());
+                AddCapability(nameof(specification.RaiseContrast), DescribeRaiseContrast, args => specification.RaiseContrast());
 
             if (specification.hasRaiseGreenLevel)
-                AddCapability(nameof(specification.RaiseGreenLevel), DescribeRaiseGreenLevel, dis => specification.RaiseGreenLevel());
+                AddCapability(nameof(specification.RaiseGreenLevel), DescribeRaiseGreenLevel, args => specification.RaiseGreenLevel());
 
             if (specification.hasRaiseNoiseReductionLevel)
-                AddCapability(nameof(specification.RaiseNoiseReductionLevel), DescribeRaiseNoiseReductionLevel, dis => specification.RaiseNoiseReductionLevel());
+                AddCapability(nameof(specification.RaiseNoiseReductionLevel), DescribeRaiseNoiseReductionLevel, args => specification.RaiseNoiseReductionLevel());
 
             if (specification.hasRaiseRedLevel)
-                AddCapability(nameof(specification.RaiseRedLevel), DescribeRaiseRedLevel, dis => specification.RaiseRedLevel());
+                AddCapability(nameof(specification.RaiseRedLevel), DescribeRaiseRedLevel, args => specification.RaiseRedLevel());
 
             if (specification.hasRaiseRelativeColorTemperature)
-                AddCapability(nameof(specification.RaiseRelativeColorTemperature), DescribeRaiseRelativeColorTemperature, dis => specification.RaiseRelativeColorTemperature());
+                AddCapability(nameof(specification.RaiseRelativeColorTemperature), DescribeRaiseRelativeColorTemperature, args => specification.RaiseRelativeColorTemperature());
 
             if (specification.hasRaiseRelativeTint)
-                AddCapability(nameof(specification.RaiseRelativeTint), DescribeRaiseRelativeTint, dis => specification.RaiseRelativeTint());
+                AddCapability(nameof(specification.RaiseRelativeTint), DescribeRaiseRelativeTint, args => specification.RaiseRelativeTint());
 
             if (specification.hasRaiseSaturation)
-                AddCapability(nameof(specification.RaiseSaturation), DescribeRaiseSaturation, dis => specification.RaiseSaturation());
+                AddCapability(nameof(specification.RaiseSaturation), DescribeRaiseSaturation, args => specification.RaiseSaturation());
 
             if (specification.hasRaiseSharpness)
-                AddCapability(nameof(specification.RaiseSharpness), DescribeRaiseSharpness, dis => specification.RaiseSharpness());
+                AddCapability(nameof(specification.RaiseSharpness), DescribeRaiseSharpness, args => specification.RaiseSharpness());
 
             if (specification.hasSetAspectMode)
-                AddCapability(nameof(specification.SetAspectMode), DescribeSetAspectMode, dis => specification.SetAspectMode((string) dis[@"specification"].Value));
+                AddCapability(nameof(specification.SetAspectMode), DescribeSetAspectMode, args => specification.SetAspectMode((string) args[@"specification"].Value));
 
             if (specification.hasSetBlueLevel)
-                AddCapability(nameof(specification.SetBlueLevel), DescribeSetBlueLevel, dis => specification.SetBlueLevel((double) dis[@"specification"].Value));
+                AddCapability(nameof(specification.SetBlueLevel), DescribeSetBlueLevel, args => specification.SetBlueLevel((double) args[@"specification"].Value));
 
             if (specification.hasSetBrightness)
-                AddCapability(nameof(specification.SetBrightness), DescribeSetBrightness, dis => specification.SetBrightness((double) dis[@"specification"].Value));
+                AddCapability(nameof(specification.SetBrightness), DescribeSetBrightness, args => specification.SetBrightness((double) args[@"specification"].Value));
 
             if (specification.hasSetColorMode)
-                AddCapability(nameof(specification.SetColorMode), DescribeSetColorMode, dis => specification.SetColorMode((string) dis[@"mode"].Value));
+                AddCapability(nameof(specification.SetColorMode), DescribeSetColorMode, args => specification.SetColorMode((string) args[@"mode"].Value));
 
             if (specification.hasSetColorTemperature)
-                AddCapability(nameof(specification.SetColorTemperature), DescribeSetColorTemperature, dis => specification.SetColorTemperature((long) dis[@"specification"].Value));
+                AddCapability(nameof(specification.SetColorTemperature), DescribeSetColorTemperature, args => specification.SetColorTemperature((long) args[@"specification"].Value));
 
             if (specification.hasSetContrast)
-                AddCapability(nameof(specification.SetContrast), DescribeSetContrast, dis => specification.SetContrast((double) dis[@"specification"].Value));
+                AddCapability(nameof(specification.SetContrast), DescribeSetContrast, args => specification.SetContrast((double) args[@"specification"].Value));
 
             if (specification.hasSetGammaMode)
-                AddCapability(nameof(specification.SetGammaMode), DescribeSetGammaMode, dis => specification.SetGammaMode((string) dis[@"mode"].Value));
+                AddCapability(nameof(specification.SetGammaMode), DescribeSetGammaMode, args => specification.SetGammaMode((string) args[@"mode"].Value));
 
             if (specification.hasSetGreenLevel)
-                AddCapability(nameof(specification.SetGreenLevel), DescribeSetGreenLevel, dis => specification.SetGreenLevel((double) dis[@"specification"].Value));
+                AddCapability(nameof(specification.SetGreenLevel), DescribeSetGreenLevel, args => specification.SetGreenLevel((double) args[@"specification"].Value));
 
             if (specification.hasSetNoiseReductionLevel)
-                AddCapability(nameof(specification.SetNoiseReductionLevel), DescribeSetNoiseReductionLevel, dis => specification.SetNoiseReductionLevel((double) dis[@"specification"].Value));
+                AddCapability(nameof(specification.SetNoiseReductionLevel), DescribeSetNoiseReductionLevel, args => specification.SetNoiseReductionLevel((double) args[@"specification"].Value));
 
             if (specification.hasSetRedLevel)
-                AddCapability(nameof(specification.SetRedLevel), DescribeSetRedLevel, dis => specification.SetRedLevel((double) dis[@"specification"].Value));
+                AddCapability(nameof(specification.SetRedLevel), DescribeSetRedLevel, args => specification.SetRedLevel((double) args[@"specification"].Value));
 
             if (specification.hasSetRelativeColorTemperature)
-                AddCapability(nameof(specification.SetRelativeColorTemperature), DescribeSetRelativeColorTemperature, dis => specification.SetRelativeColorTemperature((double) dis[@"specification"].Value));
+                AddCapability(nameof(specification.SetRelativeColorTemperature), DescribeSetRelativeColorTemperature, args => specification.SetRelativeColorTemperature((double) args[@"specification"].Value));
 
             if (specification.hasSetRelativeTint)
-                AddCapability(nameof(specification.SetRelativeTint), DescribeSetRelativeTint, dis => specification.SetRelativeTint((double) dis[@"specification"].Value));
+                AddCapability(nameof(specification.SetRelativeTint), DescribeSetRelativeTint, args => specification.SetRelativeTint((double) args[@"specification"].Value));
 
             if (specification.hasSetSaturation)
-                AddCapability(nameof(specification.SetSaturation), DescribeSetSaturation, dis => specification.SetSaturation((double) dis[@"specification"].Value));
+                AddCapability(nameof(specification.SetSaturation), DescribeSetSaturation, args => specification.SetSaturation((double) args[@"specification"].Value));
 
             if (specification.hasSetSharpness)
-                AddCapability(nameof(specification.SetSharpness), DescribeSetSharpness, dis => specification.SetSharpness((double) dis[@"specification"].Value));
+                AddCapability(nameof(specification.SetSharpness), DescribeSetSharpness, args => specification.SetSharpness((double) args[@"specification"].Value));
 
             if (specification.hasSetWhiteBalanceMode)
-                AddCapability(nameof(specification.SetWhiteBalanceMode), DescribeSetWhiteBalanceMode, dis => specification.SetWhiteBalanceMode((string) dis[@"mode"].Value));
+                AddCapability(nameof(specification.SetWhiteBalanceMode), DescribeSetWhiteBalanceMode, args => specification.SetWhiteBalanceMode((string) args[@"mode"].Value));
 
             if (specification.hasTriggerWhiteBalance)
-                AddCapability(nameof(specification.TriggerWhiteBalance), null, dis => specification.TriggerWhiteBalance());
+                AddCapability(nameof(specification.TriggerWhiteBalance), null, args => specification.TriggerWhiteBalance());
         }
 
         private void DescribeLowerBlueLevel(SOLNOTECAction action) => action.AddParameter<bool>(@"bump");

@@ -37,7 +37,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region CameraExposure
 
-            CommandFunc<SOLNOTECCameraExposure>(cameraExposure, "cameraExposure/disableExposureCompensation", b =>
+            CommandFunc<SOLNOTECCameraExposure>(cameraExposure, "cameraExposure/disableExposureCompensation", args =>
             {
                 if (cameraExposure.onDisableExposureCompensation != null)
                 {
@@ -51,7 +51,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECCameraExposure>(cameraExposure, "cameraExposure/enableExposureCompensation", b =>
+            CommandFunc<SOLNOTECCameraExposure>(cameraExposure, "cameraExposure/enableExposureCompensation", args =>
             {
                 if (cameraExposure.onEnableExposureCompensation != null)
                 {
@@ -79,7 +79,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     var tempDeviceName = (string)x[SOLNOTECDeviceNameArguments.NAME];
                     while (!isValidDeviceName)
                     {
-                        match = Device.DeviceMap.Any(d => d.Value != cyo && ((SOLNOTECBaseDevice)d.Value).Capabilities.deviceName?.deviceName == tempDeviceName);
+                        match = Device.DeviceMap.Any(d => d.Value != baseDevice && ((SOLNOTECBaseDevice)d.Value).Capabilities.deviceName?.deviceName == tempDeviceName);
                         if (!match)
                         {
                             isValidDeviceName = true;
@@ -98,7 +98,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region DeviceNetworkPort
 
-            CommandFunc<SOLNOTECNetworkPort>(networkPort, "networkPort/enablePort", b =>
+            CommandFunc<SOLNOTECNetworkPort>(networkPort, "networkPort/enablePort", args =>
             {
                 if (networkPort.onEnable != null)
                 {
@@ -112,7 +112,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECNetworkPort>(networkPort, "networkPort/disablePort", b =>
+            CommandFunc<SOLNOTECNetworkPort>(networkPort, "networkPort/disablePort", args =>
             {
                 if (networkPort.onDisable != null)
                 {
@@ -130,7 +130,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region DevicePowerSaving
 
-            CommandFunc<SOLNOTECDevicePowerSaving>(devicePowerSaving, "devicePowerSaving/sleep", b =>
+            CommandFunc<SOLNOTECDevicePowerSaving>(devicePowerSaving, "devicePowerSaving/sleep", args =>
             {
                 if (devicePowerSaving.onSleep == null)
                     return DriverEntityCommandResult.Failure;
@@ -139,7 +139,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECDevicePowerSaving>(devicePowerSaving, "devicePowerSaving/wake", b =>
+            CommandFunc<SOLNOTECDevicePowerSaving>(devicePowerSaving, "devicePowerSaving/wake", args =>
             {
                 if (devicePowerSaving.onWake == null)
                     return DriverEntityCommandResult.Failure;
@@ -152,7 +152,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region IndicatorLight
 
-            CommandFunc<SOLNOTECIndicatorLight>(indicatorLight, "indicatorLight/onBlinkOff", b =>
+            CommandFunc<SOLNOTECIndicatorLight>(indicatorLight, "indicatorLight/onBlinkOff", args =>
             {
                 if (indicatorLight.onBlinkOff == null) return DriverEntityCommandResult.Failure;
 
@@ -160,7 +160,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECIndicatorLight>(indicatorLight, "indicatorLight/onBlinkOn", b =>
+            CommandFunc<SOLNOTECIndicatorLight>(indicatorLight, "indicatorLight/onBlinkOn", args =>
             {
                 if (indicatorLight.onBlinkOn == null)
                     return DriverEntityCommandResult.Failure;
@@ -169,7 +169,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECIndicatorLight>(indicatorLight, "indicatorLight/onOff", b =>
+            CommandFunc<SOLNOTECIndicatorLight>(indicatorLight, "indicatorLight/onOff", args =>
             {
                 if (indicatorLight.onOff != null)
                 {
@@ -183,7 +183,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECIndicatorLight>(indicatorLight, "indicatorLight/onOn", b =>
+            CommandFunc<SOLNOTECIndicatorLight>(indicatorLight, "indicatorLight/onOn", args =>
             {
                 if (indicatorLight.onOn != null)
                 {
@@ -201,8 +201,8 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region MediaChannel
 
-            CommandFunc<SOLNOTECMediaChannel>(mediaChannel, "mediaChannel/channelDown", b => mediaChannel.down());
-            CommandFunc<SOLNOTECMediaChannel>(mediaChannel, "mediaChannel/channelUp", b => mediaChannel.up());
+            CommandFunc<SOLNOTECMediaChannel>(mediaChannel, "mediaChannel/channelDown", args => mediaChannel.down());
+            CommandFunc<SOLNOTECMediaChannel>(mediaChannel, "mediaChannel/channelUp", args => mediaChannel.up());
 
             #endregion
 
@@ -222,7 +222,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region MediaSignal
 
-            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/disableAudioSignalLevel", b =>
+            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/disableAudioSignalLevel", args =>
             {
                 if (mediaSignal.onDisableAudioSignalLevel != null)
                 {
@@ -236,7 +236,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/disableIsAudioActive", b =>
+            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/disableIsAudioActive", args =>
             {
                 if (mediaSignal.onDisableIsAudioActive == null)
                     return DriverEntityCommandResult.Failure;
@@ -245,7 +245,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/disableIsAudioClipping", b =>
+            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/disableIsAudioClipping", args =>
             {
                 if (mediaSignal.onDisableIsAudioClipping == null)
                     return DriverEntityCommandResult.Failure;
@@ -254,7 +254,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/enableAudioSignalLevel", b =>
+            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/enableAudioSignalLevel", args =>
             {
                 if (mediaSignal.onEnableAudioSignalLevel != null)
                 {
@@ -268,9 +268,9 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            var signal = new fe { elx = mediaSignal };
-            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/enableIsAudioActive", signal.emd);
-            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/enableIsAudioClipping", signal.eme);
+            var signal = new MediaSignalUpdateScope { Feature = mediaSignal };
+            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/enableIsAudioActive", signal.EnableIsAudioActive);
+            CommandFunc<SOLNOTECMediaSignal>(mediaSignal, "mediaSignal/enableIsAudioClipping", signal.EnableIsAudioClipping);
 
             #endregion
 
@@ -284,7 +284,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region PlatformPairing
 
-            CommandFunc<SOLNOTECPlatformPairing>(platformPairing, "platformPairing/pairDevice", b =>
+            CommandFunc<SOLNOTECPlatformPairing>(platformPairing, "platformPairing/pairDevice", args =>
             {
                 if (platformPairing.onEnablePairing == null)
                     return DriverEntityCommandResult.Failure;
@@ -293,7 +293,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECPlatformPairing>(platformPairing, "platformPairing/unpairDevice", b =>
+            CommandFunc<SOLNOTECPlatformPairing>(platformPairing, "platformPairing/unpairDevice", args =>
             {
                 if (platformPairing.onDisablePairing == null)
                     return DriverEntityCommandResult.Failure;
@@ -306,7 +306,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region RebootController
 
-            CommandFunc<SOLNOTECRebootController>(rebootController, "rebootController/reboot", b =>
+            CommandFunc<SOLNOTECRebootController>(rebootController, "rebootController/reboot", args =>
             {
                 if (rebootController.onReboot == null)
                     return DriverEntityCommandResult.Failure;
@@ -329,7 +329,7 @@ namespace SOLNOTEC.SDK.EntityModel
             // Audio
             #region AudioLevel
 
-            CommandFunc<SOLNOTECAudioLevel>(audioLevel, "audioLevel/mute", b =>
+            CommandFunc<SOLNOTECAudioLevel>(audioLevel, "audioLevel/mute", args =>
             {
                 if (audioLevel.onMute != null)
                 {
@@ -343,7 +343,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECAudioLevel>(audioLevel, "audioLevel/setToDefault", b =>
+            CommandFunc<SOLNOTECAudioLevel>(audioLevel, "audioLevel/setToDefault", args =>
             {
                 if (audioLevel.onSetToDefault == null)
                     return DriverEntityCommandResult.Failure;
@@ -352,7 +352,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECAudioLevel>(audioLevel, "audioLevel/toggleMute", b =>
+            CommandFunc<SOLNOTECAudioLevel>(audioLevel, "audioLevel/toggleMute", args =>
             {
                 if (audioLevel.onToggleMute != null)
                 {
@@ -366,7 +366,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECAudioLevel>(audioLevel, "audioLevel/unmute", b =>
+            CommandFunc<SOLNOTECAudioLevel>(audioLevel, "audioLevel/unmute", args =>
             {
                 if (audioLevel.onUnmute != null)
                 {
@@ -384,7 +384,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region AudioLevelConfiguration
 
-            CommandFunc<SOLNOTECAudioLevelConfiguration>(audioLevelConfiguration, "audioLevelConfiguration/setMaximumToDefault", b =>
+            CommandFunc<SOLNOTECAudioLevelConfiguration>(audioLevelConfiguration, "audioLevelConfiguration/setMaximumToDefault", args =>
             {
                 if (audioLevelConfiguration.onSetMaximumToDefault == null)
                     return DriverEntityCommandResult.Failure;
@@ -393,7 +393,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECAudioLevelConfiguration>(audioLevelConfiguration, "audioLevelConfiguration/setMinimumToDefault", b =>
+            CommandFunc<SOLNOTECAudioLevelConfiguration>(audioLevelConfiguration, "audioLevelConfiguration/setMinimumToDefault", args =>
             {
                 if (audioLevelConfiguration.onSetMinimumToDefault == null)
                     return DriverEntityCommandResult.Failure;
@@ -402,7 +402,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECAudioLevelConfiguration>(audioLevelConfiguration, "audioLevelConfiguration/setStartupToDefault", b =>
+            CommandFunc<SOLNOTECAudioLevelConfiguration>(audioLevelConfiguration, "audioLevelConfiguration/setStartupToDefault", args =>
             {
                 if (audioLevelConfiguration.onSetStartupToDefault == null)
                     return DriverEntityCommandResult.Failure;
@@ -415,7 +415,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region AudioStereoBalance
 
-            CommandFunc<SOLNOTECAudioStereoBalance>(audioStereoBalance, "audioStereoBalance/monoOff", b =>
+            CommandFunc<SOLNOTECAudioStereoBalance>(audioStereoBalance, "audioStereoBalance/monoOff", args =>
             {
                 if (audioStereoBalance.onMonoOff == null)
                     return DriverEntityCommandResult.Failure;
@@ -424,7 +424,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECAudioStereoBalance>(audioStereoBalance, "audioStereoBalance/monoOn", b =>
+            CommandFunc<SOLNOTECAudioStereoBalance>(audioStereoBalance, "audioStereoBalance/monoOn", args =>
             {
                 if (audioStereoBalance.onMonoOn == null)
                     return DriverEntityCommandResult.Failure;
@@ -433,7 +433,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECAudioStereoBalance>(audioStereoBalance, "audioStereoBalance/setBalanceToCenter", b =>
+            CommandFunc<SOLNOTECAudioStereoBalance>(audioStereoBalance, "audioStereoBalance/setBalanceToCenter", args =>
             {
                 if (audioStereoBalance.onSetBalanceToCenter == null)
                     return DriverEntityCommandResult.Failure;
@@ -442,7 +442,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECAudioStereoBalance>(audioStereoBalance, "audioStereoBalance/toggleMono", b =>
+            CommandFunc<SOLNOTECAudioStereoBalance>(audioStereoBalance, "audioStereoBalance/toggleMono", args =>
             {
                 if (audioStereoBalance.onToggleMono == null)
                     return DriverEntityCommandResult.Failure;
@@ -457,7 +457,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region CameraPrivacy
 
-            CommandFunc<SOLNOTECCameraPrivacy>(cameraPrivacy, "cameraPrivacy/disable", b =>
+            CommandFunc<SOLNOTECCameraPrivacy>(cameraPrivacy, "cameraPrivacy/disable", args =>
             {
                 if (cameraPrivacy.onDisable != null)
                 {
@@ -471,7 +471,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECCameraPrivacy>(cameraPrivacy, "cameraPrivacy/disableAutoMode", b =>
+            CommandFunc<SOLNOTECCameraPrivacy>(cameraPrivacy, "cameraPrivacy/disableAutoMode", args =>
             {
                 if (cameraPrivacy.onDisableAutoMode != null)
                 {
@@ -485,7 +485,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECCameraPrivacy>(cameraPrivacy, "cameraPrivacy/enable", b =>
+            CommandFunc<SOLNOTECCameraPrivacy>(cameraPrivacy, "cameraPrivacy/enable", args =>
             {
                 if (cameraPrivacy.onEnable != null)
                 {
@@ -499,7 +499,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECCameraPrivacy>(cameraPrivacy, "cameraPrivacy/enableAutoMode", b =>
+            CommandFunc<SOLNOTECCameraPrivacy>(cameraPrivacy, "cameraPrivacy/enableAutoMode", args =>
             {
                 if (cameraPrivacy.onEnableAutoMode != null)
                 {
@@ -520,7 +520,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             #region ShadeLimitJog
 
-            CommandFunc<SOLNOTECShadeLimitJog>(shadeLimitJog, "shadeLimitJog/close", b =>
+            CommandFunc<SOLNOTECShadeLimitJog>(shadeLimitJog, "shadeLimitJog/close", args =>
             {
                 if (shadeLimitJog.onClose == null)
                     return DriverEntityCommandResult.Failure;
@@ -529,7 +529,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECShadeLimitJog>(shadeLimitJog, "shadeLimitJog/open", b =>
+            CommandFunc<SOLNOTECShadeLimitJog>(shadeLimitJog, "shadeLimitJog/open", args =>
             {
                 if (shadeLimitJog.onOpen == null)
                     return DriverEntityCommandResult.Failure;
@@ -538,7 +538,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/clearCloseLimit", b =>
+            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/clearCloseLimit", args =>
             {
                 if (shadeLimitSettings.onClearCloseLimit == null)
                     return DriverEntityCommandResult.Failure;
@@ -547,7 +547,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/clearOpenLimit", b =>
+            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/clearOpenLimit", args =>
             {
                 if (shadeLimitSettings.onClearOpenLimit == null)
                     return DriverEntityCommandResult.Failure;
@@ -556,7 +556,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/closeIgnoringLimit", b =>
+            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/closeIgnoringLimit", args =>
             {
                 if (shadeLimitSettings.onCloseIgnoringLimit == null)
                     return DriverEntityCommandResult.Failure;
@@ -565,7 +565,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/openIgnoringLimit", b =>
+            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/openIgnoringLimit", args =>
             {
                 if (shadeLimitSettings.onOpenIgnoringLimit == null)
                     return DriverEntityCommandResult.Failure;
@@ -574,7 +574,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/setCloseLimit", b =>
+            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/setCloseLimit", args =>
             {
                 if (shadeLimitSettings.onSetCloseLimit == null)
                     return DriverEntityCommandResult.Failure;
@@ -583,7 +583,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/setOpenLimit", b =>
+            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/setOpenLimit", args =>
             {
                 if (shadeLimitSettings.onSetOpenLimit == null)
                     return DriverEntityCommandResult.Failure;
@@ -592,7 +592,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 return null;
             });
 
-            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/stop", b =>
+            CommandFunc<SOLNOTECShadeLimitSettings>(shadeLimitSettings, "shadeLimitSettings/stop", args =>
             {
                 if (shadeLimitSettings.onStopLimit == null)
                     return DriverEntityCommandResult.Failure;
@@ -606,7 +606,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
         private DriverCommandFunc<INotifyPropertyChanged> CommandAction<T>(T instance, string command,
             Action<SOLNOTECAction> body) where T : INotifyPropertyChanged =>
-            Device.AddCommand<T>(instance, command, b => { if (body == null) return DriverEntityCommandResult.Failure; body(new SOLNOTECAction(command, b)); return null; });
+            Device.AddCommand<T>(instance, command, args => { if (body == null) return DriverEntityCommandResult.Failure; body(new SOLNOTECAction(command, args)); return null; });
 
         private DriverCommandFunc<INotifyPropertyChanged> CommandFunc<T>(T instance, string command,
             Func<IDictionary<string, DriverEntityValue>, object> body) where T : INotifyPropertyChanged =>
@@ -662,32 +662,32 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             get
             {
-                return new[] { cyo }.Concat(cys.Values.Select(c => c.Child))
+                return new[] { baseDevice }.Concat(childPool.Values.Select(c => c.Child))
                     .Select(d => new KeyValuePair<string, SOLNOTECBaseDevice>(d.ID, d));
             }
         }
 
         // The features of the backing device the commands act on; a feature the device lacks is null.
-        private SOLNOTECAuxiliaryDevice auxiliaryDevice { get { return cyo.Capabilities.auxiliaryDevice; } }
-        private SOLNOTECBackgroundMusic backgroundMusic { get { return cyo.Capabilities.backgroundMusic; } }
-        private SOLNOTECCameraExposure cameraExposure { get { return cyo.Capabilities.cameraExposure; } }
-        private SOLNOTECDeviceName deviceName { get { return cyo.Capabilities.deviceName; } }
-        private SOLNOTECNetworkPort networkPort { get { return cyo.Capabilities.networkPort; } }
-        private SOLNOTECDevicePowerSaving devicePowerSaving { get { return cyo.Capabilities.devicePowerSaving; } }
-        private SOLNOTECIndicatorLight indicatorLight { get { return cyo.Capabilities.indicatorLight; } }
-        private SOLNOTECMediaChannel mediaChannel { get { return cyo.Capabilities.mediaChannel; } }
-        private SOLNOTECMediaDevice mediaDevice { get { return cyo.Capabilities.mediaDevice; } }
-        private SOLNOTECMediaSignal mediaSignal { get { return cyo.Capabilities.mediaSignal; } }
-        private SOLNOTECOccupancySensorConfiguration occupancySensorConfiguration { get { return cyo.Capabilities.occupancySensorConfiguration; } }
-        private SOLNOTECPlatformPairing platformPairing { get { return cyo.Capabilities.platformPairing; } }
-        private SOLNOTECRebootController rebootController { get { return cyo.Capabilities.rebootController; } }
-        private SOLNOTECSecuritySystem securitySystem { get { return cyo.Capabilities.securitySystem; } }
-        private SOLNOTECAudioLevel audioLevel { get { return cyo.Capabilities.audioLevel; } }
-        private SOLNOTECAudioLevelConfiguration audioLevelConfiguration { get { return cyo.Capabilities.audioLevelConfiguration; } }
-        private SOLNOTECAudioStereoBalance audioStereoBalance { get { return cyo.Capabilities.audioStereoBalance; } }
-        private SOLNOTECCameraPrivacy cameraPrivacy { get { return cyo.Capabilities.cameraPrivacy; } }
-        private SOLNOTECShadeLimitJog shadeLimitJog { get { return cyo.Capabilities.shadeLimitJog; } }
-        private SOLNOTECShadeLimitSettings shadeLimitSettings { get { return cyo.Capabilities.shadeLimitSettings; } }
+        private SOLNOTECAuxiliaryDevice auxiliaryDevice { get { return baseDevice.Capabilities.auxiliaryDevice; } }
+        private SOLNOTECBackgroundMusic backgroundMusic { get { return baseDevice.Capabilities.backgroundMusic; } }
+        private SOLNOTECCameraExposure cameraExposure { get { return baseDevice.Capabilities.cameraExposure; } }
+        private SOLNOTECDeviceName deviceName { get { return baseDevice.Capabilities.deviceName; } }
+        private SOLNOTECNetworkPort networkPort { get { return baseDevice.Capabilities.networkPort; } }
+        private SOLNOTECDevicePowerSaving devicePowerSaving { get { return baseDevice.Capabilities.devicePowerSaving; } }
+        private SOLNOTECIndicatorLight indicatorLight { get { return baseDevice.Capabilities.indicatorLight; } }
+        private SOLNOTECMediaChannel mediaChannel { get { return baseDevice.Capabilities.mediaChannel; } }
+        private SOLNOTECMediaDevice mediaDevice { get { return baseDevice.Capabilities.mediaDevice; } }
+        private SOLNOTECMediaSignal mediaSignal { get { return baseDevice.Capabilities.mediaSignal; } }
+        private SOLNOTECOccupancySensorConfiguration occupancySensorConfiguration { get { return baseDevice.Capabilities.occupancySensorConfiguration; } }
+        private SOLNOTECPlatformPairing platformPairing { get { return baseDevice.Capabilities.platformPairing; } }
+        private SOLNOTECRebootController rebootController { get { return baseDevice.Capabilities.rebootController; } }
+        private SOLNOTECSecuritySystem securitySystem { get { return baseDevice.Capabilities.securitySystem; } }
+        private SOLNOTECAudioLevel audioLevel { get { return baseDevice.Capabilities.audioLevel; } }
+        private SOLNOTECAudioLevelConfiguration audioLevelConfiguration { get { return baseDevice.Capabilities.audioLevelConfiguration; } }
+        private SOLNOTECAudioStereoBalance audioStereoBalance { get { return baseDevice.Capabilities.audioStereoBalance; } }
+        private SOLNOTECCameraPrivacy cameraPrivacy { get { return baseDevice.Capabilities.cameraPrivacy; } }
+        private SOLNOTECShadeLimitJog shadeLimitJog { get { return baseDevice.Capabilities.shadeLimitJog; } }
+        private SOLNOTECShadeLimitSettings shadeLimitSettings { get { return baseDevice.Capabilities.shadeLimitSettings; } }
 
         /// <summary>
         /// Registers a command of a feature with the host, the way allocateAction does, and keeps it in the
@@ -701,7 +701,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             var handle = new DriverCommandFunc<INotifyPropertyChanged>(command, func);
             allocateAction(command, null, handle.Execute);
-            DriverEntityModel.AddCommand((BaseDriverEntity)cyn.Entity, command.Split('/')[0], command);
+            DriverEntityModel.AddCommand((BaseDriverEntity)capabilityOwner.Entity, command.Split('/')[0], command);
             return handle;
         }
 
@@ -720,7 +720,7 @@ namespace SOLNOTEC.SDK.EntityModel
         /// </summary>
         private void SaveDeviceChildEntities(CPLLCSDKCapabilities device)
         {
-            foreach (CPLLCSDKDeviceChild child in device.cys.Values.ToList())
+            foreach (CPLLCSDKDeviceChild child in device.childPool.Values.ToList())
             {
                 onConsole?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": save " + GetEntityType(child) + " " + child.ControllerId);
                 child.Update();

@@ -32,9 +32,9 @@ namespace SOLNOTEC.SDK.EntityModel
     /// </summary>
     private readonly List<SOLNOTECDeviceChildRegistration> _child = new List<SOLNOTECDeviceChildRegistration>();
 
-    private ICPLLCOwner LicenseState() => cyn;
+    private ICPLLCOwner LicenseState() => capabilityOwner;
 
-    private SOLNOTECBaseDevice CapabilityState() => cyo;
+    private SOLNOTECBaseDevice CapabilityState() => baseDevice;
 
     private bool IsValid() => isEnabled();
 
@@ -61,7 +61,7 @@ namespace SOLNOTEC.SDK.EntityModel
         this.capabilities = capabilities;
       }
 
-      private BaseDriverEntity entity => (BaseDriverEntity) capabilities.cyn.Entity;
+      private BaseDriverEntity entity => (BaseDriverEntity) capabilities.capabilityOwner.Entity;
 
       internal void Add(DriverCsfCommand command) => capabilities.allocateAction(command.Name, null, command.Execute);
 

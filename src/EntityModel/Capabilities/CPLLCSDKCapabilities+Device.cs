@@ -9,15 +9,15 @@ namespace SOLNOTEC.SDK.EntityModel
 {
     public partial class CPLLCSDKCapabilities : IDisposable
     {
-        private Action<string> cym;
+        private Action<string> consoleHandler;
         public Action<string, Exception> onException;
-        private ICPLLCOwner cyn;
-        private SOLNOTECBaseDevice cyo;
+        private ICPLLCOwner capabilityOwner;
+        private SOLNOTECBaseDevice baseDevice;
 
-        private readonly HashSet<string> cyp = new HashSet<string>();
-        private readonly Dictionary<string, string> cyq = new Dictionary<string, string>();
-        private readonly Dictionary<string, List<string>> cyr = new Dictionary<string, List<string>>();
-        private readonly Dictionary<string, CPLLCSDKDeviceChild> cys = new Dictionary<string, CPLLCSDKDeviceChild>();
+        private readonly HashSet<string> allocatedNames = new HashSet<string>();
+        private readonly Dictionary<string, string> encodedValues = new Dictionary<string, string>();
+        private readonly Dictionary<string, List<string>> childIdsByProperty = new Dictionary<string, List<string>>();
+        private readonly Dictionary<string, CPLLCSDKDeviceChild> childPool = new Dictionary<string, CPLLCSDKDeviceChild>();
 
         public CPLLCSDKCapabilities(ICPLLCOwner owner, SOLNOTECBaseDevice device)
         {
@@ -25,7 +25,7 @@ namespace SOLNOTEC.SDK.EntityModel
             setBaseDevice(device);
         }
 
-        private static readonly Dictionary<Type, PropertyInfo[]> cyt = new Dictionary<Type, PropertyInfo[]>();
+        private static readonly Dictionary<Type, PropertyInfo[]> propertyInfoCache = new Dictionary<Type, PropertyInfo[]>();
 
         internal void HandleRequestCapability(SOLNOTECBatteryInformation entity)
         {
@@ -182,13 +182,13 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddMethod(
                     SOLNOTECDeviceAutoPowerOffMethods.CONFIGURE,
                     this.SOLNOTECInvoke_Device_Configure,
-                    (args) => cyo.Configure((string)args[SOLNOTECDeviceAutoPowerOffArguments.CONFIGURATION]));
+                    (args) => baseDevice.Configure((string)args[SOLNOTECDeviceAutoPowerOffArguments.CONFIGURATION]));
 
             if (entity.hasSetTime)
                 AddMethod(
                     SOLNOTECDeviceAutoPowerOffMethods.SET_TIME,
                     this.SOLNOTECInvoke_Device_SetTime,
-                    (args) => cyo.SetDelayTime((int)args[SOLNOTECDeviceAutoPowerOffArguments.TIME]));
+                    (args) => baseDevice.SetDelayTime((int)args[SOLNOTECDeviceAutoPowerOffArguments.TIME]));
         }
 
         internal void HandleResponseCapability(SOLNOTECDeviceAutoPowerOff entity)
@@ -348,7 +348,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddMethod(
                     SOLNOTECDeviceNameMethods.SET_NAME,
                     this.SOLNOTECInvoke_Device_SetName,
-                    (args) => cyo.SetName((string)args[SOLNOTECDeviceNameArguments.NAME]));
+                    (args) => baseDevice.SetName((string)args[SOLNOTECDeviceNameArguments.NAME]));
         }
 
         internal void HandleResponseCapability(SOLNOTECDeviceName entity)
@@ -402,13 +402,13 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddMethod(
                     SOLNOTECDevicePowerMethods.SET_READY_TIME_AFTER_POWER_OFF,
                     SOLNOTECInvoke_Device_SetReadyTimeAfterPowerOff,
-                    (args) => cyo.SetReadyTimeAfterPowerOff((int)args[SOLNOTECDevicePowerArguments.READY_TIME_AFTER_POWER_OFF]));
+                    (args) => baseDevice.SetReadyTimeAfterPowerOff((int)args[SOLNOTECDevicePowerArguments.READY_TIME_AFTER_POWER_OFF]));
 
             if (entity.hasSetReadyTimeAfterPowerOn)
                 AddMethod(
                     SOLNOTECDevicePowerMethods.SET_READY_TIME_AFTER_POWER_ON,
                     SOLNOTECInvoke_Device_SetReadyTimeAfterPowerOn,
-                    (args) => cyo.SetReadyTimeAfterPowerOn((int)args[SOLNOTECDevicePowerArguments.READY_TIME_AFTER_POWER_ON]));
+                    (args) => baseDevice.SetReadyTimeAfterPowerOn((int)args[SOLNOTECDevicePowerArguments.READY_TIME_AFTER_POWER_ON]));
 
             if (entity.hasToggle)
                 AddMethod(SOLNOTECDevicePowerMethods.TOGGLE, null, (args) => entity.PowerToggle());

@@ -161,40 +161,40 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasCloser)
             {
-                void onCloser(SOLNOTECAction im) => im.AddParameter<bool>("bump");
-                RegisterAction("closer", onCloser, (ActionIndex me) => entity.IncreaseFocus(me["bump"].BoolValue));
+                void onCloser(SOLNOTECAction action) => action.AddParameter<bool>("bump");
+                RegisterAction("closer", onCloser, (ActionIndex args) => entity.IncreaseFocus(args["bump"].BoolValue));
             }
             if (entity.hasDisableAutoAdjust)
             {
-                RegisterAction("disableAutoAdjust", null, (ActionIndex me) => entity.DisableFocusAutoAdjust());
+                RegisterAction("disableAutoAdjust", null, (ActionIndex args) => entity.DisableFocusAutoAdjust());
             }
             if (entity.hasEnableAutoAdjust)
             {
-                RegisterAction("enableAutoAdjust", null, (ActionIndex me) => entity.EnableFocusAutoAdjust());
+                RegisterAction("enableAutoAdjust", null, (ActionIndex args) => entity.EnableFocusAutoAdjust());
             }
             if (entity.hasFarther)
             {
-                void onFarther(SOLNOTECAction im) => im.AddParameter<bool>("bump");
-                RegisterAction("farther", onFarther, (ActionIndex me) => entity.DecreaseFocus(me["bump"].BoolValue));
+                void onFarther(SOLNOTECAction action) => action.AddParameter<bool>("bump");
+                RegisterAction("farther", onFarther, (ActionIndex args) => entity.DecreaseFocus(args["bump"].BoolValue));
             }
             if (entity.hasSetAutoFocusMode)
             {
-                void onAutoFocusMode(SOLNOTECAction im) => im.AddParameter<ushort>("mode");
-                RegisterAction("setAutoFocusMode", onAutoFocusMode, (ActionIndex me) => entity.SetFocusAutoMode((uint)me["mode"].UShortValue));
+                void onAutoFocusMode(SOLNOTECAction action) => action.AddParameter<ushort>("mode");
+                RegisterAction("setAutoFocusMode", onAutoFocusMode, (ActionIndex args) => entity.SetFocusAutoMode((uint)args["mode"].UShortValue));
             }
             if (entity.hasSetAutoFocusSensitivity)
             {
-                void onAutoFocusSensitivity(SOLNOTECAction im) => im.AddParameter<ushort>("sensitivity");
-                RegisterAction("setAutoFocusSensitivity", onAutoFocusSensitivity, (ActionIndex me) => entity.SetFocusAutoSensitivity((uint)me["sensitivity"].UShortValue));
+                void onAutoFocusSensitivity(SOLNOTECAction action) => action.AddParameter<ushort>("sensitivity");
+                RegisterAction("setAutoFocusSensitivity", onAutoFocusSensitivity, (ActionIndex args) => entity.SetFocusAutoSensitivity((uint)args["sensitivity"].UShortValue));
             }
             if (entity.hasSetLevel)
             {
-                void onLevel(SOLNOTECAction im) => im.AddParameter<decimal>("level");
-                RegisterAction("setLevel", onLevel, (ActionIndex me) => entity.SetFocusLevel(me["level"].DecimalValue));
+                void onLevel(SOLNOTECAction action) => action.AddParameter<decimal>("level");
+                RegisterAction("setLevel", onLevel, (ActionIndex args) => entity.SetFocusLevel(args["level"].DecimalValue));
             }
             if (entity.hasTrigger)
             {
-                RegisterAction("trigger", null, (ActionIndex me) => entity.TriggerFocus());
+                RegisterAction("trigger", null, (ActionIndex args) => entity.TriggerFocus());
             }
         }
         private void HandleResponseCapability(SOLNOTECImageFocus entity)
@@ -262,28 +262,28 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasIn)
             {
-                void onIn(SOLNOTECAction im) => im.AddParameter<bool>("bump");
-                RegisterAction("in", onIn, (ActionIndex me) => entity.ZoomIn(me["bump"].BoolValue));
+                void onIn(SOLNOTECAction action) => action.AddParameter<bool>("bump");
+                RegisterAction("in", onIn, (ActionIndex args) => entity.ZoomIn(args["bump"].BoolValue));
             }
             if (entity.hasOut)
             {
-                void onOut(SOLNOTECAction im) => im.AddParameter<bool>("bump");
-                RegisterAction("out", onOut, (ActionIndex me) => entity.ZoomOut(me["bump"].BoolValue));
+                void onOut(SOLNOTECAction action) => action.AddParameter<bool>("bump");
+                RegisterAction("out", onOut, (ActionIndex args) => entity.ZoomOut(args["bump"].BoolValue));
             }
             if (entity.hasSetFieldOfView)
             {
-                void onFieldOfView(SOLNOTECAction im) => im.AddParameter<decimal>("fieldOfView");
-                RegisterAction("setFieldOfView", onFieldOfView, (ActionIndex me) => entity.SetFieldOfView(me["fieldOfView"].DecimalValue));
+                void onFieldOfView(SOLNOTECAction action) => action.AddParameter<decimal>("fieldOfView");
+                RegisterAction("setFieldOfView", onFieldOfView, (ActionIndex args) => entity.SetFieldOfView(args["fieldOfView"].DecimalValue));
             }
             if (entity.hasSetLevel)
             {
-                void onLevel(SOLNOTECAction im) => im.AddParameter<decimal>("level");
-                RegisterAction("setLevel", onLevel, (ActionIndex me) => entity.SetZoomLevel(me["level"].DecimalValue));
+                void onLevel(SOLNOTECAction action) => action.AddParameter<decimal>("level");
+                RegisterAction("setLevel", onLevel, (ActionIndex args) => entity.SetZoomLevel(args["level"].DecimalValue));
             }
             if (entity.hasSetMode)
             {
-                void onMode(SOLNOTECAction im) => im.AddParameter<SOLNOTECImageZoomZoomMode>("mode");
-                RegisterAction("setMode", onMode, (ActionIndex me) => entity.SetZoomMode(Utilities.GenericEnumUtilities.ConvertEnumPropertyValueToEnum<SOLNOTECImageZoomZoomMode>(me["mode"])));
+                void onMode(SOLNOTECAction action) => action.AddParameter<SOLNOTECImageZoomZoomMode>("mode");
+                RegisterAction("setMode", onMode, (ActionIndex args) => entity.SetZoomMode(Utilities.GenericEnumUtilities.ConvertEnumPropertyValueToEnum<SOLNOTECImageZoomZoomMode>(args["mode"])));
             }
         }
         private void HandleResponseCapability(SOLNOTECImageZoom entity)
@@ -383,8 +383,8 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasRoute)
             {
-                void onRoute(SOLNOTECAction im) { im.AddParameter<ushort>("channel"); im.AddParameter<string>("connectorId"); im.AddParameter<SOLNOTECMediaDeviceNodeSelectorType>("nodeSelectorType"); im.AddParameter<string>("nodeId"); im.AddParameter<bool>("subscribe"); }
-                RegisterAction("route", onRoute, (ActionIndex me) => entity.Route(me["channel"].UShortValue, me["connectorId"].StringValue, Utilities.GenericEnumUtilities.ConvertEnumPropertyValueToEnum<SOLNOTECMediaDeviceNodeSelectorType>(me["nodeSelectorType"]), me["nodeId"].StringValue, me["subscribe"].BoolValue));
+                void onRoute(SOLNOTECAction action) { action.AddParameter<ushort>("channel"); action.AddParameter<string>("connectorId"); action.AddParameter<SOLNOTECMediaDeviceNodeSelectorType>("nodeSelectorType"); action.AddParameter<string>("nodeId"); action.AddParameter<bool>("subscribe"); }
+                RegisterAction("route", onRoute, (ActionIndex args) => entity.Route(args["channel"].UShortValue, args["connectorId"].StringValue, Utilities.GenericEnumUtilities.ConvertEnumPropertyValueToEnum<SOLNOTECMediaDeviceNodeSelectorType>(args["nodeSelectorType"]), args["nodeId"].StringValue, args["subscribe"].BoolValue));
             }
         }
         private void HandleResponseCapability(SOLNOTECMediaDevice entity)
@@ -465,32 +465,32 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasDisableAudioSignalLevel)
             {
-                RegisterAction("disableAudioSignalLevel", null, (ActionIndex me) => entity.SetAudioSignalLevelEnabled(false));
+                RegisterAction("disableAudioSignalLevel", null, (ActionIndex args) => entity.SetAudioSignalLevelEnabled(false));
             }
             if (entity.hasDisableIsAudioActive)
             {
-                RegisterAction("disableIsAudioActive", null, (ActionIndex me) => entity.SetIsAudioActiveEnabled(false));
+                RegisterAction("disableIsAudioActive", null, (ActionIndex args) => entity.SetIsAudioActiveEnabled(false));
             }
             if (entity.hasDisableIsAudioClipping)
             {
-                RegisterAction("disableIsAudioClipping", null, (ActionIndex me) => entity.SetIsAudioClippingEnabled(false));
+                RegisterAction("disableIsAudioClipping", null, (ActionIndex args) => entity.SetIsAudioClippingEnabled(false));
             }
             if (entity.hasEnableAudioSignalLevel)
             {
-                RegisterAction("enableAudioSignalLevel", null, (ActionIndex me) => entity.SetAudioSignalLevelEnabled(true));
+                RegisterAction("enableAudioSignalLevel", null, (ActionIndex args) => entity.SetAudioSignalLevelEnabled(true));
             }
             if (entity.hasEnableIsAudioActive)
             {
-                RegisterAction("enableIsAudioActive", null, (ActionIndex me) => entity.SetIsAudioActiveEnabled(true));
+                RegisterAction("enableIsAudioActive", null, (ActionIndex args) => entity.SetIsAudioActiveEnabled(true));
             }
             if (entity.hasEnableIsAudioClipping)
             {
-                RegisterAction("enableIsAudioClipping", null, (ActionIndex me) => entity.SetIsAudioClippingEnabled(true));
+                RegisterAction("enableIsAudioClipping", null, (ActionIndex args) => entity.SetIsAudioClippingEnabled(true));
             }
             if (entity.hasSetAudioActiveThreshold)
             {
-                void onAudioActiveThreshold(SOLNOTECAction im) => im.AddParameter<decimal>("audioActiveThreshold");
-                RegisterAction("setAudioActiveThreshold", onAudioActiveThreshold, (ActionIndex me) => entity.SetAudioActiveThreshold(me["audioActiveThreshold"].DecimalValue));
+                void onAudioActiveThreshold(SOLNOTECAction action) => action.AddParameter<decimal>("audioActiveThreshold");
+                RegisterAction("setAudioActiveThreshold", onAudioActiveThreshold, (ActionIndex args) => entity.SetAudioActiveThreshold(args["audioActiveThreshold"].DecimalValue));
             }
         }
         private void HandleResponseCapability(SOLNOTECMediaSignal entity)

@@ -87,7 +87,7 @@ namespace SOLNOTEC.SDK.EntityModel
         }
         private object Reboot(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECRebootController capability = cyo.Capabilities.rebootController;
+            SOLNOTECRebootController capability = baseDevice.Capabilities.rebootController;
             if (capability?.onReboot == null) return DriverEntityCommandResult.Failure;
             capability.onReboot();
             return null;
@@ -122,7 +122,7 @@ namespace SOLNOTEC.SDK.EntityModel
         }
         private object ConfigureProperty(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECReporting capability = cyo.Capabilities.reporting;
+            SOLNOTECReporting capability = baseDevice.Capabilities.reporting;
             if (capability?.onConfigureProperty == null) return DriverEntityCommandResult.Failure;
             capability.onConfigureProperty(getType<string>(parameters, "propertyName"), getType<SOLNOTECReportingConfiguration>(parameters, "configuration"));
             return null;
@@ -199,28 +199,28 @@ namespace SOLNOTEC.SDK.EntityModel
         }
         private object RecallScene(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECSceneController capability = cyo.Capabilities.sceneController;
+            SOLNOTECSceneController capability = baseDevice.Capabilities.sceneController;
             if (capability?.onRecallScene == null) return DriverEntityCommandResult.Failure;
             capability.onRecallScene(getType<int>(parameters, "index"), (int)getType<SOLNOTECSceneControllerSceneType>(parameters, "type"));
             return null;
         }
         private object SaveScene(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECSceneController capability = cyo.Capabilities.sceneController;
+            SOLNOTECSceneController capability = baseDevice.Capabilities.sceneController;
             if (capability?.onSaveScene == null) return DriverEntityCommandResult.Failure;
             capability.onSaveScene(getType<int>(parameters, "index"), (int)getType<SOLNOTECSceneControllerSceneType>(parameters, "type"));
             return null;
         }
         private object StartCycling(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECSceneController capability = cyo.Capabilities.sceneController;
+            SOLNOTECSceneController capability = baseDevice.Capabilities.sceneController;
             if (capability?.onStartCycling == null) return DriverEntityCommandResult.Failure;
             capability.onStartCycling();
             return null;
         }
         private object StopCycling(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECSceneController capability = cyo.Capabilities.sceneController;
+            SOLNOTECSceneController capability = baseDevice.Capabilities.sceneController;
             if (capability?.onStopCycling == null) return DriverEntityCommandResult.Failure;
             capability.onStopCycling();
             return null;
@@ -319,14 +319,14 @@ namespace SOLNOTEC.SDK.EntityModel
         }
         private object DisableAutoUpdate(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECSoftwareUpdate capability = cyo.Capabilities.softwareUpdate;
+            SOLNOTECSoftwareUpdate capability = baseDevice.Capabilities.softwareUpdate;
             if (capability?.onDisableAutoUpdate == null) return DriverEntityCommandResult.Failure;
             capability.onDisableAutoUpdate();
             return null;
         }
         private object EnableAutoUpdate(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECSoftwareUpdate capability = cyo.Capabilities.softwareUpdate;
+            SOLNOTECSoftwareUpdate capability = baseDevice.Capabilities.softwareUpdate;
             if (capability?.onEnableAutoUpdate == null) return DriverEntityCommandResult.Failure;
             capability.onEnableAutoUpdate();
             return null;
@@ -475,35 +475,35 @@ namespace SOLNOTEC.SDK.EntityModel
         }
         private object DisableAutoAdjust(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraBrightness capability = cyo.Capabilities.cameraBrightness;
+            SOLNOTECCameraBrightness capability = baseDevice.Capabilities.cameraBrightness;
             if (capability?.onDisableAutoAdjust == null) return DriverEntityCommandResult.Failure;
             capability.onDisableAutoAdjust();
             return null;
         }
         private object EnableAutoAdjust(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraBrightness capability = cyo.Capabilities.cameraBrightness;
+            SOLNOTECCameraBrightness capability = baseDevice.Capabilities.cameraBrightness;
             if (capability?.onEnableAutoAdjust == null) return DriverEntityCommandResult.Failure;
             capability.onEnableAutoAdjust();
             return null;
         }
         private object Lower(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraBrightness capability = cyo.Capabilities.cameraBrightness;
+            SOLNOTECCameraBrightness capability = baseDevice.Capabilities.cameraBrightness;
             if (capability?.onLower == null) return DriverEntityCommandResult.Failure;
             capability.onLower(getType<SOLNOTECCommandFunction>(parameters, "function"));
             return null;
         }
         private object Raise(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraBrightness capability = cyo.Capabilities.cameraBrightness;
+            SOLNOTECCameraBrightness capability = baseDevice.Capabilities.cameraBrightness;
             if (capability?.onRaise == null) return DriverEntityCommandResult.Failure;
             capability.onRaise(getType<SOLNOTECCommandFunction>(parameters, "function"));
             return null;
         }
         private object SetBrightness(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraBrightness capability = cyo.Capabilities.cameraBrightness;
+            SOLNOTECCameraBrightness capability = baseDevice.Capabilities.cameraBrightness;
             if (capability?.onSet == null) return DriverEntityCommandResult.Failure;
             capability.onSet(getType<double>(parameters, "level"));
             return null;
@@ -687,105 +687,105 @@ namespace SOLNOTEC.SDK.EntityModel
         }
         private object DisableExposureCompensation(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onDisableExposureCompensation == null) return DriverEntityCommandResult.Failure;
             capability.onDisableExposureCompensation();
             return null;
         }
         private object EnableExposureCompensation(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onEnableExposureCompensation == null) return DriverEntityCommandResult.Failure;
             capability.onEnableExposureCompensation();
             return null;
         }
         private object LowerExposureCompensation(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onLowerExposureCompensation == null) return DriverEntityCommandResult.Failure;
             capability.onLowerExposureCompensation(getType<SOLNOTECCommandFunction>(parameters, "function"));
             return null;
         }
         private object LowerGain(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onLowerGain == null) return DriverEntityCommandResult.Failure;
             capability.onLowerGain(getType<SOLNOTECCommandFunction>(parameters, "function"));
             return null;
         }
         private object LowerIris(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onLowerIris == null) return DriverEntityCommandResult.Failure;
             capability.onLowerIris(getType<SOLNOTECCommandFunction>(parameters, "function"));
             return null;
         }
         private object LowerShutterSpeed(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onLowerShutterSpeed == null) return DriverEntityCommandResult.Failure;
             capability.onLowerShutterSpeed(getType<SOLNOTECCommandFunction>(parameters, "function"));
             return null;
         }
         private object RaiseExposureCompensation(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onRaiseExposureCompensation == null) return DriverEntityCommandResult.Failure;
             capability.onRaiseExposureCompensation(getType<SOLNOTECCommandFunction>(parameters, "function"));
             return null;
         }
         private object RaiseGain(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onRaiseGain == null) return DriverEntityCommandResult.Failure;
             capability.onRaiseGain(getType<SOLNOTECCommandFunction>(parameters, "function"));
             return null;
         }
         private object RaiseIris(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onRaiseIris == null) return DriverEntityCommandResult.Failure;
             capability.onRaiseIris(getType<SOLNOTECCommandFunction>(parameters, "function"));
             return null;
         }
         private object RaiseShutterSpeed(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onRaiseShutterSpeed == null) return DriverEntityCommandResult.Failure;
             capability.onRaiseShutterSpeed(getType<SOLNOTECCommandFunction>(parameters, "function"));
             return null;
         }
         private object SetExposureCompensation(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onSetExposureCompensation == null) return DriverEntityCommandResult.Failure;
             capability.onSetExposureCompensation(getType<long>(parameters, "exposureCompensation"));
             return null;
         }
         private object SetExposureMode(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onSetExposureMode == null) return DriverEntityCommandResult.Failure;
             capability.onSetExposureMode(getType<SOLNOTECCameraExposureExposureMode>(parameters, "exposureMode"));
             return null;
         }
         private object SetGain(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onSetGain == null) return DriverEntityCommandResult.Failure;
             capability.onSetGain(getType<double>(parameters, "gain"));
             return null;
         }
         private object SetIris(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onSetIris == null) return DriverEntityCommandResult.Failure;
             capability.onSetIris(getType<double>(parameters, "iris"));
             return null;
         }
         private object SetShutterSpeed(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraExposure capability = cyo.Capabilities.cameraExposure;
+            SOLNOTECCameraExposure capability = baseDevice.Capabilities.cameraExposure;
             if (capability?.onSetShutterSpeed == null) return DriverEntityCommandResult.Failure;
             capability.onSetShutterSpeed(getType<double>(parameters, "shutterSpeed"));
             return null;
@@ -880,28 +880,28 @@ namespace SOLNOTEC.SDK.EntityModel
         }
         private object Disable(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraPrivacy capability = cyo.Capabilities.cameraPrivacy;
+            SOLNOTECCameraPrivacy capability = baseDevice.Capabilities.cameraPrivacy;
             if (capability?.onDisable == null) return DriverEntityCommandResult.Failure;
             capability.onDisable();
             return null;
         }
         private object DisableAutoMode(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraPrivacy capability = cyo.Capabilities.cameraPrivacy;
+            SOLNOTECCameraPrivacy capability = baseDevice.Capabilities.cameraPrivacy;
             if (capability?.onDisableAutoMode == null) return DriverEntityCommandResult.Failure;
             capability.onDisableAutoMode();
             return null;
         }
         private object Enable(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraPrivacy capability = cyo.Capabilities.cameraPrivacy;
+            SOLNOTECCameraPrivacy capability = baseDevice.Capabilities.cameraPrivacy;
             if (capability?.onEnable == null) return DriverEntityCommandResult.Failure;
             capability.onEnable();
             return null;
         }
         private object EnableAutoMode(IDictionary<string, DriverEntityValue> parameters)
         {
-            SOLNOTECCameraPrivacy capability = cyo.Capabilities.cameraPrivacy;
+            SOLNOTECCameraPrivacy capability = baseDevice.Capabilities.cameraPrivacy;
             if (capability?.onEnableAutoMode == null) return DriverEntityCommandResult.Failure;
             capability.onEnableAutoMode();
             return null;

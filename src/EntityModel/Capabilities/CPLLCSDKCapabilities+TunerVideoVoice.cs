@@ -370,12 +370,12 @@ namespace SOLNOTEC.SDK.EntityModel
         #region CPLLCSDKCapabilities's HelperFunctions-----------
         private bool childIndexHas(string key)
         {
-            return cys.ContainsKey(key);
+            return childPool.ContainsKey(key);
         }
 
         private string childIndexGet(string key)
         {
-            return cys[key].ControllerId;
+            return childPool[key].ControllerId;
         }
 
         #endregion

@@ -9,54 +9,54 @@ namespace SOLNOTEC.SDK.EntityModel
 {
   public partial class CPLLCSDKCapabilities : IDisposable
   {
-    private sealed partial class fe
+    private sealed partial class MediaSignalUpdateScope
     {
-      internal object emd(IDictionary<string, DriverEntityValue> b)
+      internal object EnableIsAudioActive(IDictionary<string, DriverEntityValue> parameters)
       {
-        if (elx.onEnableIsAudioActive == null)
+        if (Feature.onEnableIsAudioActive == null)
         {
           return DriverEntityCommandResult.Failure;
         }
 
-        elx.onEnableIsAudioActive();
+        Feature.onEnableIsAudioActive();
 
         return null;
       }
 
-      internal object eme(IDictionary<string, DriverEntityValue> b)
+      internal object EnableIsAudioClipping(IDictionary<string, DriverEntityValue> parameters)
       {
-        if (elx.onEnableIsAudioClipping == null)
+        if (Feature.onEnableIsAudioClipping == null)
         {
           return DriverEntityCommandResult.Failure;
         }
 
-        elx.onEnableIsAudioClipping();
+        Feature.onEnableIsAudioClipping();
 
         return null;
       }
     }
 
-    private sealed partial class fe
+    private sealed partial class MediaSignalUpdateScope
     {
-      public SOLNOTECMediaSignal elx;
+      public SOLNOTECMediaSignal Feature;
     }
 
-    private sealed class ff
+    private sealed class PlatformWirelessControllerUpdateScope
     {
-      public SOLNOTECPlatformWirelessController emg;
+      public SOLNOTECPlatformWirelessController Feature;
 
-      public ff()
+      public PlatformWirelessControllerUpdateScope()
       {
       }
     }
 
-    private sealed class fg
+    private sealed class AudioSurroundUpdateScope
     {
-      public SOLNOTECAudioSurround emi;
+      public SOLNOTECAudioSurround Feature;
 
-      public CPLLCSDKCapabilities emj;
+      public CPLLCSDKCapabilities Owner;
 
-      public fg()
+      public AudioSurroundUpdateScope()
       {
       }
     }

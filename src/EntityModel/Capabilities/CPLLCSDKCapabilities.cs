@@ -32,8 +32,8 @@ namespace SOLNOTEC.SDK.EntityModel
     /// </summary>
     public Action<string> onConsole
     {
-      get { return (cyn?.isTesting ?? true) ? cym : null; }
-      set { cym = value; }
+      get { return (capabilityOwner?.isTesting ?? true) ? consoleHandler : null; }
+      set { consoleHandler = value; }
     }
 
     /// <summary>
@@ -41,7 +41,7 @@ namespace SOLNOTEC.SDK.EntityModel
     /// This value is used in the custom UI window as well as
     /// the SmartGraphics tree.
     /// </summary>
-    public string Name { get { return cyo?.Name ?? string.Empty; } }
+    public string Name { get { return baseDevice?.Name ?? string.Empty; } }
 
     #endregion
 
@@ -53,7 +53,7 @@ namespace SOLNOTEC.SDK.EntityModel
     /// <returns>the owner</returns>
     internal ICPLLCOwner getOwner()
     {
-      return cyn;
+      return capabilityOwner;
     }
 
     /// <summary>
@@ -62,7 +62,7 @@ namespace SOLNOTEC.SDK.EntityModel
     /// <param name="owner">the owner</param>
     internal void setOwner(ICPLLCOwner owner)
     {
-      cyn = owner;
+      capabilityOwner = owner;
     }
 
     /// <summary>
@@ -71,7 +71,7 @@ namespace SOLNOTEC.SDK.EntityModel
     /// <returns>the backing device</returns>
     internal SOLNOTECBaseDevice getBaseDevice()
     {
-      return cyo;
+      return baseDevice;
     }
 
     /// <summary>
@@ -80,7 +80,7 @@ namespace SOLNOTEC.SDK.EntityModel
     /// <param name="device">the backing device</param>
     internal void setBaseDevice(SOLNOTECBaseDevice device)
     {
-      cyo = device;
+      baseDevice = device;
     }
 
     #endregion
@@ -98,7 +98,7 @@ namespace SOLNOTEC.SDK.EntityModel
       try
       {
         // must have a parent
-        SOLNOTECCapabilities capabilities = cyo.Capabilities;
+        SOLNOTECCapabilities capabilities = baseDevice.Capabilities;
         if (capabilities == null)
         {
           return;
@@ -133,7 +133,7 @@ namespace SOLNOTEC.SDK.EntityModel
       try
       {
         // must have a parent
-        SOLNOTECCapabilities capabilities = cyo.Capabilities;
+        SOLNOTECCapabilities capabilities = baseDevice.Capabilities;
         if (capabilities == null)
         {
           return;
@@ -149,9 +149,9 @@ namespace SOLNOTEC.SDK.EntityModel
         }
 
         // update all child devices
-        foreach (CPLLCSDKDeviceChild pooled in cys.Values.ToList())
+        foreach (CPLLCSDKDeviceChild pooled in childPool.Values.ToList())
         {
-          pooled.isTesting = cyn.isTesting;
+          pooled.isTesting = capabilityOwner.isTesting;
           pooled.Update();
         }
       }
@@ -171,7 +171,7 @@ namespace SOLNOTEC.SDK.EntityModel
       onConsole?.Invoke($"{SOLNOTECEntityConvert.Tag}{Name}: licensed = {state}");
 
       // update all child devices
-      foreach (CPLLCSDKDeviceChild pooled in cys.Values.ToList())
+      foreach (CPLLCSDKDeviceChild pooled in childPool.Values.ToList())
       {
         pooled.licenseStateChanged(state);
       }
@@ -183,26 +183,26 @@ namespace SOLNOTEC.SDK.EntityModel
     public void Dispose()
     {
       // console message sent regardless of test mode
-      onConsole?.Invoke($"{SOLNOTECEntityConvert.Tag}{Name}: dispose child, pool = {cys.Count}");
+      onConsole?.Invoke($"{SOLNOTECEntityConvert.Tag}{Name}: dispose child, pool = {childPool.Count}");
 
       // save the child entities and release the entity model's containers
       disposeEntityModel();
 
       // none to remove
-      if (cys.Count == 0)
+      if (childPool.Count == 0)
       {
         return;
       }
 
       // collect entities to remove from the SDK
-      List<string> removedControllers = cys.Values.Select(c => c.ControllerId).ToList();
+      List<string> removedControllers = childPool.Values.Select(c => c.ControllerId).ToList();
 
       // all are removed
-      foreach (CPLLCSDKDeviceChild capability in cys.Values)
+      foreach (CPLLCSDKDeviceChild capability in childPool.Values)
       {
         capability.Remove();
       }
-      cys.Clear();
+      childPool.Clear();
 
       // remove all the entities in this capability
       partial_updateEntity(new List<ConfigurableDriverEntity>(), removedControllers);
@@ -483,13 +483,13 @@ namespace SOLNOTEC.SDK.EntityModel
     private bool allocateProperty(string name)
     {
       // skip if already defined
-      if (cyn.Properties.ContainsKey(name) || cyn.Actions.ContainsKey(name))
+      if (capabilityOwner.Properties.ContainsKey(name) || capabilityOwner.Actions.ContainsKey(name))
       {
         return false;
       }
 
       // otherwise add to the defined properties
-      cyp.Add(name);
+      allocatedNames.Add(name);
       return true;
     }
 
@@ -530,12 +530,12 @@ namespace SOLNOTEC.SDK.EntityModel
         // enums need a specific type registration, object can be JSON encoded as a string
         if (type.IsEnum || SOLNOTECEntityConvert.isObject(type))
         {
-          typeName = SOLNOTECTypeDefinition.FromType(cyn, type, null);
+          typeName = SOLNOTECTypeDefinition.FromType(capabilityOwner, type, null);
         }
       }
 
       // all is required capabilities are defined
-      cyn.Properties[name] = new SOLNOTECProperty<T>(cyn, name, display, icon, guid, null, false, true, false, typeName, color, help, range);
+      capabilityOwner.Properties[name] = new SOLNOTECProperty<T>(capabilityOwner, name, display, icon, guid, null, false, true, false, typeName, color, help, range);
     }
 
     
@@ -555,7 +555,7 @@ namespace SOLNOTEC.SDK.EntityModel
       }
 
       // all is required capabilities are defined
-      cyn.Properties[name] = new SOLNOTECProperty<DriverEntityValueRange>(cyn, name, null, null, null, null, false, true, false, null, null, null, null);
+      capabilityOwner.Properties[name] = new SOLNOTECProperty<DriverEntityValueRange>(capabilityOwner, name, null, null, null, null, false, true, false, null, null, null, null);
       real_updateRange(name, range);
     }
 
@@ -575,7 +575,7 @@ namespace SOLNOTEC.SDK.EntityModel
       }
 
       // all is required capabilities are defined
-      cyn.Properties[name] = new SOLNOTECProperty<DriverEntityValueRelativeRange>(cyn, name, null, null, null, null, false, true, false, null, null, null, null);
+      capabilityOwner.Properties[name] = new SOLNOTECProperty<DriverEntityValueRelativeRange>(capabilityOwner, name, null, null, null, null, false, true, false, null, null, null, null);
       real_updateRelativeRange(name, range);
     }
 
@@ -595,7 +595,7 @@ namespace SOLNOTEC.SDK.EntityModel
       }
 
       // all is required capabilities are defined
-      cyn.Properties[name] = new SOLNOTECProperty<IEnumerable<DriverEntityAvailableValue>>(cyn, name, null, null, null, null, false, true, false, null, null, null, null);
+      capabilityOwner.Properties[name] = new SOLNOTECProperty<IEnumerable<DriverEntityAvailableValue>>(capabilityOwner, name, null, null, null, null, false, true, false, null, null, null, null);
       real_updateAvailableValues(name, allowed);
     }
 
@@ -615,8 +615,8 @@ namespace SOLNOTEC.SDK.EntityModel
         return;
       }
 
-      SOLNOTECAction act = new SOLNOTECAction(cyn, action, null);
-      act.onConsole = cym;
+      SOLNOTECAction act = new SOLNOTECAction(capabilityOwner, action, null);
+      act.onConsole = consoleHandler;
       act.onException = onException;
 
       // configure the entity properties
@@ -631,7 +631,7 @@ namespace SOLNOTEC.SDK.EntityModel
       act.Create(false, false);
 
       // showtime
-      cyn.Actions[action] = act;
+      capabilityOwner.Actions[action] = act;
     }
 
     /// <summary>
@@ -641,7 +641,7 @@ namespace SOLNOTEC.SDK.EntityModel
     private bool isEnabled()
     {
       // terminal licensing rule
-      return cyn.isLicensed && cyo.isAvailable;
+      return capabilityOwner.isLicensed && baseDevice.isAvailable;
     }
 
     /// <summary>
@@ -679,13 +679,13 @@ namespace SOLNOTEC.SDK.EntityModel
     private void real_update<T>(string name, T value)
     {
       // ignore
-      if (cyp.Contains(name) == false)
+      if (allocatedNames.Contains(name) == false)
       {
         return;
       }
 
       // generic helper method resolves the visually different calls
-      var prop = cyn.Properties[name] as SOLNOTECProperty<T>;
+      var prop = capabilityOwner.Properties[name] as SOLNOTECProperty<T>;
       if (prop == null)
       {
         onException?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Cast from " + name, new InvalidCastException(name + " is not a " + typeof(T).Name + "."));
@@ -713,13 +713,13 @@ namespace SOLNOTEC.SDK.EntityModel
     private void real_updateRange(string name, SOLNOTEC.BaseClass.SOLNOTECRange range)
     {
       // ignore
-      if (cyp.Contains(name) == false || this.isChanged(name, range) == false)
+      if (allocatedNames.Contains(name) == false || this.isChanged(name, range) == false)
       {
         return;
       }
 
       // generic helper method resolves the visually different calls
-      var prop = cyn.Properties[name] as SOLNOTECProperty<DriverEntityValueRange>;
+      var prop = capabilityOwner.Properties[name] as SOLNOTECProperty<DriverEntityValueRange>;
       if (prop != null)
       {
         prop.Value = SOLNOTECEntityConvert.toRange(range);
@@ -736,7 +736,7 @@ namespace SOLNOTEC.SDK.EntityModel
     private void real_updateRelativeRange(string name, SOLNOTEC.BaseClass.SOLNOTECRange range)
     {
       // ignore
-      if (cyp.Contains(name) == false || this.isChanged(name, range) == false)
+      if (allocatedNames.Contains(name) == false || this.isChanged(name, range) == false)
       {
         return;
       }
@@ -745,7 +745,7 @@ namespace SOLNOTEC.SDK.EntityModel
       double? step = range?.step > 0 ? range.step : (double?)null;
 
       // generic helper method resolves the visually different calls
-      var prop = cyn.Properties[name] as SOLNOTECProperty<DriverEntityValueRelativeRange>;
+      var prop = capabilityOwner.Properties[name] as SOLNOTECProperty<DriverEntityValueRelativeRange>;
       if (prop != null)
       {
         prop.Value = new DriverEntityValueRelativeRange(step);
@@ -761,7 +761,7 @@ namespace SOLNOTEC.SDK.EntityModel
     private void real_updateAvailableValues(string name, List<string> allowed)
     {
       // ignore
-      if (cyp.Contains(name) == false || this.isChanged(name, allowed) == false)
+      if (allocatedNames.Contains(name) == false || this.isChanged(name, allowed) == false)
       {
         return;
       }
@@ -774,7 +774,7 @@ namespace SOLNOTEC.SDK.EntityModel
       }
 
       // generic helper method resolves the visually different calls
-      var prop = cyn.Properties[name] as SOLNOTECProperty<IEnumerable<DriverEntityAvailableValue>>;
+      var prop = capabilityOwner.Properties[name] as SOLNOTECProperty<IEnumerable<DriverEntityAvailableValue>>;
       if (prop != null)
       {
         prop.Value = values;
@@ -799,13 +799,13 @@ namespace SOLNOTEC.SDK.EntityModel
       // do not pass to the DS if the value as not changed, the conversion
       // to an easy to compare string representation is pretty cheap
       string prior;
-      if (cyq.TryGetValue(name, out prior) && prior == encoded)
+      if (encodedValues.TryGetValue(name, out prior) && prior == encoded)
       {
         return false;
       }
 
       // update the stored version and note to send the value to the DS
-      cyq[name] = encoded;
+      encodedValues[name] = encoded;
       return true;
     }
 
@@ -912,18 +912,18 @@ namespace SOLNOTEC.SDK.EntityModel
     /// <returns></returns>
     private static PropertyInfo[] getPublicPropertiesOnType(Type type)
     {
-      lock (cyt)
+      lock (propertyInfoCache)
       {
         // attempt to return a cached version
         PropertyInfo[] cached;
-        if (cyt.TryGetValue(type, out cached))
+        if (propertyInfoCache.TryGetValue(type, out cached))
         {
           return cached;
         }
 
         // create and cache, and return
         cached = type.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead).ToArray();
-        cyt[type] = cached;
+        propertyInfoCache[type] = cached;
         return cached;
       }
     }
@@ -935,7 +935,7 @@ namespace SOLNOTEC.SDK.EntityModel
     /// <returns>A unique identifier in the device controller domain.</returns>
     private string getSDKDeviceKey(SOLNOTECBaseDevice child)
     {
-      return ((BaseDriverEntity)cyn.Entity).ControllerId + "-" + child.ID;
+      return ((BaseDriverEntity)capabilityOwner.Entity).ControllerId + "-" + child.ID;
     }
 
     /// <summary>
@@ -954,10 +954,10 @@ namespace SOLNOTEC.SDK.EntityModel
       }
 
       // all is required capabilities are defined
-      cyn.Properties[name] = new SOLNOTECPropertyList<string>(cyn, name, null, DriverEntityValueType.Reference);
+      capabilityOwner.Properties[name] = new SOLNOTECPropertyList<string>(capabilityOwner, name, null, DriverEntityValueType.Reference);
 
       // allocate a local table
-      cyr[name] = new List<string>();
+      childIdsByProperty[name] = new List<string>();
     }
 
     /// <summary>
@@ -969,7 +969,7 @@ namespace SOLNOTEC.SDK.EntityModel
     private void real_update(string name, List<SOLNOTECBaseDevice> children)
     {
       // ignore
-      if (cyp.Contains(name) == false || this.isChanged(name, children) == false)
+      if (allocatedNames.Contains(name) == false || this.isChanged(name, children) == false)
       {
         return;
       }
@@ -984,7 +984,7 @@ namespace SOLNOTEC.SDK.EntityModel
         children = (children ?? new List<SOLNOTECBaseDevice>()).Where(c => c.isAvailable == true).ToList();
 
         // update the list of local controllers for translation BL to SDK
-        cyr[name] = children.Select(cpl => cpl.ID).Distinct().ToList();
+        childIdsByProperty[name] = children.Select(cpl => cpl.ID).Distinct().ToList();
 
         // publish new entities for all missing devices
         List<ConfigurableDriverEntity> added = new List<ConfigurableDriverEntity>();
@@ -997,7 +997,7 @@ namespace SOLNOTEC.SDK.EntityModel
         foreach (SOLNOTECBaseDevice cpl in children)
         {
           // short cut for previously added devices
-          if (cys.ContainsKey(cpl.ID))
+          if (childPool.ContainsKey(cpl.ID))
           {
             continue;
           }
@@ -1007,7 +1007,7 @@ namespace SOLNOTEC.SDK.EntityModel
           if (controller != null)
           {
             // keep going later with linking
-            cys[cpl.ID] = controller;
+            childPool[cpl.ID] = controller;
             unlinked.Add(controller);
 
             // adding to the list collection, rather than the dynamic method
@@ -1017,15 +1017,15 @@ namespace SOLNOTEC.SDK.EntityModel
         }
 
         // need to track the removed device controllers to correctly remap the entities in DDS
-        HashSet<string> updated = new HashSet<string>(cyr.Values.SelectMany(c => c));
-        foreach (string id in cys.Keys.ToList().Where(id => updated.Contains(id) == false))
+        HashSet<string> updated = new HashSet<string>(childIdsByProperty.Values.SelectMany(c => c));
+        foreach (string id in childPool.Keys.ToList().Where(id => updated.Contains(id) == false))
         {
           // collect
-          removed.Add(cys[id].ControllerId);
+          removed.Add(childPool[id].ControllerId);
 
           // remove from the map and send the remove event
-          cys[id].Remove();
-          cys.Remove(id);
+          childPool[id].Remove();
+          childPool.Remove(id);
         }
 
         // perform the actual update with the bridge to publish, update entities and begin monitoring them.
@@ -1042,10 +1042,10 @@ namespace SOLNOTEC.SDK.EntityModel
         }
 
         // need the bridge version of the children list
-        var prop = cyn.Properties[name] as SOLNOTECPropertyList<string>;
+        var prop = capabilityOwner.Properties[name] as SOLNOTECPropertyList<string>;
         if (prop != null)
         {
-          prop.Value = cyr[name].Where(c => childIndexHas(c)).Select(c => childIndexGet(c)).ToList();
+          prop.Value = childIdsByProperty[name].Where(c => childIndexHas(c)).Select(c => childIndexGet(c)).ToList();
         }
       }
       catch (Exception ex)
@@ -1065,7 +1065,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
       // the only reason this cast is issued from the capability, is to avoid make the extension
       // public API include the potentially unnecessary external knowledge of concrete objects
-      CPLLCSDKExtensionBase please = cyn.Entity as CPLLCSDKExtensionBase;
+      CPLLCSDKExtensionBase please = capabilityOwner.Entity as CPLLCSDKExtensionBase;
       if (please == null)
       {
         onException?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Construct SDK child " + child.ID, new InvalidOperationException("Owner is invalid."));
@@ -1075,7 +1075,7 @@ namespace SOLNOTEC.SDK.EntityModel
       // construct a pooled version of the child implementation
       return new CPLLCSDKDeviceChild(please, child, getSDKDeviceKey(child))
       {
-        onConsole = cym,
+        onConsole = consoleHandler,
         onChildException = onException
       };
     }
@@ -1093,7 +1093,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
       // the only reason this cast is issued from the capability, is to avoid make the extension
       // public API include the potentially unnecessary external knowledge of concrete objects
-      (cyn.Entity as CPLLCSDKExtensionBase)?.publishChildren(added, removed);
+      (capabilityOwner.Entity as CPLLCSDKExtensionBase)?.publishChildren(added, removed);
     }
 
     /// <summary>
@@ -1107,7 +1107,7 @@ namespace SOLNOTEC.SDK.EntityModel
       foreach (string id in ids ?? new List<string>())
       {
         // do not pass through ignored configuration raw ids
-        CPLLCSDKDeviceChild sdk = cys.Values.FirstOrDefault(s => s.Child.ID == id);
+        CPLLCSDKDeviceChild sdk = childPool.Values.FirstOrDefault(s => s.Child.ID == id);
         bridge.Add(sdk != null ? sdk.Child.ID : id);
       }
       return bridge;
