@@ -39,11 +39,11 @@ namespace SOLNOTEC.SDK.EntityModel
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("3a948cc9 d609-4df5-bb09-3ac6d88e426d", " has SOLNOTECAudioCompressor value.\r\n"));
 			if (entity.hasIsEnabled)
 			{
-				AddSample<bool>(SOLNOTECDriverCore.__("23e249f7 c00b-4a9f-9a5d-658c47af2246", "IsEnabled"), entity.isEnabled);
+				real_update<bool>(SOLNOTECDriverCore.__("23e249f7 c00b-4a9f-9a5d-658c47af2246", "IsEnabled"), entity.isEnabled);
 			}
 			if (entity.hasThreshold)
 			{
-				AddSample<double>(SOLNOTECDriverCore.__("3bed5a07 757e-4860-9b57-7fda793bb5e3", "Threshold"), entity.threshold);
+				real_update<double>(SOLNOTECDriverCore.__("3bed5a07 757e-4860-9b57-7fda793bb5e3", "Threshold"), entity.threshold);
 			}
 		}
 		/// <summary>
@@ -82,11 +82,11 @@ namespace SOLNOTEC.SDK.EntityModel
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("6f1481f5 d3d0-4452-9e43-470e93922eed", " has SOLNOTECAudioDrc value.\r\n"));
 			if (entity.hasIsDrcOn)
 			{
-				AddSample<bool>(SOLNOTECDriverCore.__("6b24cc6b 2095-4289-b559-0ae5588e621e", "IsDrcOn"), entity.isDrcOn);
+				real_update<bool>(SOLNOTECDriverCore.__("6b24cc6b 2095-4289-b559-0ae5588e621e", "IsDrcOn"), entity.isDrcOn);
 			}
 			if (entity.hasNightMode)
 			{
-				AddSample<SOLNOTECAudioDrcNightMode>(SOLNOTECDriverCore.__("0023d013 36f1-4af1-9a54-d0aa57e206e1", "NightMode"), entity.nightMode);
+				real_update<SOLNOTECAudioDrcNightMode>(SOLNOTECDriverCore.__("0023d013 36f1-4af1-9a54-d0aa57e206e1", "NightMode"), entity.nightMode);
 			}
 		}
 		private void HandleRequestCapability(SOLNOTECAudioEqualizer entity)
@@ -94,7 +94,7 @@ namespace SOLNOTEC.SDK.EntityModel
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("496c7c9a 04fe-46b0-b38b-6f7d9bbc3f16", " is SOLNOTECAudioEqualizer.\r\n"));
 			if (entity.hasPreset || entity.hasRecallPreset)
 			{
-				AddEntity(SOLNOTECDriverCore.__("5910926e d79d-4c78-8ee6-e2ca999dacb4", "supportedPresets"), entity.supportedPresets);
+				allocateProperty(SOLNOTECDriverCore.__("5910926e d79d-4c78-8ee6-e2ca999dacb4", "supportedPresets"), entity.supportedPresets);
 			}
 			if (entity.hasPreset)
 			{
@@ -110,11 +110,11 @@ namespace SOLNOTEC.SDK.EntityModel
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("47a76ab5 1bfb-4b64-883c-62ce19ebbc14", " has SOLNOTECAudioEqualizer value.\r\n"));
 			if (entity.hasPreset)
 			{
-				AddSample<string>(SOLNOTECDriverCore.__("8bb8d1a9 0464-4333-bec1-d44d95e5bbc3", "Preset"), entity.preset);
+				real_update<string>(SOLNOTECDriverCore.__("8bb8d1a9 0464-4333-bec1-d44d95e5bbc3", "Preset"), entity.preset);
 			}
 			if (entity.hasPreset || entity.hasRecallPreset)
 			{
-				AddSamplePresets(SOLNOTECDriverCore.__("5910926e d79d-4c78-8ee6-e2ca999dacb4", "supportedPresets"), entity.supportedPresets);
+				real_updateAvailableValues(SOLNOTECDriverCore.__("5910926e d79d-4c78-8ee6-e2ca999dacb4", "supportedPresets"), entity.supportedPresets);
 			}
 		}
 		/// <summary>
@@ -125,11 +125,11 @@ namespace SOLNOTEC.SDK.EntityModel
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("47799c34 0ee9-4440-9d36-5e191ed65ab5", " is SOLNOTECAudioLevel.\r\n"));
 			if (entity.hasDecibels || entity.hasSetDecibels)
 			{
-				AddEntity(SOLNOTECDriverCore.__("533f907b 3e7b-4155-9eea-c5d75525ccfb", "decibelRange"), entity.decibelRange);
+				allocateProperty(SOLNOTECDriverCore.__("533f907b 3e7b-4155-9eea-c5d75525ccfb", "decibelRange"), entity.decibelRange);
 			}
 			if (entity.hasRelative || entity.hasSetRelative)
 			{
-				AddEntityRelativeRange(SOLNOTECDriverCore.__("2393e6b1 120e-4809-b209-4b16e28a9390", "relativeRange"), entity.relativeRange);
+				allocateRelativeProperty(SOLNOTECDriverCore.__("2393e6b1 120e-4809-b209-4b16e28a9390", "relativeRange"), entity.relativeRange);
 			}
 			if (entity.hasDecibels)
 			{
@@ -193,31 +193,31 @@ namespace SOLNOTEC.SDK.EntityModel
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("2c7435af b5d5-46b3-9292-d6fc99041adf", " has SOLNOTECAudioLevel value.\r\n"));
 			if (entity.hasDecibels || entity.hasSetDecibels)
 			{
-				AddSample(SOLNOTECDriverCore.__("533f907b 3e7b-4155-9eea-c5d75525ccfb", "decibelRange"), entity.decibelRange);
+				real_updateRange(SOLNOTECDriverCore.__("533f907b 3e7b-4155-9eea-c5d75525ccfb", "decibelRange"), entity.decibelRange);
 			}
 			if (entity.hasDecibels)
 			{
-				AddSample<double>(SOLNOTECDriverCore.__("73bf1d74 0845-4239-a525-825838a4aadc", "Decibels"), entity.decibels);
+				real_update<double>(SOLNOTECDriverCore.__("73bf1d74 0845-4239-a525-825838a4aadc", "Decibels"), entity.decibels);
 			}
 			if (entity.hasIsMuted)
 			{
-				AddSample<bool>(SOLNOTECDriverCore.__("1753e2fd f404-4a14-990f-0b8e2d2688ab", "IsMuted"), entity.isMuted);
+				real_update<bool>(SOLNOTECDriverCore.__("1753e2fd f404-4a14-990f-0b8e2d2688ab", "IsMuted"), entity.isMuted);
 			}
 			if (entity.hasMinIsNegativeInfinity)
 			{
-				AddSample<bool>(SOLNOTECDriverCore.__("02b1aa82 788f-452b-bccd-ed9d7dfd497b", "MinIsNegativeInfinity"), entity.minIsNegativeInfinity);
+				real_update<bool>(SOLNOTECDriverCore.__("02b1aa82 788f-452b-bccd-ed9d7dfd497b", "MinIsNegativeInfinity"), entity.minIsNegativeInfinity);
 			}
 			if (entity.hasMode)
 			{
-				AddSample<SOLNOTECAudioLevelMode>(SOLNOTECDriverCore.__("10896ae4 a177-4b56-87f4-7c7f20f60350", "Mode"), entity.mode);
+				real_update<SOLNOTECAudioLevelMode>(SOLNOTECDriverCore.__("10896ae4 a177-4b56-87f4-7c7f20f60350", "Mode"), entity.mode);
 			}
 			if (entity.hasRelative)
 			{
-				AddSample<double>(SOLNOTECDriverCore.__("35dad252 c4d3-4003-85ed-3c77a7dba730", "Relative"), entity.relative);
+				real_update<double>(SOLNOTECDriverCore.__("35dad252 c4d3-4003-85ed-3c77a7dba730", "Relative"), entity.relative);
 			}
 			if (entity.hasRelative || entity.hasSetRelative)
 			{
-				AddSampleRelativeRange(SOLNOTECDriverCore.__("2393e6b1 120e-4809-b209-4b16e28a9390", "relativeRange"), entity.relativeRange);
+				real_updateRelativeRange(SOLNOTECDriverCore.__("2393e6b1 120e-4809-b209-4b16e28a9390", "relativeRange"), entity.relativeRange);
 			}
 		}
 		/// <summary>
@@ -228,27 +228,27 @@ namespace SOLNOTEC.SDK.EntityModel
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("42d14b1b 446f-45fd-bb2c-b6a18f47dfe6", " is SOLNOTECAudioLevelConfiguration.\r\n"));
 			if (entity.hasMaximumDecibels || entity.hasSetMaximumDecibels)
 			{
-				AddEntity(SOLNOTECDriverCore.__("347ee11b aaf3-449d-a36a-93107e61c900", "maximumDecibelRange"), entity.maximumDecibelRange);
+				allocateProperty(SOLNOTECDriverCore.__("347ee11b aaf3-449d-a36a-93107e61c900", "maximumDecibelRange"), entity.maximumDecibelRange);
 			}
 			if (entity.hasMaximum || entity.hasSetMaximum)
 			{
-				AddEntity(SOLNOTECDriverCore.__("57745f34 b8d5-4d1c-b50a-46678014fbca", "maximumRange"), entity.maximumRange);
+				allocateProperty(SOLNOTECDriverCore.__("57745f34 b8d5-4d1c-b50a-46678014fbca", "maximumRange"), entity.maximumRange);
 			}
 			if (entity.hasMinimumDecibels || entity.hasSetMinimumDecibels)
 			{
-				AddEntity(SOLNOTECDriverCore.__("2dde4a54 f686-495c-8aa3-9f66f594b8ff", "minimumDecibelRange"), entity.minimumDecibelRange);
+				allocateProperty(SOLNOTECDriverCore.__("2dde4a54 f686-495c-8aa3-9f66f594b8ff", "minimumDecibelRange"), entity.minimumDecibelRange);
 			}
 			if (entity.hasMinimum || entity.hasSetMinimum)
 			{
-				AddEntity(SOLNOTECDriverCore.__("11af6d39 b66c-46cd-9c8b-a23e174af16e", "minimumRange"), entity.minimumRange);
+				allocateProperty(SOLNOTECDriverCore.__("11af6d39 b66c-46cd-9c8b-a23e174af16e", "minimumRange"), entity.minimumRange);
 			}
 			if (entity.hasStartupDecibels || entity.hasSetStartupDecibels)
 			{
-				AddEntity(SOLNOTECDriverCore.__("1f518474 416b-4438-934a-dc8a3d455413", "startupDecibelRange"), entity.startupDecibelRange);
+				allocateProperty(SOLNOTECDriverCore.__("1f518474 416b-4438-934a-dc8a3d455413", "startupDecibelRange"), entity.startupDecibelRange);
 			}
 			if (entity.hasStartup || entity.hasSetStartup)
 			{
-				AddEntity(SOLNOTECDriverCore.__("3af2d18a dd37-4992-9a5a-96f17b21cb1d", "startupRange"), entity.startupRange);
+				allocateProperty(SOLNOTECDriverCore.__("3af2d18a dd37-4992-9a5a-96f17b21cb1d", "startupRange"), entity.startupRange);
 			}
 			if (entity.hasMaximum)
 			{
@@ -340,51 +340,51 @@ namespace SOLNOTEC.SDK.EntityModel
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("09bc0b3f 5883-404a-a724-344aa6040a22", " has SOLNOTECAudioLevelConfiguration value.\r\n"));
 			if (entity.hasMaximum)
 			{
-				AddSample<double>(SOLNOTECDriverCore.__("20398f8d b844-47df-8ebc-3ae4ebd15e1a", "Maximum"), entity.maximum);
+				real_update<double>(SOLNOTECDriverCore.__("20398f8d b844-47df-8ebc-3ae4ebd15e1a", "Maximum"), entity.maximum);
 			}
 			if (entity.hasMaximumDecibels || entity.hasSetMaximumDecibels)
 			{
-				AddSample(SOLNOTECDriverCore.__("347ee11b aaf3-449d-a36a-93107e61c900", "maximumDecibelRange"), entity.maximumDecibelRange);
+				real_updateRange(SOLNOTECDriverCore.__("347ee11b aaf3-449d-a36a-93107e61c900", "maximumDecibelRange"), entity.maximumDecibelRange);
 			}
 			if (entity.hasMaximumDecibels)
 			{
-				AddSample<double>(SOLNOTECDriverCore.__("7ee313d0 0848-4d94-9b86-86a1856c59fc", "MaximumDecibels"), entity.maximumDecibels);
+				real_update<double>(SOLNOTECDriverCore.__("7ee313d0 0848-4d94-9b86-86a1856c59fc", "MaximumDecibels"), entity.maximumDecibels);
 			}
 			if (entity.hasMaximum || entity.hasSetMaximum)
 			{
-				AddSample(SOLNOTECDriverCore.__("57745f34 b8d5-4d1c-b50a-46678014fbca", "maximumRange"), entity.maximumRange);
+				real_updateRange(SOLNOTECDriverCore.__("57745f34 b8d5-4d1c-b50a-46678014fbca", "maximumRange"), entity.maximumRange);
 			}
 			if (entity.hasMinimum)
 			{
-				AddSample<double>(SOLNOTECDriverCore.__("783f103b a503-48fe-84dc-9a4d19cf2000", "Minimum"), entity.minimum);
+				real_update<double>(SOLNOTECDriverCore.__("783f103b a503-48fe-84dc-9a4d19cf2000", "Minimum"), entity.minimum);
 			}
 			if (entity.hasMinimumDecibels || entity.hasSetMinimumDecibels)
 			{
-				AddSample(SOLNOTECDriverCore.__("2dde4a54 f686-495c-8aa3-9f66f594b8ff", "minimumDecibelRange"), entity.minimumDecibelRange);
+				real_updateRange(SOLNOTECDriverCore.__("2dde4a54 f686-495c-8aa3-9f66f594b8ff", "minimumDecibelRange"), entity.minimumDecibelRange);
 			}
 			if (entity.hasMinimumDecibels)
 			{
-				AddSample<double>(SOLNOTECDriverCore.__("12e76ad4 1da5-4a7c-990d-94c53299c299", "MinimumDecibels"), entity.minimumDecibels);
+				real_update<double>(SOLNOTECDriverCore.__("12e76ad4 1da5-4a7c-990d-94c53299c299", "MinimumDecibels"), entity.minimumDecibels);
 			}
 			if (entity.hasMinimum || entity.hasSetMinimum)
 			{
-				AddSample(SOLNOTECDriverCore.__("11af6d39 b66c-46cd-9c8b-a23e174af16e", "minimumRange"), entity.minimumRange);
+				real_updateRange(SOLNOTECDriverCore.__("11af6d39 b66c-46cd-9c8b-a23e174af16e", "minimumRange"), entity.minimumRange);
 			}
 			if (entity.hasStartup)
 			{
-				AddSample<double>(SOLNOTECDriverCore.__("3d71e585 11f8-4d88-a0df-1594d00fa48d", "Startup"), entity.startup);
+				real_update<double>(SOLNOTECDriverCore.__("3d71e585 11f8-4d88-a0df-1594d00fa48d", "Startup"), entity.startup);
 			}
 			if (entity.hasStartupDecibels || entity.hasSetStartupDecibels)
 			{
-				AddSample(SOLNOTECDriverCore.__("1f518474 416b-4438-934a-dc8a3d455413", "startupDecibelRange"), entity.startupDecibelRange);
+				real_updateRange(SOLNOTECDriverCore.__("1f518474 416b-4438-934a-dc8a3d455413", "startupDecibelRange"), entity.startupDecibelRange);
 			}
 			if (entity.hasStartupDecibels)
 			{
-				AddSample<double>(SOLNOTECDriverCore.__("0bd2ab52 e2dc-4ac4-bce5-a7bceb17fdda", "StartupDecibels"), entity.startupDecibels);
+				real_update<double>(SOLNOTECDriverCore.__("0bd2ab52 e2dc-4ac4-bce5-a7bceb17fdda", "StartupDecibels"), entity.startupDecibels);
 			}
 			if (entity.hasStartup || entity.hasSetStartup)
 			{
-				AddSample(SOLNOTECDriverCore.__("3af2d18a dd37-4992-9a5a-96f17b21cb1d", "startupRange"), entity.startupRange);
+				real_updateRange(SOLNOTECDriverCore.__("3af2d18a dd37-4992-9a5a-96f17b21cb1d", "startupRange"), entity.startupRange);
 			}
 		}
 		/// <summary>
@@ -415,11 +415,11 @@ namespace SOLNOTEC.SDK.EntityModel
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("19b2a2b2 d504-47ab-b87d-8faba497a8d2", " has SOLNOTECAudioLimiter value.\r\n"));
 			if (entity.hasIsEnabled)
 			{
-				AddSample<bool>(SOLNOTECDriverCore.__("2fc52750 05fb-4476-9b5d-186d62f7487c", "IsEnabled"), entity.isEnabled);
+				real_update<bool>(SOLNOTECDriverCore.__("2fc52750 05fb-4476-9b5d-186d62f7487c", "IsEnabled"), entity.isEnabled);
 			}
 			if (entity.hasIsLimiting)
 			{
-				AddSample<bool>(SOLNOTECDriverCore.__("38f6cdda 3d22-4eea-9944-5145c73fc594", "IsLimiting"), entity.isLimiting);
+				real_update<bool>(SOLNOTECDriverCore.__("38f6cdda 3d22-4eea-9944-5145c73fc594", "IsLimiting"), entity.isLimiting);
 			}
 		}
 		/// <summary>
@@ -450,7 +450,7 @@ namespace SOLNOTEC.SDK.EntityModel
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("595fd910 fd3a-478d-982c-b28aedeb5e2a", " has SOLNOTECAudioLowCut value.\r\n"));
 			if (entity.hasIsOn)
 			{
-				AddSample<bool>(SOLNOTECDriverCore.__("538fc1f5 c1f1-4908-8426-2cf3f27db3d4", "IsOn"), entity.isOn);
+				real_update<bool>(SOLNOTECDriverCore.__("538fc1f5 c1f1-4908-8426-2cf3f27db3d4", "IsOn"), entity.isOn);
 			}
 		}
 		/// <summary>
@@ -461,7 +461,7 @@ namespace SOLNOTEC.SDK.EntityModel
 			onConsole?.Invoke(SOLNOTECDriverCore.__("345c7848 e8b8-4aa4-a2e2-d8b04cf7c9a7", "Base entity: ") + Name + SOLNOTECDriverCore.__("45d8d62c 90d6-4bcf-8b75-018c011fa5d4", " is SOLNOTECAudioMixer.\r\n"));
 			if (entity.hasSetCrosspointGain)
 			{
-				AddEntity(SOLNOTECDriverCore.__("3923afc8 5df1-4c3b-9f13-a73d8c6680a3", "gainRange"), entity.gainRange);
+				allocateProperty(SOLNOTECDriverCore.__("3923afc8 5df1-4c3b-9f13-a73d8c6680a3", "gainRange"), entity.gainRange);
 			}
 			if (entity.hasMinIsNegativeInfinity)
 			{

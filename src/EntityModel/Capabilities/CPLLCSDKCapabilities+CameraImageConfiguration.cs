@@ -70,7 +70,7 @@ namespace SOLNOTEC.SDK.EntityModel
                 AddCapabilityGetter(nameof(specification.isEnabled), specification.isEnabled);
 
             if (specification.hasActiveProfile || specification.hasSetProfile)
-                PublishCapabilityValues(nameof(specification.supportedProfiles), specification.supportedProfiles);
+                real_updateAvailableValues(nameof(specification.supportedProfiles), specification.supportedProfiles);
         }
 
         private void DescribeSetModes(SOLNOTECAction action) => action.AddParameter<Dictionary<string, SOLNOTECCameraTrackingFramingMode>>(@"specification");
@@ -87,31 +87,31 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke($@"{Name}.{nameof(SOLNOTECImageConfiguration)} Defining the specification");
 
             if (specification.hasBrightness || specification.hasSetBrightness)
-                PublishCapabilityValues(nameof(specification.brightnessRange), specification.brightnessRange);
+                allocateRelativeProperty(nameof(specification.brightnessRange), specification.brightnessRange);
 
             if (specification.hasColorTemperature || specification.hasSetColorTemperature)
                 DefineCapabilityValues(nameof(specification.colorTemperatureRange), specification.colorTemperatureRange);
 
             if (specification.hasContrast || specification.hasSetContrast)
-                PublishCapabilityValues(nameof(specification.contrastRange), specification.contrastRange);
+                allocateRelativeProperty(nameof(specification.contrastRange), specification.contrastRange);
 
             if (specification.hasNoiseReductionLevel || specification.hasSetNoiseReductionLevel)
-                PublishCapabilityValues(nameof(specification.noiseReductionLevelRange), specification.noiseReductionLevelRange);
+                allocateRelativeProperty(nameof(specification.noiseReductionLevelRange), specification.noiseReductionLevelRange);
 
             if (specification.hasRelativeColorTemperature || specification.hasSetRelativeColorTemperature)
-                PublishCapabilityValues(nameof(specification.relativeColorTemperatureRange), specification.relativeColorTemperatureRange);
+                allocateRelativeProperty(nameof(specification.relativeColorTemperatureRange), specification.relativeColorTemperatureRange);
 
             if (specification.hasRelativeTint || specification.hasSetRelativeTint)
-                PublishCapabilityValues(nameof(specification.relativeTintRange), specification.relativeTintRange);
+                allocateRelativeProperty(nameof(specification.relativeTintRange), specification.relativeTintRange);
 
             if (specification.hasBlueLevel || specification.hasGreenLevel || specification.hasRedLevel || specification.hasSetBlueLevel || specification.hasSetGreenLevel || specification.hasSetRedLevel)
-                PublishCapabilityValues(nameof(specification.rgbLevelRange), specification.rgbLevelRange);
+                allocateRelativeProperty(nameof(specification.rgbLevelRange), specification.rgbLevelRange);
 
             if (specification.hasSaturation || specification.hasSetSaturation)
-                PublishCapabilityValues(nameof(specification.saturationRange), specification.saturationRange);
+                allocateRelativeProperty(nameof(specification.saturationRange), specification.saturationRange);
 
             if (specification.hasSharpness || specification.hasSetSharpness)
-                PublishCapabilityValues(nameof(specification.sharpnessRange), specification.sharpnessRange);
+                allocateRelativeProperty(nameof(specification.sharpnessRange), specification.sharpnessRange);
 
             if (specification.hasAspectMode || specification.hasSetAspectMode)
                 DefineCapabilityValues(nameof(specification.supportedAspectModes), specification.supportedAspectModes);

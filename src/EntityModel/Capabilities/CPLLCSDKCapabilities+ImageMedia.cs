@@ -13,119 +13,119 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECImageConfiguration));
             if (entity.hasAspectMode)
             {
-                SetValue<string>(nameof(entity.aspectMode), entity.aspectMode);
+                real_update<string>(nameof(entity.aspectMode), entity.aspectMode);
             }
             if (entity.hasBlueLevel)
             {
-                SetValue<double>(nameof(entity.blueLevel), entity.blueLevel);
+                real_update<double>(nameof(entity.blueLevel), entity.blueLevel);
             }
             if (entity.hasBrightness)
             {
-                SetValue<double>(nameof(entity.brightness), entity.brightness);
+                real_update<double>(nameof(entity.brightness), entity.brightness);
             }
             if (entity.hasBrightness || entity.hasSetBrightness)
             {
-                SetRange(nameof(entity.brightnessRange), entity.brightnessRange);
+                real_updateRelativeRange(nameof(entity.brightnessRange), entity.brightnessRange);
             }
             if (entity.hasColorMode)
             {
-                SetValue<string>(nameof(entity.colorMode), entity.colorMode);
+                real_update<string>(nameof(entity.colorMode), entity.colorMode);
             }
             if (entity.hasColorTemperature)
             {
-                SetValue<long>(nameof(entity.colorTemperature), entity.colorTemperature);
+                real_update<long>(nameof(entity.colorTemperature), entity.colorTemperature);
             }
             if (entity.hasColorTemperature || entity.hasSetColorTemperature)
             {
-                SetValue(nameof(entity.colorTemperatureRange), entity.colorTemperatureRange);
+                real_updateRange(nameof(entity.colorTemperatureRange), entity.colorTemperatureRange);
             }
             if (entity.hasContrast)
             {
-                SetValue<double>(nameof(entity.contrast), entity.contrast);
+                real_update<double>(nameof(entity.contrast), entity.contrast);
             }
             if (entity.hasContrast || entity.hasSetContrast)
             {
-                SetRange(nameof(entity.contrastRange), entity.contrastRange);
+                real_updateRelativeRange(nameof(entity.contrastRange), entity.contrastRange);
             }
             if (entity.hasGammaMode)
             {
-                SetValue<string>(nameof(entity.gammaMode), entity.gammaMode);
+                real_update<string>(nameof(entity.gammaMode), entity.gammaMode);
             }
             if (entity.hasGreenLevel)
             {
-                SetValue<double>(nameof(entity.greenLevel), entity.greenLevel);
+                real_update<double>(nameof(entity.greenLevel), entity.greenLevel);
             }
             if (entity.hasIsAutoWhiteBalanceEnabled)
             {
-                SetValue<bool>(nameof(entity.isAutoWhiteBalanceEnabled), entity.isAutoWhiteBalanceEnabled);
+                real_update<bool>(nameof(entity.isAutoWhiteBalanceEnabled), entity.isAutoWhiteBalanceEnabled);
             }
             if (entity.hasNoiseReductionLevel)
             {
-                SetValue<double>(nameof(entity.noiseReductionLevel), entity.noiseReductionLevel);
+                real_update<double>(nameof(entity.noiseReductionLevel), entity.noiseReductionLevel);
             }
             if (entity.hasNoiseReductionLevel || entity.hasSetNoiseReductionLevel)
             {
-                SetRange(nameof(entity.noiseReductionLevelRange), entity.noiseReductionLevelRange);
+                real_updateRelativeRange(nameof(entity.noiseReductionLevelRange), entity.noiseReductionLevelRange);
             }
             if (entity.hasRedLevel)
             {
-                SetValue<double>(nameof(entity.redLevel), entity.redLevel);
+                real_update<double>(nameof(entity.redLevel), entity.redLevel);
             }
             if (entity.hasRelativeColorTemperature)
             {
-                SetValue<double>(nameof(entity.relativeColorTemperature), entity.relativeColorTemperature);
+                real_update<double>(nameof(entity.relativeColorTemperature), entity.relativeColorTemperature);
             }
             if (entity.hasRelativeColorTemperature || entity.hasSetRelativeColorTemperature)
             {
-                SetRange(nameof(entity.relativeColorTemperatureRange), entity.relativeColorTemperatureRange);
+                real_updateRelativeRange(nameof(entity.relativeColorTemperatureRange), entity.relativeColorTemperatureRange);
             }
             if (entity.hasRelativeTint)
             {
-                SetValue<double>(nameof(entity.relativeTint), entity.relativeTint);
+                real_update<double>(nameof(entity.relativeTint), entity.relativeTint);
             }
             if (entity.hasRelativeTint || entity.hasSetRelativeTint)
             {
-                SetRange(nameof(entity.relativeTintRange), entity.relativeTintRange);
+                real_updateRelativeRange(nameof(entity.relativeTintRange), entity.relativeTintRange);
             }
             if (entity.hasBlueLevel || entity.hasGreenLevel || entity.hasRedLevel || entity.hasSetBlueLevel || entity.hasSetGreenLevel || entity.hasSetRedLevel)
             {
-                SetRange(nameof(entity.rgbLevelRange), entity.rgbLevelRange);
+                real_updateRelativeRange(nameof(entity.rgbLevelRange), entity.rgbLevelRange);
             }
             if (entity.hasSaturation)
             {
-                SetValue<double>(nameof(entity.saturation), entity.saturation);
+                real_update<double>(nameof(entity.saturation), entity.saturation);
             }
             if (entity.hasSaturation || entity.hasSetSaturation)
             {
-                SetRange(nameof(entity.saturationRange), entity.saturationRange);
+                real_updateRelativeRange(nameof(entity.saturationRange), entity.saturationRange);
             }
             if (entity.hasSharpness)
             {
-                SetValue<double>(nameof(entity.sharpness), entity.sharpness);
+                real_update<double>(nameof(entity.sharpness), entity.sharpness);
             }
             if (entity.hasSharpness || entity.hasSetSharpness)
             {
-                SetRange(nameof(entity.sharpnessRange), entity.sharpnessRange);
+                real_updateRelativeRange(nameof(entity.sharpnessRange), entity.sharpnessRange);
             }
             if (entity.hasAspectMode || entity.hasSetAspectMode)
             {
-                Publish(nameof(entity.supportedAspectModes), entity.supportedAspectModes);
+                real_updateAvailableValues(nameof(entity.supportedAspectModes), entity.supportedAspectModes);
             }
             if (entity.hasColorMode || entity.hasSetColorMode)
             {
-                Publish(nameof(entity.supportedColorModes), entity.supportedColorModes);
+                real_updateAvailableValues(nameof(entity.supportedColorModes), entity.supportedColorModes);
             }
             if (entity.hasGammaMode || entity.hasSetGammaMode)
             {
-                Publish(nameof(entity.supportedGammaModes), entity.supportedGammaModes);
+                real_updateAvailableValues(nameof(entity.supportedGammaModes), entity.supportedGammaModes);
             }
             if (entity.hasWhiteBalanceMode || entity.hasSetWhiteBalanceMode)
             {
-                Publish(nameof(entity.supportedWhiteBalanceModes), entity.supportedWhiteBalanceModes);
+                real_updateAvailableValues(nameof(entity.supportedWhiteBalanceModes), entity.supportedWhiteBalanceModes);
             }
             if (entity.hasWhiteBalanceMode)
             {
-                SetValue<string>(nameof(entity.whiteBalanceMode), entity.whiteBalanceMode);
+                real_update<string>(nameof(entity.whiteBalanceMode), entity.whiteBalanceMode);
             }
         }
         private void HandleRequestCapability(SOLNOTECImageFocus entity)
@@ -137,7 +137,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasLevel || entity.hasSetLevel)
             {
-                Publish(nameof(entity.levelRange), entity.levelRange);
+                allocateRelativeProperty(nameof(entity.levelRange), entity.levelRange);
             }
             if (entity.hasAutoFocusMode || entity.hasSetAutoFocusMode)
             {
@@ -202,31 +202,31 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECImageFocus));
             if (entity.hasAutoFocusMode)
             {
-                SetValue<string>(nameof(entity.autoFocusMode), entity.autoFocusMode);
+                real_update<string>(nameof(entity.autoFocusMode), entity.autoFocusMode);
             }
             if (entity.hasAutoFocusSensitivity)
             {
-                SetValue<long>(nameof(entity.autoFocusSensitivity), entity.autoFocusSensitivity);
+                real_update<long>(nameof(entity.autoFocusSensitivity), entity.autoFocusSensitivity);
             }
             if (entity.hasAutoFocusSensitivity || entity.hasSetAutoFocusSensitivity)
             {
-                SetValue(nameof(entity.autoFocusSensitivityRange), entity.autoFocusSensitivityRange);
+                real_updateRange(nameof(entity.autoFocusSensitivityRange), entity.autoFocusSensitivityRange);
             }
             if (entity.hasIsAutoAdjustEnabled)
             {
-                SetValue<bool>(nameof(entity.isAutoAdjustEnabled), entity.isAutoAdjustEnabled);
+                real_update<bool>(nameof(entity.isAutoAdjustEnabled), entity.isAutoAdjustEnabled);
             }
             if (entity.hasLevel)
             {
-                SetValue<double>(nameof(entity.level), entity.level);
+                real_update<double>(nameof(entity.level), entity.level);
             }
             if (entity.hasLevel || entity.hasSetLevel)
             {
-                SetRange(nameof(entity.levelRange), entity.levelRange);
+                real_updateRelativeRange(nameof(entity.levelRange), entity.levelRange);
             }
             if (entity.hasAutoFocusMode || entity.hasSetAutoFocusMode)
             {
-                Publish(nameof(entity.supportedAutoFocusModes), entity.supportedAutoFocusModes);
+                real_updateAvailableValues(nameof(entity.supportedAutoFocusModes), entity.supportedAutoFocusModes);
             }
         }
         private void HandleRequestCapability(SOLNOTECImageZoom entity)
@@ -242,7 +242,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasIn || entity.hasOut || entity.hasSetFieldOfView || entity.hasSetLevel)
             {
-                Publish(nameof(entity.speedRange), entity.speedRange);
+                allocateRelativeProperty(nameof(entity.speedRange), entity.speedRange);
             }
             if (entity.hasFieldOfView)
             {
@@ -291,31 +291,31 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECImageZoom));
             if (entity.hasFieldOfView)
             {
-                SetValue<double>(nameof(entity.fieldOfView), entity.fieldOfView);
+                real_update<double>(nameof(entity.fieldOfView), entity.fieldOfView);
             }
             if (entity.hasFieldOfView || entity.hasSetFieldOfView)
             {
-                SetValue(nameof(entity.fieldOfViewRange), entity.fieldOfViewRange);
+                real_updateRange(nameof(entity.fieldOfViewRange), entity.fieldOfViewRange);
             }
             if (entity.hasLevel)
             {
-                SetValue<double>(nameof(entity.level), entity.level);
+                real_update<double>(nameof(entity.level), entity.level);
             }
             if (entity.hasLevel || entity.hasSetLevel)
             {
-                SetValue(nameof(entity.levelRange), entity.levelRange);
+                real_updateRange(nameof(entity.levelRange), entity.levelRange);
             }
             if (entity.hasMode)
             {
-                SetValue<SOLNOTECImageZoomZoomMode>(nameof(entity.mode), entity.mode);
+                real_update<SOLNOTECImageZoomZoomMode>(nameof(entity.mode), entity.mode);
             }
             if (entity.hasIn || entity.hasOut || entity.hasSetFieldOfView || entity.hasSetLevel)
             {
-                SetRange(nameof(entity.speedRange), entity.speedRange);
+                real_updateRelativeRange(nameof(entity.speedRange), entity.speedRange);
             }
             if (entity.hasSupportedModes)
             {
-                SetValue<List<SOLNOTECImageZoomZoomMode>>(nameof(entity.supportedModes), entity.supportedModes);
+                real_update<List<SOLNOTECImageZoomZoomMode>>(nameof(entity.supportedModes), entity.supportedModes);
             }
         }
         private void HandleRequestCapability(SOLNOTECMediaContentContext entity)
@@ -343,19 +343,19 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECMediaContentContext));
             if (entity.hasMicrophone)
             {
-                SetValue<SOLNOTECMediaContentContextSuitability>(nameof(entity.microphone), entity.microphone);
+                real_update<SOLNOTECMediaContentContextSuitability>(nameof(entity.microphone), entity.microphone);
             }
             if (entity.hasSpeaker)
             {
-                SetValue<SOLNOTECMediaContentContextSuitability>(nameof(entity.speaker), entity.speaker);
+                real_update<SOLNOTECMediaContentContextSuitability>(nameof(entity.speaker), entity.speaker);
             }
             if (entity.hasVideoCamera)
             {
-                SetValue<SOLNOTECMediaContentContextSuitability>(nameof(entity.videoCamera), entity.videoCamera);
+                real_update<SOLNOTECMediaContentContextSuitability>(nameof(entity.videoCamera), entity.videoCamera);
             }
             if (entity.hasVideoDisplay)
             {
-                SetValue<SOLNOTECMediaContentContextSuitability>(nameof(entity.videoDisplay), entity.videoDisplay);
+                real_update<SOLNOTECMediaContentContextSuitability>(nameof(entity.videoDisplay), entity.videoDisplay);
             }
         }
         private void HandleRequestCapability(SOLNOTECMediaDevice entity)
@@ -392,23 +392,23 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECMediaDevice));
             if (entity.hasActiveRoutes)
             {
-                SetValue<Dictionary<string, SOLNOTECMediaDeviceActiveRoute>>(nameof(entity.activeRoutes), entity.activeRoutes);
+                real_update<Dictionary<string, SOLNOTECMediaDeviceActiveRoute>>(nameof(entity.activeRoutes), entity.activeRoutes);
             }
             if (entity.hasAvailableRoutes)
             {
-                SetValue<Dictionary<string, SOLNOTECMediaDeviceAvailableRoute>>(nameof(entity.availableRoutes), entity.availableRoutes);
+                real_update<Dictionary<string, SOLNOTECMediaDeviceAvailableRoute>>(nameof(entity.availableRoutes), entity.availableRoutes);
             }
             if (entity.hasConnectors)
             {
-                SetValue<Dictionary<string, SOLNOTECMediaDeviceConnector>>(nameof(entity.connectors), entity.connectors);
+                real_update<Dictionary<string, SOLNOTECMediaDeviceConnector>>(nameof(entity.connectors), entity.connectors);
             }
             if (entity.hasNodeSubContainers)
             {
-                SetValue<Dictionary<string, SOLNOTECMediaDeviceNodeSubContainer>>(nameof(entity.nodeSubContainers), entity.nodeSubContainers);
+                real_update<Dictionary<string, SOLNOTECMediaDeviceNodeSubContainer>>(nameof(entity.nodeSubContainers), entity.nodeSubContainers);
             }
             if (entity.hasNodes)
             {
-                SetValue<Dictionary<string, SOLNOTECMediaDeviceNode>>(nameof(entity.nodes), entity.nodes);
+                real_update<Dictionary<string, SOLNOTECMediaDeviceNode>>(nameof(entity.nodes), entity.nodes);
             }
         }
         private void HandleRequestCapability(SOLNOTECMediaSignal entity)
@@ -496,54 +496,54 @@ namespace SOLNOTEC.SDK.EntityModel
         private void HandleResponseCapability(SOLNOTECMediaSignal entity)
         {
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECMediaSignal));
-            SetValue<string>(nameof(entity.audioActiveThresholdUnits), entity.audioActiveThresholdUnits);
+            real_update<string>(nameof(entity.audioActiveThresholdUnits), entity.audioActiveThresholdUnits);
             if (entity.hasAudioActiveThreshold)
             {
-                SetValue<double>(nameof(entity.audioActiveThreshold), entity.audioActiveThreshold);
+                real_update<double>(nameof(entity.audioActiveThreshold), entity.audioActiveThreshold);
             }
             if (entity.hasAudioActiveThreshold || entity.hasSetAudioActiveThreshold)
             {
-                SetValue(nameof(entity.audioActiveThresholdRange), entity.audioActiveThresholdRange);
+                real_updateRange(nameof(entity.audioActiveThresholdRange), entity.audioActiveThresholdRange);
             }
             if (entity.hasAudioSignalLevelDecibels)
             {
-                SetValue<double>(nameof(entity.audioSignalLevelDecibels), entity.audioSignalLevelDecibels);
+                real_update<double>(nameof(entity.audioSignalLevelDecibels), entity.audioSignalLevelDecibels);
             }
             if (entity.hasAudioSignalLevelRelative)
             {
-                SetValue<double>(nameof(entity.audioSignalLevelRelative), entity.audioSignalLevelRelative);
+                real_update<double>(nameof(entity.audioSignalLevelRelative), entity.audioSignalLevelRelative);
             }
             if (entity.hasIsAudioActive)
             {
-                SetValue<bool>(nameof(entity.isAudioActive), entity.isAudioActive);
+                real_update<bool>(nameof(entity.isAudioActive), entity.isAudioActive);
             }
             if (entity.hasIsAudioActiveEnabled)
             {
-                SetValue<bool>(nameof(entity.isAudioActiveEnabled), entity.isAudioActiveEnabled);
+                real_update<bool>(nameof(entity.isAudioActiveEnabled), entity.isAudioActiveEnabled);
             }
             if (entity.hasIsAudioClipping)
             {
-                SetValue<bool>(nameof(entity.isAudioClipping), entity.isAudioClipping);
+                real_update<bool>(nameof(entity.isAudioClipping), entity.isAudioClipping);
             }
             if (entity.hasIsAudioClippingEnabled)
             {
-                SetValue<bool>(nameof(entity.isAudioClippingEnabled), entity.isAudioClippingEnabled);
+                real_update<bool>(nameof(entity.isAudioClippingEnabled), entity.isAudioClippingEnabled);
             }
             if (entity.hasIsAudioPresent)
             {
-                SetValue<bool>(nameof(entity.isAudioPresent), entity.isAudioPresent);
+                real_update<bool>(nameof(entity.isAudioPresent), entity.isAudioPresent);
             }
             if (entity.hasIsAudioSignalLevelEnabled)
             {
-                SetValue<bool>(nameof(entity.isAudioSignalLevelEnabled), entity.isAudioSignalLevelEnabled);
+                real_update<bool>(nameof(entity.isAudioSignalLevelEnabled), entity.isAudioSignalLevelEnabled);
             }
             if (entity.hasIsHdcp)
             {
-                SetValue<bool>(nameof(entity.isHdcp), entity.isHdcp);
+                real_update<bool>(nameof(entity.isHdcp), entity.isHdcp);
             }
             if (entity.hasIsVideoPresent)
             {
-                SetValue<bool>(nameof(entity.isVideoPresent), entity.isVideoPresent);
+                real_update<bool>(nameof(entity.isVideoPresent), entity.isVideoPresent);
             }
         }
     }

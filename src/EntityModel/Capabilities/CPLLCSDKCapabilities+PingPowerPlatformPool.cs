@@ -13,77 +13,77 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasPingDelay || baseClass.hasSetPingDelay)
             {
-                this.setRange("pingDelayRange", baseClass.pingDelayRange);
+                this.allocateProperty("pingDelayRange", baseClass.pingDelayRange);
             }
 
             if (baseClass.hasPingInterval || baseClass.hasSetPingInterval)
             {
-                this.setRange("pingIntervalRange", baseClass.pingIntervalRange);
+                this.allocateProperty("pingIntervalRange", baseClass.pingIntervalRange);
             }
 
             if (baseClass.hasPingRetries || baseClass.hasSetPingRetries)
             {
-                this.setRange("pingRetriesRange", baseClass.pingRetriesRange);
+                this.allocateProperty("pingRetriesRange", baseClass.pingRetriesRange);
             }
 
             if (baseClass.hasPingTimeout || baseClass.hasSetPingTimeout)
             {
-                this.setRange("pingTimeoutRange", baseClass.pingTimeoutRange);
+                this.allocateProperty("pingTimeoutRange", baseClass.pingTimeoutRange);
             }
 
             if (baseClass.hasRebootAttempts || baseClass.hasSetRebootAttempts)
             {
-                this.setRange("rebootAttemptsRange", baseClass.rebootAttemptsRange);
+                this.allocateProperty("rebootAttemptsRange", baseClass.rebootAttemptsRange);
             }
 
             if (baseClass.hasFailedPingAttempts)
             {
-                this.setRange<long>("failedPingAttempts", null, null, null, null, null, createRange(0, null));
+                this.allocateProperty<long>("failedPingAttempts", null, null, null, null, null, createRange(0, null));
             }
 
             if (baseClass.hasIsEnabled)
             {
-                this.setRange<bool>("isEnabled");
+                this.allocateProperty<bool>("isEnabled");
             }
 
             if (baseClass.hasNumberOfTargetsSupported)
             {
-                this.setRange<long>("numberOfTargetsSupported", null, null, null, null, null, createRange(0, null));
+                this.allocateProperty<long>("numberOfTargetsSupported", null, null, null, null, null, createRange(0, null));
             }
 
             if (baseClass.hasPingDelay)
             {
-                this.setRange<long>("pingDelay", "pingDelayRange", null, null, "ms");
+                this.allocateProperty<long>("pingDelay", "pingDelayRange", null, null, "ms");
             }
 
             if (baseClass.hasPingInterval)
             {
-                this.setRange<long>("pingInterval", "pingIntervalRange", null, null, "ms");
+                this.allocateProperty<long>("pingInterval", "pingIntervalRange", null, null, "ms");
             }
 
             if (baseClass.hasPingRetries)
             {
-                this.setRange<long>("pingRetries", "pingRetriesRange");
+                this.allocateProperty<long>("pingRetries", "pingRetriesRange");
             }
 
             if (baseClass.hasPingTargets)
             {
-                this.setRange<System.Collections.Generic.List<string>>("pingTargets");
+                this.allocateProperty<System.Collections.Generic.List<string>>("pingTargets");
             }
 
             if (baseClass.hasPingTimeout)
             {
-                this.setRange<long>("pingTimeout", "pingTimeoutRange", null, null, "s");
+                this.allocateProperty<long>("pingTimeout", "pingTimeoutRange", null, null, "s");
             }
 
             if (baseClass.hasRebootAttempts)
             {
-                this.setRange<long>("rebootAttempts", "rebootAttemptsRange");
+                this.allocateProperty<long>("rebootAttempts", "rebootAttemptsRange");
             }
 
             if (baseClass.hasRebootMode)
             {
-                this.setRange<SOLNOTECPingDeviceMonitoringPingTargetRebootMode>("rebootMode");
+                this.allocateProperty<SOLNOTECPingDeviceMonitoringPingTargetRebootMode>("rebootMode");
             }
 
             if (baseClass.hasClearPingTargets)
@@ -268,27 +268,27 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasCyclePowerDelay || baseClass.hasSetCyclePowerDelay)
             {
-                this.setRange("cyclePowerDelayRange", baseClass.cyclePowerDelayRange);
+                this.allocateProperty("cyclePowerDelayRange", baseClass.cyclePowerDelayRange);
             }
 
             if (baseClass.hasControlMode)
             {
-                this.setRange<SOLNOTECPowerBankControlMode>("controlMode");
+                this.allocateProperty<SOLNOTECPowerBankControlMode>("controlMode");
             }
 
             if (baseClass.hasCyclePowerDelay)
             {
-                this.setRange<double>("cyclePowerDelay", "cyclePowerDelayRange", null, null, "s");
+                this.allocateProperty<double>("cyclePowerDelay", "cyclePowerDelayRange", null, null, "s");
             }
 
             if (baseClass.hasIsOn)
             {
-                this.setRange<bool>("isOn");
+                this.allocateProperty<bool>("isOn");
             }
 
             if (baseClass.hasNumberOfLoads)
             {
-                this.setRange<long>("numberOfLoads");
+                this.allocateProperty<long>("numberOfLoads");
             }
 
             if (baseClass.hasCyclePower)
@@ -380,12 +380,12 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasPowerBanks)
             {
-                this.setRange("banks", toDevices(baseClass.powerBanks));
+                this.allocateProperty("banks", toDevices(baseClass.powerBanks));
             }
 
             if (baseClass.hasPowerOnSequence)
             {
-                this.setRange<System.Collections.Generic.List<string>>("powerOnSequence");
+                this.allocateProperty<System.Collections.Generic.List<string>>("powerOnSequence");
             }
             
             if (baseClass.hasSetPowerOnSequence)
@@ -420,62 +420,62 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasIsDisabledByFault)
             {
-                this.setRange<bool>("isDisabledByFault");
+                this.allocateProperty<bool>("isDisabledByFault");
             }
 
             if (baseClass.hasIsHighDcOffset)
             {
-                this.setRange<bool>("isHighDcOffset");
+                this.allocateProperty<bool>("isHighDcOffset");
             }
 
             if (baseClass.hasIsOverCurrent)
             {
-                this.setRange<bool>("isOverCurrent");
+                this.allocateProperty<bool>("isOverCurrent");
             }
 
             if (baseClass.hasIsOverHumidity)
             {
-                this.setRange<bool>("isOverHumidity");
+                this.allocateProperty<bool>("isOverHumidity");
             }
 
             if (baseClass.hasIsOverTemperature)
             {
-                this.setRange<bool>("isOverTemperature");
+                this.allocateProperty<bool>("isOverTemperature");
             }
 
             if (baseClass.hasIsOverVoltage)
             {
-                this.setRange<bool>("isOverVoltage");
+                this.allocateProperty<bool>("isOverVoltage");
             }
 
             if (baseClass.hasIsUnderVoltage)
             {
-                this.setRange<bool>("isUnderVoltage");
+                this.allocateProperty<bool>("isUnderVoltage");
             }
 
             if (baseClass.hasOverCurrentThreshold)
             {
-                this.setRange<double>("overCurrentThreshold", null, null, null, "mA");
+                this.allocateProperty<double>("overCurrentThreshold", null, null, null, "mA");
             }
 
             if (baseClass.hasOverHumidityThreshold)
             {
-                this.setRange<double>("overHumidityThreshold", null, null, null, "%");
+                this.allocateProperty<double>("overHumidityThreshold", null, null, null, "%");
             }
 
             if (baseClass.hasOverTemperatureThreshold)
             {
-                this.setRange<double>("overTemperatureThreshold", null, null, null, "°F");
+                this.allocateProperty<double>("overTemperatureThreshold", null, null, null, "°F");
             }
 
             if (baseClass.hasOverVoltageThreshold)
             {
-                this.setRange<double>("overVoltageThreshold", null, null, null, "mV");
+                this.allocateProperty<double>("overVoltageThreshold", null, null, null, "mV");
             }
 
             if (baseClass.hasUnderVoltageThreshold)
             {
-                this.setRange<double>("underVoltageThreshold", null, null, null, "mV");
+                this.allocateProperty<double>("underVoltageThreshold", null, null, null, "mV");
             }
             
             if (baseClass.hasSetOverCurrentThreshold)
@@ -604,17 +604,17 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasDeviceAttached)
             {
-                this.setRange<SOLNOTECPowerOverEthernetPortAttachmentStatus>("deviceAttached");
+                this.allocateProperty<SOLNOTECPowerOverEthernetPortAttachmentStatus>("deviceAttached");
             }
 
             if (baseClass.hasEffectivePowerAllocation)
             {
-                this.setRange<double>("effectivePowerAllocation", null, null, null, "W");
+                this.allocateProperty<double>("effectivePowerAllocation", null, null, null, "W");
             }
 
             if (baseClass.hasPowerClass)
             {
-                this.setRange<long>("powerClass");
+                this.allocateProperty<long>("powerClass");
             }
         }
 
@@ -675,7 +675,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasIsPairing)
             {
-                this.setRange<bool>("isPairing");
+                this.allocateProperty<bool>("isPairing");
             }
 
             if (baseClass.hasDisablePairing)
@@ -730,22 +730,22 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasIsEnabled)
             {
-                this.setRange<bool>("isEnabled");
+                this.allocateProperty<bool>("isEnabled");
             }
 
             if (baseClass.hasParts)
             {
-                this.setRange("parts", baseClass.parts);
+                this.allocateProperty("parts", baseClass.parts);
             }
 
             if (baseClass.hasSections)
             {
-                this.setRange<System.Collections.Generic.Dictionary<string, SOLNOTECPoolSection>>("sections");
+                this.allocateProperty<System.Collections.Generic.Dictionary<string, SOLNOTECPoolSection>>("sections");
             }
 
             if (baseClass.hasType)
             {
-                this.setRange<SOLNOTECPoolType>("type");
+                this.allocateProperty<SOLNOTECPoolType>("type");
             }
         }
 

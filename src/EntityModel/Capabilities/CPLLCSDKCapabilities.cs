@@ -1205,29 +1205,22 @@ namespace SOLNOTEC.SDK.EntityModel
     private void ObjectsAdd<T>(string name, string display = null, string color = null, string icon = null, string guid = null, string help = null, DriverEntityValueRange range = null) => allocateProperty<T>(name, display, color, icon, guid, help, range);
     private void __addProperty<T>(string name, string display = null, string color = null, string icon = null, string guid = null, string help = null, DriverEntityValueRange range = null) => allocateProperty<T>(name, display, color, icon, guid, help, range);
     private void CreateAttribute<T>(string name, string display = null, string color = null, string icon = null, string guid = null, string help = null, DriverEntityValueRange range = null) => allocateProperty<T>(name, display, color, icon, guid, help, range);
-    private void setRange<T>(string name, string display = null, string color = null, string icon = null, string guid = null, string help = null, DriverEntityValueRange range = null) => allocateProperty<T>(name, display, color, icon, guid, help, range);
 
     // a range property
     private void RegisterRange(string name, SOLNOTECRange range) => allocateProperty(name, range);
     private void ObjectsAdd(string name, SOLNOTECRange range) => allocateProperty(name, range);
     private void CreateAttribute(string name, SOLNOTECRange range) => allocateProperty(name, range);
-    private void AddEntity(string name, SOLNOTECRange range) => allocateProperty(name, range);
     private void DefineCapabilityValues(string name, SOLNOTECRange range) => allocateProperty(name, range);
     private void AddVirtualCapabilities(string name, SOLNOTECRange range) => allocateProperty(name, range);
     private void Register(string name, SOLNOTECRange range) => allocateProperty(name, range);
-    private void setRange(string name, SOLNOTECRange range) => allocateProperty(name, range);
     private void AddIntensityRange(string name, SOLNOTECRange range) => allocateProperty(name, range);
 
     // a relative range property
     private void RegisterRelativeRange(string name, SOLNOTECRange range) => allocateRelativeProperty(name, range);
-    private void AddEntityRelativeRange(string name, SOLNOTECRange range) => allocateRelativeProperty(name, range);
     private void VisitNumericRange(string name, SOLNOTECRange range) => allocateRelativeProperty(name, range);
-    private void PublishCapabilityValues(string name, SOLNOTECRange range) => allocateRelativeProperty(name, range);
-    private void Publish(string name, SOLNOTECRange range) => allocateRelativeProperty(name, range);
 
     // an available values property
     private void RegisterSupportedValues(string name, List<string> allowed) => allocateProperty(name, allowed);
-    private void AddEntity(string name, List<string> allowed) => allocateProperty(name, allowed);
     private void ObjectsAdd(string name, List<string> allowed) => allocateProperty(name, allowed);
     private void DefineCapabilityValues(string name, List<string> allowed) => allocateProperty(name, allowed);
     private void __addSupportedValues(string name, List<string> allowed) => allocateProperty(name, allowed);
@@ -1235,7 +1228,6 @@ namespace SOLNOTEC.SDK.EntityModel
     private void AddConfigurationOptions(string name, List<string> allowed) => allocateProperty(name, allowed);
 
     // a child device list property
-    private void setRange(string name, List<SOLNOTECBaseDevice> children) => allocateProperty(name, children);
     private void AddVirtualCapabilities(string name, List<SOLNOTECBaseDevice> children) => allocateProperty(name, children);
     private void RegisterPorts(string name, List<SOLNOTECBaseDevice> children) => allocateProperty(name, children);
 
@@ -1256,32 +1248,23 @@ namespace SOLNOTEC.SDK.EntityModel
     private void __setPropertyValue<T>(string name, T value) => real_update(name, value);
     private void EndpointsAdd<T>(string name, T value) => real_update(name, value);
     private void AddCapabilityGetter<T>(string name, T value) => real_update(name, value);
-    private void AddSample<T>(string name, T value) => real_update(name, value);
     private void UpdateCapability<T>(string name, T value) => real_update(name, value);
-    private void SetValue<T>(string name, T value) => real_update(name, value);
 
     // a range
     private void UpdateRange(string name, SOLNOTECRange range) => real_updateRange(name, range);
     private void SetRangeValue(string name, SOLNOTECRange range) => real_updateRange(name, range);
     private void setValue(string name, SOLNOTECRange range) => real_updateRange(name, range);
     private void EndpointsAdd(string name, SOLNOTECRange range) => real_updateRange(name, range);
-    private void AddSample(string name, SOLNOTECRange range) => real_updateRange(name, range);
     private void UpdateCapability(string name, SOLNOTECRange range) => real_updateRange(name, range);
-    private void SetValue(string name, SOLNOTECRange range) => real_updateRange(name, range);
 
     // a relative range
     private void UpdateRelativeRange(string name, SOLNOTECRange range) => real_updateRelativeRange(name, range);
-    private void AddSampleRelativeRange(string name, SOLNOTECRange range) => real_updateRelativeRange(name, range);
     private void EndpointsAddRange(string name, SOLNOTECRange range) => real_updateRelativeRange(name, range);
-    private void SetRange(string name, SOLNOTECRange range) => real_updateRelativeRange(name, range);
 
     // available values
     private void UpdateSupportedValues(string name, List<string> allowed) => real_updateAvailableValues(name, allowed);
-    private void AddSamplePresets(string name, List<string> allowed) => real_updateAvailableValues(name, allowed);
     private void VisitStringList(string name, List<string> allowed) => real_updateAvailableValues(name, allowed);
-    private void PublishCapabilityValues(string name, List<string> allowed) => real_updateAvailableValues(name, allowed);
     private void __setSupportedValues(string name, List<string> allowed) => real_updateAvailableValues(name, allowed);
-    private void Publish(string name, List<string> allowed) => real_updateAvailableValues(name, allowed);
     private void UpdateConfigurationOptions(string name, List<string> allowed) => real_updateAvailableValues(name, allowed);
 
     // a child device list
