@@ -16,17 +16,11 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(EncodedStrings.Get(397347443) + Name + EncodedStrings.Get(397362024));
             if (capability.hasClose) this.RegisterCommand(EncodedStrings.Get(397361929), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitJog> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397361863)].toSOLNOTECShadeLimitJogJogRate(out handler)(capability.onClose);
+                return x[EncodedStrings.Get(397361863)].toSOLNOTECShadeLimitJogJogRate(out _)(capability.onClose);
             });
             if (capability.hasOpen) this.RegisterCommand(EncodedStrings.Get(397361939), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitJog> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397361863)].toSOLNOTECShadeLimitJogJogRate(out handler)(capability.onOpen);
+                return x[EncodedStrings.Get(397361863)].toSOLNOTECShadeLimitJogJogRate(out _)(capability.onOpen);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitJog capability)
@@ -42,60 +36,35 @@ namespace SOLNOTEC.SDK.EntityModel
             if (capability.hasOpenDirection) this.RegisterProperty<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettingsDirection>(EncodedStrings.Get(397361741));
             if (capability.hasClearCloseLimit) this.RegisterCommand(EncodedStrings.Get(397361762), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsClearCloseLimitAdjustmentDirection(out handler)(capability.onClearCloseLimit);
+                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsClearCloseLimitAdjustmentDirection(out _)(capability.onClearCloseLimit);
             });
             if (capability.hasClearOpenLimit) this.RegisterCommand(EncodedStrings.Get(397361693), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsClearOpenLimitAdjustmentDirection(out handler)(capability.onClearOpenLimit);
+                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsClearOpenLimitAdjustmentDirection(out _)(capability.onClearOpenLimit);
             });
             if (capability.hasCloseIgnoringLimit) this.RegisterCommand(EncodedStrings.Get(397361717), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
-                string key;
-               
-                key = EncodedStrings.Get(397361688);
-                handler = settings => { };
-                return x[key].toSOLNOTECShadeLimitSettingsCloseIgnoringLimitStopTiltButton(out handler)(capability.onCloseIgnoringLimit);
+                return x[EncodedStrings.Get(397361688)].toSOLNOTECShadeLimitSettingsCloseIgnoringLimitStopTiltButton(out _)(capability.onCloseIgnoringLimit);
             });
             if (capability.hasOpenIgnoringLimit) this.RegisterCommand(EncodedStrings.Get(397361889), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
-               
-                return x[EncodedStrings.Get(397361904)].toSOLNOTECShadeLimitSettingsOpenIgnoringLimitStopTiltButton(out handler)(capability.onOpenIgnoringLimit);
+                return x[EncodedStrings.Get(397361904)].toSOLNOTECShadeLimitSettingsOpenIgnoringLimitStopTiltButton(out _)(capability.onOpenIgnoringLimit);
             });
             if (capability.hasSetCloseLimit) this.RegisterCommand(EncodedStrings.Get(397361818), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetCloseLimitAdjustmentDirection(out handler)(capability.onSetCloseLimit);
+                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetCloseLimitAdjustmentDirection(out _)(capability.onSetCloseLimit);
             });
             if (capability.hasSetOpenDirection) this.RegisterCommand(EncodedStrings.Get(397361843), action => { }, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetOpenDirection(out handler)(capability.onSetOpenDirection);
+                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetOpenDirection(out _)(capability.onSetOpenDirection);
             });
             if (capability.hasSetOpenLimit) this.RegisterCommand(EncodedStrings.Get(397361517), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetOpenLimitAdjustmentDirection(out handler)(capability.onSetOpenLimit);
+                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetOpenLimitAdjustmentDirection(out _)(capability.onSetOpenLimit);
             });
             if (capability.hasStopLimit) this.RegisterCommand(EncodedStrings.Get(397361411), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397361437)].toSOLNOTECShadeLimitSettingsStopLimitLimitType(out handler)(capability.onStopLimit);
+                return x[EncodedStrings.Get(397361437)].toSOLNOTECShadeLimitSettingsStopLimitLimitType(out _)(capability.onStopLimit);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings capability)
@@ -111,17 +80,11 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(EncodedStrings.Get(397347443) + Name + EncodedStrings.Get(397361607));
             if (capability.hasTiltDown) this.RegisterCommand(EncodedStrings.Get(397361656), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitJog> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397361572)].toSOLNOTECShadeTiltLimitJogTiltButtonState(out handler)(capability.onTiltDown);
+                return x[EncodedStrings.Get(397361572)].toSOLNOTECShadeTiltLimitJogTiltButtonState(out _)(capability.onTiltDown);
             });
             if (capability.hasTiltUp) this.RegisterCommand(EncodedStrings.Get(397361563), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitJog> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397361572)].toSOLNOTECShadeTiltLimitJogTiltButtonState(out handler)(capability.onTiltUp);
+                return x[EncodedStrings.Get(397361572)].toSOLNOTECShadeTiltLimitJogTiltButtonState(out _)(capability.onTiltUp);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitJog capability)
@@ -135,36 +98,23 @@ namespace SOLNOTEC.SDK.EntityModel
             if (capability.hasIsUpperLimitSet) this.RegisterProperty<bool>(EncodedStrings.Get(397361264));
             if (capability.hasClearUpperLimit) this.RegisterCommand(EncodedStrings.Get(397361199), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitSettings> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeTiltLimitSettingsClearUpperLimitAdjustmentDirection(out handler)(capability.onClearUpperLimit);
+                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeTiltLimitSettingsClearUpperLimitAdjustmentDirection(out _)(capability.onClearUpperLimit);
             });
             if (capability.hasSetUpperLimit) this.RegisterCommand(EncodedStrings.Get(397361370), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitSettings> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397361668)].toSOLNOTECShadeTiltLimitSettingsSetUpperLimitAdjustmentDirection(out handler)(capability.onSetUpperLimit);
+                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeTiltLimitSettingsSetUpperLimitAdjustmentDirection(out _)(capability.onSetUpperLimit);
             });
             if (capability.hasStartTiltDown) this.RegisterCommand(EncodedStrings.Get(397361399), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitSettings> handler;
-               
-                return x[EncodedStrings.Get(397361325)].toSOLNOTECShadeTiltLimitSettingsStartTiltDownJogType(out handler)(capability.onStartTiltDown);
+                return x[EncodedStrings.Get(397361325)].toSOLNOTECShadeTiltLimitSettingsStartTiltDownJogType(out _)(capability.onStartTiltDown);
             });
             if (capability.hasStartTiltUp) this.RegisterCommand(EncodedStrings.Get(397361312), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitSettings> handler;
-               
-                return x[EncodedStrings.Get(397361325)].toSOLNOTECShadeTiltLimitSettingsStartTiltUpJogType(out handler)(capability.onStartTiltUp);
+                return x[EncodedStrings.Get(397361325)].toSOLNOTECShadeTiltLimitSettingsStartTiltUpJogType(out _)(capability.onStartTiltUp);
             });
             if (capability.hasStopTilt) this.RegisterCommand(EncodedStrings.Get(397377371), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitSettings> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397361437)].toSOLNOTECShadeTiltLimitSettingsStopTiltLimitType(out handler)(capability.onStopTilt);
+                return x[EncodedStrings.Get(397361437)].toSOLNOTECShadeTiltLimitSettingsStopTiltLimitType(out _)(capability.onStopTilt);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitSettings capability)
@@ -187,79 +137,47 @@ namespace SOLNOTEC.SDK.EntityModel
             if (capability.hasTiltAmount) this.RegisterProperty<double>(EncodedStrings.Get(397377080), null, EncodedStrings.Get(397348766), null, null, null, CreateRange(0d, 1d));
             if (capability.hasClose) this.RegisterCommand(EncodedStrings.Get(397402146), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397377134)].toSOLNOTECShadeTiltPositionClosePositionLockOption(out handler)(capability.onClose);
+                return x[EncodedStrings.Get(397377134)].toSOLNOTECShadeTiltPositionClosePositionLockOption(out _)(capability.onClose);
             });
             if (capability.hasJogClosed) this.RegisterCommand(EncodedStrings.Get(397377245), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397377283)].toSOLNOTECShadeTiltPositionJogClosedJogTiltWithClose(out handler)(capability.onJogClosed);
+                return x[EncodedStrings.Get(397377283)].toSOLNOTECShadeTiltPositionJogClosedJogTiltWithClose(out _)(capability.onJogClosed);
             });
             if (capability.hasJogDown) this.RegisterCommand(EncodedStrings.Get(397377279), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397377203)].toSOLNOTECShadeTiltPositionJogDownJogTiltState(out handler)(capability.onJogDown);
+                return x[EncodedStrings.Get(397377203)].toSOLNOTECShadeTiltPositionJogDownJogTiltState(out _)(capability.onJogDown);
             });
             if (capability.hasJogOpen) this.RegisterCommand(EncodedStrings.Get(397377183), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397377269)].toSOLNOTECShadeTiltPositionJogOpenJogTiltWithOpen(out handler)(capability.onJogOpen);
+                return x[EncodedStrings.Get(397377269)].toSOLNOTECShadeTiltPositionJogOpenJogTiltWithOpen(out _)(capability.onJogOpen);
             });
             if (capability.hasJogUp) this.RegisterCommand(EncodedStrings.Get(397377215), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397377190)].toSOLNOTECShadeTiltPositionJogUpJogTiltState(out handler)(capability.onJogUp);
+                return x[EncodedStrings.Get(397377190)].toSOLNOTECShadeTiltPositionJogUpJogTiltState(out _)(capability.onJogUp);
             });
             if (capability.hasOpen) this.RegisterCommand(EncodedStrings.Get(397402119), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397377134)].toSOLNOTECShadeTiltPositionOpenPositionLockOption(out handler)(capability.onOpen);
+                return x[EncodedStrings.Get(397377134)].toSOLNOTECShadeTiltPositionOpenPositionLockOption(out _)(capability.onOpen);
             });
             if (capability.hasSetPosition) this.RegisterCommand(EncodedStrings.Get(397376861), action => { }, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
-                var key = EncodedStrings.Get(397377163);
-               
-                return x[key].toSOLNOTECShadeTiltPositionSetPositionSetPositionOptions(out handler)(capability.onSetPosition);
+                return x[EncodedStrings.Get(397377163)].toSOLNOTECShadeTiltPositionSetPositionSetPositionOptions(out _)(capability.onSetPosition);
             });
             if (capability.hasSetTiltAmount) this.RegisterCommand(EncodedStrings.Get(397376881), action => { }, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
-                var key = EncodedStrings.Get(397377184);
-               
-                return x[key].toSOLNOTECShadeTiltPositionSetTiltAmountSetTiltOptions(out handler)(capability.onSetTiltAmount);
+                return x[EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionSetTiltAmountSetTiltOptions(out _)(capability.onSetTiltAmount);
             });
             if (capability.hasStop) this.RegisterCommand(EncodedStrings.Get(397402304), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
-               
-                return x[EncodedStrings.Get(397377123)].toSOLNOTECShadeTiltPositionStopPositionLock(out handler)(capability.onStop);
+                return x[EncodedStrings.Get(397377123)].toSOLNOTECShadeTiltPositionStopPositionLock(out _)(capability.onStop);
             });
             if (capability.hasTiltDown) this.RegisterCommand(EncodedStrings.Get(397376791), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionTiltDownSetTiltOptions(out handler)(capability.onTiltDown);
+                return x[EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionTiltDownSetTiltOptions(out _)(capability.onTiltDown);
             });
             if (capability.hasTiltUp) this.RegisterCommand(EncodedStrings.Get(397376822), null, x =>
             {
-                Action<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition> handler;
-                string key;
-               
-                return x[key = EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionTiltUpSetTiltOptions(out handler)(capability.onTiltUp);
+                return x[EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionTiltUpSetTiltOptions(out _)(capability.onTiltUp);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition capability)
