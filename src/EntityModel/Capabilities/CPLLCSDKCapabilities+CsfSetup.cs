@@ -16,7 +16,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECSpeakerProtection();
 
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397347780), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347780), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347780), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347780), null, (p) =>
             {
                 if (capability.onOff != null)
                 {
@@ -28,10 +28,9 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc0);
+            })));
 
-            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397347782), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347782), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347782), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347782), null, (p) =>
             {
                 if (capability.onOn != null)
                 {
@@ -43,8 +42,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc1);
+            })));
 
             Capabilities.Add(capability);
 
@@ -63,7 +61,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECSoftwareUpdate();
 
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397347870), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347870), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347870), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347870), null, (p) =>
             {
                 if (capability.onDisableAutoUpdate != null)
                 {
@@ -75,10 +73,9 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc0);
+            })));
 
-            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397347871), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347871), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347871), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347871), null, (p) =>
             {
                 if (capability.onEnableAutoUpdate != null)
                 {
@@ -90,8 +87,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc1);
+            })));
 
             Capabilities.Add(capability);
 
@@ -110,8 +106,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onStartIdentifying.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397347895), capability.startIdentifying);
-            Csfs.Add(csfc0);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347895), capability.startIdentifying));
 
             capability.stopIdentifying = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347898), null, (p) =>
                         {
@@ -122,8 +117,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onStopIdentifying.Invoke();
                             return null;
                         });
-            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397347896), capability.stopIdentifying);
-            Csfs.Add(csfc1);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347896), capability.stopIdentifying));
 
             Capabilities.Add(capability);
 
@@ -146,7 +140,7 @@ namespace SOLNOTEC.SDK.EntityModel
             ((DriverCsfState<bool>)csvs0.State).IsDynamic = true;
             Csfs.Add(csvs0);
 
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397347953), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347953), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347953), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347953), null, (p) =>
             {
                 if (capability.onDisableAutoAdjust != null)
                 {
@@ -158,10 +152,9 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc0);
+            })));
 
-            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397347955), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347955), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347955), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347955), null, (p) =>
             {
                 if (capability.onEnableAutoAdjust != null)
                 {
@@ -173,8 +166,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc1);
+            })));
 
             capability.trigger = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347956), null, (p) =>
                         {
@@ -185,8 +177,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onTrigger.Invoke();
                             return null;
                         });
-            var csfc2 = new DriverCsfCommand(EncodedStrings.Get(397347957), capability.trigger);
-            Csfs.Add(csfc2);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347957), capability.trigger));
 
             Capabilities.Add(capability);
 
@@ -206,8 +197,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onDrcOff.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397347960), drcOff);
-            Csfs.Add(csfc0);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347960), drcOff));
 
             var drcOn = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347963), null, (p) =>
                         {
@@ -218,8 +208,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onDrcOn.Invoke();
                             return null;
                         });
-            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397347961), drcOn);
-            Csfs.Add(csfc1);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347961), drcOn));
 
             var toggleDrc = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347964), null, (p) =>
                         {
@@ -230,8 +219,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onToggleDrc.Invoke();
                             return null;
                         });
-            var csfc2 = new DriverCsfCommand(EncodedStrings.Get(397347959), toggleDrc);
-            Csfs.Add(csfc2);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347959), toggleDrc));
 
             Capabilities.Add(capability);
 
@@ -259,8 +247,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onFreeze.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397347998), freeze);
-            Csfs.Add(csfc0);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347998), freeze));
 
             var hide = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348008), null, (p) =>
                         {
@@ -271,8 +258,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onHide.Invoke();
                             return null;
                         });
-            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348001), hide);
-            Csfs.Add(csfc1);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348001), hide));
 
             var takeSnapshot = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348012), null, (p) =>
                         {
@@ -283,8 +269,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onTakeSnapshot.Invoke();
                             return null;
                         });
-            var csfc2 = new DriverCsfCommand(EncodedStrings.Get(397348004), takeSnapshot);
-            Csfs.Add(csfc2);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348004), takeSnapshot));
 
             var toggleFreeze = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348007), null, (p) =>
                         {
@@ -295,8 +280,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onToggleFreeze.Invoke();
                             return null;
                         });
-            var csfc3 = new DriverCsfCommand(EncodedStrings.Get(397347999), toggleFreeze);
-            Csfs.Add(csfc3);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347999), toggleFreeze));
 
             var toggleHide = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348009), null, (p) =>
                         {
@@ -307,8 +291,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onToggleHide.Invoke();
                             return null;
                         });
-            var csfc4 = new DriverCsfCommand(EncodedStrings.Get(397348002), toggleHide);
-            Csfs.Add(csfc4);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348002), toggleHide));
 
             var unfreeze = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348010), null, (p) =>
                         {
@@ -319,8 +302,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onUnfreeze.Invoke();
                             return null;
                         });
-            var csfc5 = new DriverCsfCommand(EncodedStrings.Get(397348000), unfreeze);
-            Csfs.Add(csfc5);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348000), unfreeze));
 
             var unhide = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348011), null, (p) =>
                         {
@@ -331,8 +313,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onUnhide.Invoke();
                             return null;
                         });
-            var csfc6 = new DriverCsfCommand(EncodedStrings.Get(397348003), unhide);
-            Csfs.Add(csfc6);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348003), unhide));
 
             Capabilities.Add(capability);
 
@@ -387,8 +368,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onTiltDown.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348106), tiltDown);
-            Csfs.Add(csfc0);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348106), tiltDown));
 
             var tiltUp = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348109), null, (p) =>
                         {
@@ -399,8 +379,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onTiltUp.Invoke();
                             return null;
                         });
-            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348107), tiltUp);
-            Csfs.Add(csfc1);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348107), tiltUp));
 
             Capabilities.Add(capability);
 
@@ -410,7 +389,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioLimiter();
 
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348128), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348128), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348128), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348128), null, (p) =>
             {
                 if (capability.onDisable != null)
                 {
@@ -422,10 +401,9 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc0);
+            })));
 
-            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348129), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348129), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348129), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348129), null, (p) =>
             {
                 if (capability.onEnable != null)
                 {
@@ -437,8 +415,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc1);
+            })));
 
             Capabilities.Add(capability);
 
@@ -448,7 +425,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECCameraTrackingFraming();
 
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348151), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348151), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348151), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348151), null, (p) =>
             {
                 if (capability.onDisable != null)
                 {
@@ -460,10 +437,9 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc0);
+            })));
 
-            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348152), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348152), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348152), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348152), null, (p) =>
             {
                 if (capability.onEnable != null)
                 {
@@ -475,8 +451,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc1);
+            })));
 
             Capabilities.Add(capability);
 
@@ -513,10 +488,9 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onClearPingTargets.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348200), capability.clearPingTargets);
-            Csfs.Add(csfc0);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348200), capability.clearPingTargets));
 
-            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348201), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348201), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348201), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348201), null, (p) =>
             {
                 if (capability.onDisable != null)
                 {
@@ -528,10 +502,9 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc1);
+            })));
 
-            var csfc2 = new DriverCsfCommand(EncodedStrings.Get(397348202), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348202), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348202), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348202), null, (p) =>
             {
                 if (capability.onEnable != null)
                 {
@@ -543,8 +516,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc2);
+            })));
 
             Capabilities.Add(capability);
 
@@ -597,8 +569,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onControlOff.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348237), capability.onTurnOffControl);
-            Csfs.Add(csfc0);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348237), capability.onTurnOffControl));
 
             capability.onTurnOnControl = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348240), null, (p) =>
                         {
@@ -609,8 +580,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onControlOn.Invoke();
                             return null;
                         });
-            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348238), capability.onTurnOnControl);
-            Csfs.Add(csfc1);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348238), capability.onTurnOnControl));
 
             capability.onTurnOffLoudness = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348241), null, (p) =>
                         {
@@ -621,8 +591,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onLoudnessOff.Invoke();
                             return null;
                         });
-            var csfc2 = new DriverCsfCommand(EncodedStrings.Get(397348235), capability.onTurnOffLoudness);
-            Csfs.Add(csfc2);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348235), capability.onTurnOffLoudness));
 
             capability.onTurnOnLoudness = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348242), null, (p) =>
                         {
@@ -633,8 +602,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onLoudnessOn.Invoke();
                             return null;
                         });
-            var csfc3 = new DriverCsfCommand(EncodedStrings.Get(397348236), capability.onTurnOnLoudness);
-            Csfs.Add(csfc3);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348236), capability.onTurnOnLoudness));
 
             capability.onSetBassToDefaultLevel = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348243), null, (p) =>
                         {
@@ -645,8 +613,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onSetBassToDefault.Invoke();
                             return null;
                         });
-            var csfc4 = new DriverCsfCommand(EncodedStrings.Get(397348233), capability.onSetBassToDefaultLevel);
-            Csfs.Add(csfc4);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348233), capability.onSetBassToDefaultLevel));
 
             capability.onSetTrebleToDefaultLevel = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348244), null, (p) =>
                         {
@@ -657,8 +624,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onSetTrebleToDefault.Invoke();
                             return null;
                         });
-            var csfc5 = new DriverCsfCommand(EncodedStrings.Get(397348234), capability.onSetTrebleToDefaultLevel);
-            Csfs.Add(csfc5);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348234), capability.onSetTrebleToDefaultLevel));
 
             var toggleControl = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348245), null, (p) =>
                         {
@@ -669,8 +635,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onToggleControl.Invoke();
                             return null;
                         });
-            var csfc6 = new DriverCsfCommand(EncodedStrings.Get(397348245), toggleControl);
-            Csfs.Add(csfc6);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348245), toggleControl));
 
             var toggleLoudness = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348246), null, (p) =>
                         {
@@ -681,8 +646,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onToggleLoudness.Invoke();
                             return null;
                         });
-            var csfc7 = new DriverCsfCommand(EncodedStrings.Get(397348246), toggleLoudness);
-            Csfs.Add(csfc7);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348246), toggleLoudness));
 
             Capabilities.Add(capability);
 
@@ -701,8 +665,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onTrigger.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348257), capability.trigger);
-            Csfs.Add(csfc0);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348257), capability.trigger));
 
             Capabilities.Add(capability);
 
@@ -712,7 +675,7 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECCameraBrightness();
 
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348272), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348272), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348272), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348272), null, (p) =>
             {
                 if (capability.onDisableAutoAdjust != null)
                 {
@@ -724,10 +687,9 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc0);
+            })));
 
-            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348273), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348273), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348273), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348273), null, (p) =>
             {
                 if (capability.onEnableAutoAdjust != null)
                 {
@@ -739,8 +701,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc1);
+            })));
 
             Capabilities.Add(capability);
 
@@ -762,7 +723,7 @@ namespace SOLNOTEC.SDK.EntityModel
             var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECAudioOutputMonitoring();
 
 
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348297), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348297), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348297), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348297), null, (p) =>
             {
                 if (capability.onDisableLoadMonitoring != null)
                 {
@@ -774,10 +735,9 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc0);
+            })));
 
-            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348298), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348298), null, (p) =>
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348298), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348298), null, (p) =>
             {
                 if (capability.onEnableLoadMonitoring != null)
                 {
@@ -789,8 +749,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     SetDirty(capability);
                 }
                 return null;
-            }));
-            Csfs.Add(csfc1);
+            })));
 
             Capabilities.Add(capability);
 
@@ -846,8 +805,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onCancelSession.Invoke();
                             return null;
                         });
-            var csfc0 = new DriverCsfCommand(EncodedStrings.Get(397348336), capability.cancelSession);
-            Csfs.Add(csfc0);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348336), capability.cancelSession));
 
             capability.endSession = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348337), null, (p) =>
                         {
@@ -858,8 +816,7 @@ namespace SOLNOTEC.SDK.EntityModel
                             capability.onEndSession.Invoke();
                             return null;
                         });
-            var csfc1 = new DriverCsfCommand(EncodedStrings.Get(397348338), capability.endSession);
-            Csfs.Add(csfc1);
+            Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397348338), capability.endSession));
 
             Capabilities.Add(capability);
 
