@@ -7,7 +7,7 @@ namespace SOLNOTEC.SDK.EntityModel
 {
   public partial class CPLLCSDKCapabilities
   {
-    #region Csf features (SOLNOTECDriverEntityModel.cs)
+    #region Csf features (CPLLCSDKCapabilities+CsfSetup.cs)
 
     private CsfHandOff csfHandOff;
 

@@ -136,9 +136,9 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECImageFocus();
 
-            var csvs0 = new DriverCsfStateValue<bool>(EncodedStrings.Get(397347954), (Func<bool>)(() => capability.isAutoAdjustEnabled));
-            ((DriverCsfState<bool>)csvs0.State).IsDynamic = true;
-            Csfs.Add(csvs0);
+            var isAutoAdjustEnabledState = new DriverCsfStateValue<bool>(EncodedStrings.Get(397347954), (Func<bool>)(() => capability.isAutoAdjustEnabled));
+            ((DriverCsfState<bool>)isAutoAdjustEnabledState.State).IsDynamic = true;
+            Csfs.Add(isAutoAdjustEnabledState);
 
             Csfs.Add(new DriverCsfCommand(EncodedStrings.Get(397347953), ProcessCapabilityCommandWithParse(EncodedStrings.Get(397347953), null, (p) =>
             {
@@ -526,13 +526,13 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECMediaMenuButton();
 
-            var csvs0 = new DriverCsfStateValue<bool>(EncodedStrings.Get(397348215), (Func<bool>)(() => capability.isDisabled));
-            ((DriverCsfState<bool>)csvs0.State).IsDynamic = true;
-            Csfs.Add(csvs0);
+            var isDisabledState = new DriverCsfStateValue<bool>(EncodedStrings.Get(397348215), (Func<bool>)(() => capability.isDisabled));
+            ((DriverCsfState<bool>)isDisabledState.State).IsDynamic = true;
+            Csfs.Add(isDisabledState);
 
-            var csvs1 = new DriverCsfStateValue<bool>(EncodedStrings.Get(397348214), (Func<bool>)(() => capability.isActive));
-            ((DriverCsfState<bool>)csvs1.State).IsDynamic = true;
-            Csfs.Add(csvs1);
+            var isActiveState = new DriverCsfStateValue<bool>(EncodedStrings.Get(397348214), (Func<bool>)(() => capability.isActive));
+            ((DriverCsfState<bool>)isActiveState.State).IsDynamic = true;
+            Csfs.Add(isActiveState);
 
             Capabilities.Add(capability);
 
@@ -759,11 +759,11 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECImageZoom();
 
-            var extf0 = new DriverExtensionData<ushort>(EncodedStrings.Get(397348315));
-            extf0.GetStateValue = () => { return (ushort) capability.level; };
-            extf0.SetStateValue = (d) => { capability.level = d; SetDirty(capability); };
-            extf0.GetConstraints = () => { return new DriverConstraints(capability.levelMin, capability.levelMax, 1, 1); };
-            Capabilities.Add(extf0);
+            var levelData = new DriverExtensionData<ushort>(EncodedStrings.Get(397348315));
+            levelData.GetStateValue = () => { return (ushort) capability.level; };
+            levelData.SetStateValue = (d) => { capability.level = d; SetDirty(capability); };
+            levelData.GetConstraints = () => { return new DriverConstraints(capability.levelMin, capability.levelMax, 1, 1); };
+            Capabilities.Add(levelData);
 
 
             Capabilities.Add(capability);
@@ -792,9 +792,9 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.AV.SOLNOTECVoiceControl();
 
-            var csvs0 = new DriverCsfStateValue<bool>(EncodedStrings.Get(397348334), (Func<bool>)(() => capability.sessionInProgress));
-            ((DriverCsfState<bool>)csvs0.State).IsDynamic = true;
-            Csfs.Add(csvs0);
+            var sessionInProgressState = new DriverCsfStateValue<bool>(EncodedStrings.Get(397348334), (Func<bool>)(() => capability.sessionInProgress));
+            ((DriverCsfState<bool>)sessionInProgressState.State).IsDynamic = true;
+            Csfs.Add(sessionInProgressState);
 
             capability.cancelSession = ProcessCapabilityCommandWithParse(EncodedStrings.Get(397348335), null, (p) =>
                         {
@@ -826,11 +826,11 @@ namespace SOLNOTEC.SDK.EntityModel
         {
             var capability = new SOLNOTEC.BaseClass.EntityModel.SOLNOTECDeviceAutoPowerOff();
 
-            var cexts0 = new DriverExtensionData<float>(EncodedStrings.Get(397348348));
-            cexts0.GetStateValue = () => { return capability.idleTimeoutMinutes; };
-            cexts0.SetStateValue = (d) => { capability.idleTimeoutMinutes = d; SetDirty(capability); };
-            cexts0.GetConstraints = () => { return new DriverConstraints(capability.idleTimeoutMinutesMin, capability.idleTimeoutMinutesMax, 1, 1); };
-            Capabilities.Add(cexts0);
+            var idleTimeoutMinutesData = new DriverExtensionData<float>(EncodedStrings.Get(397348348));
+            idleTimeoutMinutesData.GetStateValue = () => { return capability.idleTimeoutMinutes; };
+            idleTimeoutMinutesData.SetStateValue = (d) => { capability.idleTimeoutMinutes = d; SetDirty(capability); };
+            idleTimeoutMinutesData.GetConstraints = () => { return new DriverConstraints(capability.idleTimeoutMinutesMin, capability.idleTimeoutMinutesMax, 1, 1); };
+            Capabilities.Add(idleTimeoutMinutesData);
 
             Capabilities.Add(capability);
 
