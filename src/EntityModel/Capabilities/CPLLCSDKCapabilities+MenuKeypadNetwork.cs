@@ -536,76 +536,76 @@ namespace SOLNOTEC.SDK.EntityModel
         private sealed class MediaStreamUpdateScope
         {
             public SOLNOTEC.BaseClass.EntityModel.SOLNOTECMediaStream Feature;
-            public object SetDecodingLocation(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetDecodingLocation, SOLNOTECAction.getString(b, "decoderId"), SOLNOTECAction.getString(b, "location"));
-            public object SetEncoderName(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetEncoderName, SOLNOTECAction.getString(b, "encoderId"), SOLNOTECAction.getString(b, "name"));
-            public object SetEncodingLocation(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetEncodingLocation, SOLNOTECAction.getString(b, "encoderId"), SOLNOTECAction.getString(b, "location"));
-            public object StartDecoding(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onStartDecoding, SOLNOTECAction.getString(b, "decoderId"));
-            public object StartEncoding(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onStartEncoding, SOLNOTECAction.getString(b, "encoderId"));
-            public object StopDecoding(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onStopDecoding, SOLNOTECAction.getString(b, "decoderId"));
-            public object StopEncoding(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onStopEncoding, SOLNOTECAction.getString(b, "encoderId"));
+            public object SetDecodingLocation(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onSetDecodingLocation, SOLNOTECAction.getString(args, "decoderId"), SOLNOTECAction.getString(args, "location"));
+            public object SetEncoderName(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onSetEncoderName, SOLNOTECAction.getString(args, "encoderId"), SOLNOTECAction.getString(args, "name"));
+            public object SetEncodingLocation(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onSetEncodingLocation, SOLNOTECAction.getString(args, "encoderId"), SOLNOTECAction.getString(args, "location"));
+            public object StartDecoding(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onStartDecoding, SOLNOTECAction.getString(args, "decoderId"));
+            public object StartEncoding(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onStartEncoding, SOLNOTECAction.getString(args, "encoderId"));
+            public object StopDecoding(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onStopDecoding, SOLNOTECAction.getString(args, "decoderId"));
+            public object StopEncoding(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onStopEncoding, SOLNOTECAction.getString(args, "encoderId"));
         }
 
         private sealed class MenuButtonUpdateScope
         {
             public SOLNOTEC.BaseClass.EntityModel.SOLNOTECMenuButton Feature;
-            public object Back(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onBack);
-            public object Clear(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onClear);
-            public object Down(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onDown);
-            public object Exit(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onExit);
-            public object Home(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onHome);
-            public object Info(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onInfo);
-            public object Left(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onLeft);
-            public object Menu(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onMenu);
-            public object Options(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onOptions);
-            public object PageDown(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onPageDown);
-            public object PageUp(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onPageUp);
-            public object PopupMenu(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onPopupMenu);
-            public object Right(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onRight);
-            public object Search(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSearch);
-            public object Select(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSelect);
-            public object Settings(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSettings);
-            public object TopMenu(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onTopMenu);
-            public object Up(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onUp);
+            public object Back(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onBack);
+            public object Clear(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onClear);
+            public object Down(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onDown);
+            public object Exit(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onExit);
+            public object Home(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onHome);
+            public object Info(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onInfo);
+            public object Left(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onLeft);
+            public object Menu(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onMenu);
+            public object Options(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onOptions);
+            public object PageDown(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onPageDown);
+            public object PageUp(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onPageUp);
+            public object PopupMenu(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onPopupMenu);
+            public object Right(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onRight);
+            public object Search(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onSearch);
+            public object Select(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onSelect);
+            public object Settings(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onSettings);
+            public object TopMenu(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onTopMenu);
+            public object Up(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onUp);
         }
 
         private sealed class NumericKeypadUpdateScope
         {
             public SOLNOTEC.BaseClass.EntityModel.SOLNOTECNumericKeypad Feature;
-            public object Asterisk(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onAsterisk);
-            public object Backspace(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onBackspace);
-            public object Clear(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onNumberClear);
-            public object Comma(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onComma);
-            public object Enter(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onNumberEnter);
-            public object Hyphen(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onNumberDash);
-            public object Number(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onNumber, getType<long>(b, "number"));
-            public object Period(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onNumberPeriod);
-            public object Pound(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onPound);
+            public object Asterisk(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onAsterisk);
+            public object Backspace(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onBackspace);
+            public object Clear(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onNumberClear);
+            public object Comma(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onComma);
+            public object Enter(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onNumberEnter);
+            public object Hyphen(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onNumberDash);
+            public object Number(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onNumber, getType<long>(args, "number"));
+            public object Period(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onNumberPeriod);
+            public object Pound(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onPound);
         }
 
         private sealed class LightDimmerUpdateScope
         {
             public SOLNOTEC.BaseClass.EntityModel.SOLNOTECLightDimmerConfiguration Feature;
             public CPLLCSDKCapabilities Owner;
-            public object SetMaximumLevel(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetMaximumLevel, System.Convert.ToDouble(Owner.CheckNumberValue(b["maxLevel"], "setMaximumLevel")));
-            public object SetMinimumLevel(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetMinimumLevel, System.Convert.ToDouble(Owner.CheckNumberValue(b["minLevel"], "setMinimumLevel")));
-            public object SetRaiseLowerTime(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetRaiseLowerTime, System.Convert.ToInt64(Owner.CheckNumberValue(b["raiseLowerTime"], "setRaiseLowerTime")));
+            public object SetMaximumLevel(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onSetMaximumLevel, System.Convert.ToDouble(Owner.CheckNumberValue(args["maxLevel"], "setMaximumLevel")));
+            public object SetMinimumLevel(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onSetMinimumLevel, System.Convert.ToDouble(Owner.CheckNumberValue(args["minLevel"], "setMinimumLevel")));
+            public object SetRaiseLowerTime(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onSetRaiseLowerTime, System.Convert.ToInt64(Owner.CheckNumberValue(args["raiseLowerTime"], "setRaiseLowerTime")));
         }
 
         private sealed class NetworkPortUpdateScope
         {
             public SOLNOTEC.BaseClass.EntityModel.SOLNOTECNetworkPort Feature;
             public CPLLCSDKCapabilities Owner;
-            public object Disable(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onDisable);
-            public object Enable(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onEnable);
+            public object Disable(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onDisable);
+            public object Enable(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onEnable);
         }
 
         private sealed class OccupancySensorUpdateScope
         {
             public SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfiguration Feature;
             public CPLLCSDKCapabilities Owner;
-            public object SetIndicatorOperation(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetIndicatorOperation, getType<SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfigurationIndicatorOperation>(b, "indicatorOperation"));
-            public object SetProgrammaticTimeout(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetProgrammaticTimeout, System.Convert.ToInt64(Owner.CheckNumberValue(b["sensorActiveTimeout"], "sensorActiveTimeout")));
-            public object SetTimeoutType(IDictionary<string, DriverEntityValue> b) => RunFeatureCallback(Feature.onSetTimeoutType, getType<SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfigurationTimeoutType>(b, "type"));
+            public object SetIndicatorOperation(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onSetIndicatorOperation, getType<SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfigurationIndicatorOperation>(args, "indicatorOperation"));
+            public object SetProgrammaticTimeout(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onSetProgrammaticTimeout, System.Convert.ToInt64(Owner.CheckNumberValue(args["sensorActiveTimeout"], "sensorActiveTimeout")));
+            public object SetTimeoutType(IDictionary<string, DriverEntityValue> args) => RunFeatureCallback(Feature.onSetTimeoutType, getType<SOLNOTEC.BaseClass.EntityModel.SOLNOTECOccupancySensorConfigurationTimeoutType>(args, "type"));
         }
     }
 }

@@ -11,7 +11,7 @@ namespace SOLNOTEC.SDK.EntityModel
   {
     private sealed partial class MediaSignalUpdateScope
     {
-      internal object EnableIsAudioActive(IDictionary<string, DriverEntityValue> parameters)
+      internal object EnableIsAudioActive(IDictionary<string, DriverEntityValue> args)
       {
         if (Feature.onEnableIsAudioActive == null)
         {
@@ -23,7 +23,7 @@ namespace SOLNOTEC.SDK.EntityModel
         return null;
       }
 
-      internal object EnableIsAudioClipping(IDictionary<string, DriverEntityValue> parameters)
+      internal object EnableIsAudioClipping(IDictionary<string, DriverEntityValue> args)
       {
         if (Feature.onEnableIsAudioClipping == null)
         {

@@ -1065,15 +1065,15 @@ namespace SOLNOTEC.SDK.EntityModel
 
       // the only reason this cast is issued from the capability, is to avoid make the extension
       // public API include the potentially unnecessary external knowledge of concrete objects
-      CPLLCSDKExtensionBase please = capabilityOwner.Entity as CPLLCSDKExtensionBase;
-      if (please == null)
+      CPLLCSDKExtensionBase extension = capabilityOwner.Entity as CPLLCSDKExtensionBase;
+      if (extension == null)
       {
         onException?.Invoke(SOLNOTECEntityConvert.Tag + Name + ": Construct SDK child " + child.ID, new InvalidOperationException("Owner is invalid."));
         return null;
       }
 
       // construct a pooled version of the child implementation
-      return new CPLLCSDKDeviceChild(please, child, getSDKDeviceKey(child))
+      return new CPLLCSDKDeviceChild(extension, child, getSDKDeviceKey(child))
       {
         onConsole = consoleHandler,
         onChildException = onException
