@@ -157,7 +157,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasLevel)
             {
-                RegisterProperty<double>(nameof(entity.level), null, nameof(entity.levelRange), null, null, null, CreateRange(new double?(0d), 1d));
+                RegisterProperty<double>(nameof(entity.level), null, nameof(entity.levelRange), null, null, null, CreateRange(0d, 1d));
             }
             if (entity.hasCloser)
             {
@@ -246,11 +246,11 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasFieldOfView)
             {
-                RegisterProperty<double>(nameof(entity.fieldOfView), nameof(entity.fieldOfViewRange), null, null, "dc0", null, CreateRange(new double?(0d), null));
+                RegisterProperty<double>(nameof(entity.fieldOfView), nameof(entity.fieldOfViewRange), null, null, "dc0", null, CreateRange(0d, null));
             }
             if (entity.hasLevel)
             {
-                RegisterProperty<double>(nameof(entity.level), nameof(entity.levelRange), null, null, null, null, CreateRange(new double?(0d), null));
+                RegisterProperty<double>(nameof(entity.level), nameof(entity.levelRange), null, null, null, null, CreateRange(0d, null));
             }
             if (entity.hasMode)
             {

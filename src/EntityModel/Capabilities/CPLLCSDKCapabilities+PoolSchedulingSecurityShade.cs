@@ -92,35 +92,27 @@ namespace SOLNOTEC.SDK.EntityModel
             void onDelegateCheckIntoMeetingCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateCheckIntoMeetingParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
                 var argMeetingId = (string)(parameters["meetingId"].Value);
-                eventParameters = new Dictionary<string, object>() { { "meetingId", argMeetingId } };
-                return eventParameters;
+                return new Dictionary<string, object>() { { "meetingId", argMeetingId } };
             }
             void onDelegateEndMeetingCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateEndMeetingParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
                 var argMeetingId = (string)(parameters["meetingId"].Value);
-                eventParameters = new Dictionary<string, object>() { { "meetingId", argMeetingId } };
-                return eventParameters;
+                return new Dictionary<string, object>() { { "meetingId", argMeetingId } };
             }
             void onDelegateExtendMeetingCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateExtendMeetingParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
                 var argMeetingId = (string)(parameters["meetingId"].Value);
                 var argMinutes = (long)(parameters["minutes"].Value);
-                eventParameters = new Dictionary<string, object>() { { "meetingId", argMeetingId }, { "minutes", argMinutes } };
-                return eventParameters;
+                return new Dictionary<string, object>() { { "meetingId", argMeetingId }, { "minutes", argMinutes } };
             }
             void onDelegateReserveNowCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateReserveNowParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
                 var argMinutes = (long)(parameters["minutes"].Value);
-                eventParameters = new Dictionary<string, object>() { { "minutes", argMinutes } };
-                return eventParameters;
+                return new Dictionary<string, object>() { { "minutes", argMinutes } };
             }
         }
 
@@ -137,7 +129,7 @@ namespace SOLNOTEC.SDK.EntityModel
         private void HandleRequestCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECSecuritySystem securitySystem)
         {
             onConsole?.Invoke(string.Concat("Adding '", Name, "' Security System Parent Capabilities"));
-            if (securitySystem.hasSetCustomArmingMode) { AddVirtualCapabilities(BaseClass.EntityModel.SOLNOTECSecuritySystem.KEY_PROPERTY_CUSTOMARMINGOPERATIONS, securitySystem.customArmingOperations); };
+            if (securitySystem.hasSetCustomArmingMode) { AddVirtualCapabilities(BaseClass.EntityModel.SOLNOTECSecuritySystem.KEY_PROPERTY_CUSTOMARMINGOPERATIONS, securitySystem.customArmingOperations); }
             if (securitySystem.hasArmingMode)
             {
                 AddCapability<BaseClass.EntityModel.SOLNOTECSecuritySystemArmingMode>(BaseClass.EntityModel.SOLNOTECSecuritySystem.KEY_PROPERTY_ARMINGMODE);
@@ -208,27 +200,21 @@ namespace SOLNOTEC.SDK.EntityModel
             void onDelegateSetArmingModeCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateSetArmingModeParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
                 var argArmingMode = (BaseClass.EntityModel.SOLNOTECSecuritySystemArmingMode)Convert.ToInt32((int)parameters["armingMode"].Value, System.Globalization.CultureInfo.InvariantCulture);
-                eventParameters = new Dictionary<string, object>() { { "armingMode", argArmingMode } };
-                return eventParameters;
+                return new Dictionary<string, object>() { { "armingMode", argArmingMode } };
             }
             void onDelegateSetCustomArmingModeCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateSetCustomArmingModeParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
                 var argOperation = (string)(parameters["operation"].Value);
                 var argMode = (string)(parameters["mode"].Value);
-                eventParameters = new Dictionary<string, object>() { { "operation", argOperation }, { "mode", argMode } };
-                return eventParameters;
+                return new Dictionary<string, object>() { { "operation", argOperation }, { "mode", argMode } };
             }
             void onDelegateTriggerFunctionButtonCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateTriggerFunctionButtonParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
                 var argLabel = (string)(parameters["label"].Value);
-                eventParameters = new Dictionary<string, object>() { { "label", argLabel } };
-                return eventParameters;
+                return new Dictionary<string, object>() { { "label", argLabel } };
             }
         }
 
@@ -346,19 +332,15 @@ namespace SOLNOTEC.SDK.EntityModel
             void onDelegateSetArmingModeCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateSetArmingModeParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
                 var argArmingMode = (BaseClass.EntityModel.SOLNOTECSecuritySystemArmingMode)Convert.ToInt32((int)parameters["armingMode"].Value, System.Globalization.CultureInfo.InvariantCulture);
-                eventParameters = new Dictionary<string, object>() { { "armingMode", argArmingMode } };
-                return eventParameters;
+                return new Dictionary<string, object>() { { "armingMode", argArmingMode } };
             }
             void onDelegateSetCustomArmingModeCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateSetCustomArmingModeParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
                 var argOperation = (string)(parameters["operation"].Value);
                 var argMode = (string)(parameters["mode"].Value);
-                eventParameters = new Dictionary<string, object>() { { "operation", argOperation }, { "mode", argMode } };
-                return eventParameters;
+                return new Dictionary<string, object>() { { "operation", argOperation }, { "mode", argMode } };
             }
         }
 
@@ -402,16 +384,12 @@ namespace SOLNOTEC.SDK.EntityModel
             void onDelegateBypassCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateBypassParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
-                eventParameters = new Dictionary<string, object>();
-                return eventParameters;
+                return new Dictionary<string, object>();
             }
             void onDelegateUnbypassCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateUnbypassParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
-                eventParameters = new Dictionary<string, object>();
-                return eventParameters;
+                return new Dictionary<string, object>();
             }
         }
 
@@ -488,34 +466,26 @@ namespace SOLNOTEC.SDK.EntityModel
             void onDelegateSetJogTimeCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateSetJogTimeParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
                 var argValue = (long)(parameters["value"].Value);
-                eventParameters = new Dictionary<string, object>() { { "value", argValue } };
-                return eventParameters;
+                return new Dictionary<string, object>() { { "value", argValue } };
             }
             void onDelegateSetLockoutTimeCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateSetLockoutTimeParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
                 var argValue = (long)(parameters["value"].Value);
-                eventParameters = new Dictionary<string, object>() { { "value", argValue } };
-                return eventParameters;
+                return new Dictionary<string, object>() { { "value", argValue } };
             }
             void onDelegateSetMaximumMovementTimeCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateSetMaximumMovementTimeParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
                 var argValue = (long)(parameters["value"].Value);
-                eventParameters = new Dictionary<string, object>() { { "value", argValue } };
-                return eventParameters;
+                return new Dictionary<string, object>() { { "value", argValue } };
             }
             void onDelegateSetRemoteSwitchTypeCallback(SOLNOTECAction action){ /* Simpl does not support native Actions calls */ }
             Dictionary<string, object> onDelegateSetRemoteSwitchTypeParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
                 var argValue = (BaseClass.EntityModel.SOLNOTECShadeAdvancedMotorControlsRemoteSwitchMode)Convert.ToInt32((int)parameters["value"].Value, System.Globalization.CultureInfo.InvariantCulture);
-                eventParameters = new Dictionary<string, object>() { { "value", argValue } };
-                return eventParameters;
+                return new Dictionary<string, object>() { { "value", argValue } };
             }
         }
 
@@ -674,9 +644,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             Dictionary<string, object> onDelegateFindLimitsParameters(IDictionary<string, Crestron.DeviceDrivers.EntityModel.Data.DriverEntityValue> parameters)
             {
-                var eventParameters = default(Dictionary<string, object>);
-                eventParameters = new Dictionary<string, object>();
-                return eventParameters;
+                return new Dictionary<string, object>();
             }
         }
 
