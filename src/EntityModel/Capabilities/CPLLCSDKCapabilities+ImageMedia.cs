@@ -13,119 +13,119 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECImageConfiguration));
             if (entity.hasAspectMode)
             {
-                SetValue<string>(nameof(entity.aspectMode), entity.aspectMode);
+                real_update<string>(nameof(entity.aspectMode), entity.aspectMode);
             }
             if (entity.hasBlueLevel)
             {
-                SetValue<double>(nameof(entity.blueLevel), entity.blueLevel);
+                real_update<double>(nameof(entity.blueLevel), entity.blueLevel);
             }
             if (entity.hasBrightness)
             {
-                SetValue<double>(nameof(entity.brightness), entity.brightness);
+                real_update<double>(nameof(entity.brightness), entity.brightness);
             }
             if (entity.hasBrightness || entity.hasSetBrightness)
             {
-                SetRange(nameof(entity.brightnessRange), entity.brightnessRange);
+                real_updateRelativeRange(nameof(entity.brightnessRange), entity.brightnessRange);
             }
             if (entity.hasColorMode)
             {
-                SetValue<string>(nameof(entity.colorMode), entity.colorMode);
+                real_update<string>(nameof(entity.colorMode), entity.colorMode);
             }
             if (entity.hasColorTemperature)
             {
-                SetValue<long>(nameof(entity.colorTemperature), entity.colorTemperature);
+                real_update<long>(nameof(entity.colorTemperature), entity.colorTemperature);
             }
             if (entity.hasColorTemperature || entity.hasSetColorTemperature)
             {
-                SetValue(nameof(entity.colorTemperatureRange), entity.colorTemperatureRange);
+                real_updateRange(nameof(entity.colorTemperatureRange), entity.colorTemperatureRange);
             }
             if (entity.hasContrast)
             {
-                SetValue<double>(nameof(entity.contrast), entity.contrast);
+                real_update<double>(nameof(entity.contrast), entity.contrast);
             }
             if (entity.hasContrast || entity.hasSetContrast)
             {
-                SetRange(nameof(entity.contrastRange), entity.contrastRange);
+                real_updateRelativeRange(nameof(entity.contrastRange), entity.contrastRange);
             }
             if (entity.hasGammaMode)
             {
-                SetValue<string>(nameof(entity.gammaMode), entity.gammaMode);
+                real_update<string>(nameof(entity.gammaMode), entity.gammaMode);
             }
             if (entity.hasGreenLevel)
             {
-                SetValue<double>(nameof(entity.greenLevel), entity.greenLevel);
+                real_update<double>(nameof(entity.greenLevel), entity.greenLevel);
             }
             if (entity.hasIsAutoWhiteBalanceEnabled)
             {
-                SetValue<bool>(nameof(entity.isAutoWhiteBalanceEnabled), entity.isAutoWhiteBalanceEnabled);
+                real_update<bool>(nameof(entity.isAutoWhiteBalanceEnabled), entity.isAutoWhiteBalanceEnabled);
             }
             if (entity.hasNoiseReductionLevel)
             {
-                SetValue<double>(nameof(entity.noiseReductionLevel), entity.noiseReductionLevel);
+                real_update<double>(nameof(entity.noiseReductionLevel), entity.noiseReductionLevel);
             }
             if (entity.hasNoiseReductionLevel || entity.hasSetNoiseReductionLevel)
             {
-                SetRange(nameof(entity.noiseReductionLevelRange), entity.noiseReductionLevelRange);
+                real_updateRelativeRange(nameof(entity.noiseReductionLevelRange), entity.noiseReductionLevelRange);
             }
             if (entity.hasRedLevel)
             {
-                SetValue<double>(nameof(entity.redLevel), entity.redLevel);
+                real_update<double>(nameof(entity.redLevel), entity.redLevel);
             }
             if (entity.hasRelativeColorTemperature)
             {
-                SetValue<double>(nameof(entity.relativeColorTemperature), entity.relativeColorTemperature);
+                real_update<double>(nameof(entity.relativeColorTemperature), entity.relativeColorTemperature);
             }
             if (entity.hasRelativeColorTemperature || entity.hasSetRelativeColorTemperature)
             {
-                SetRange(nameof(entity.relativeColorTemperatureRange), entity.relativeColorTemperatureRange);
+                real_updateRelativeRange(nameof(entity.relativeColorTemperatureRange), entity.relativeColorTemperatureRange);
             }
             if (entity.hasRelativeTint)
             {
-                SetValue<double>(nameof(entity.relativeTint), entity.relativeTint);
+                real_update<double>(nameof(entity.relativeTint), entity.relativeTint);
             }
             if (entity.hasRelativeTint || entity.hasSetRelativeTint)
             {
-                SetRange(nameof(entity.relativeTintRange), entity.relativeTintRange);
+                real_updateRelativeRange(nameof(entity.relativeTintRange), entity.relativeTintRange);
             }
             if (entity.hasBlueLevel || entity.hasGreenLevel || entity.hasRedLevel || entity.hasSetBlueLevel || entity.hasSetGreenLevel || entity.hasSetRedLevel)
             {
-                SetRange(nameof(entity.rgbLevelRange), entity.rgbLevelRange);
+                real_updateRelativeRange(nameof(entity.rgbLevelRange), entity.rgbLevelRange);
             }
             if (entity.hasSaturation)
             {
-                SetValue<double>(nameof(entity.saturation), entity.saturation);
+                real_update<double>(nameof(entity.saturation), entity.saturation);
             }
             if (entity.hasSaturation || entity.hasSetSaturation)
             {
-                SetRange(nameof(entity.saturationRange), entity.saturationRange);
+                real_updateRelativeRange(nameof(entity.saturationRange), entity.saturationRange);
             }
             if (entity.hasSharpness)
             {
-                SetValue<double>(nameof(entity.sharpness), entity.sharpness);
+                real_update<double>(nameof(entity.sharpness), entity.sharpness);
             }
             if (entity.hasSharpness || entity.hasSetSharpness)
             {
-                SetRange(nameof(entity.sharpnessRange), entity.sharpnessRange);
+                real_updateRelativeRange(nameof(entity.sharpnessRange), entity.sharpnessRange);
             }
             if (entity.hasAspectMode || entity.hasSetAspectMode)
             {
-                Publish(nameof(entity.supportedAspectModes), entity.supportedAspectModes);
+                real_updateAvailableValues(nameof(entity.supportedAspectModes), entity.supportedAspectModes);
             }
             if (entity.hasColorMode || entity.hasSetColorMode)
             {
-                Publish(nameof(entity.supportedColorModes), entity.supportedColorModes);
+                real_updateAvailableValues(nameof(entity.supportedColorModes), entity.supportedColorModes);
             }
             if (entity.hasGammaMode || entity.hasSetGammaMode)
             {
-                Publish(nameof(entity.supportedGammaModes), entity.supportedGammaModes);
+                real_updateAvailableValues(nameof(entity.supportedGammaModes), entity.supportedGammaModes);
             }
             if (entity.hasWhiteBalanceMode || entity.hasSetWhiteBalanceMode)
             {
-                Publish(nameof(entity.supportedWhiteBalanceModes), entity.supportedWhiteBalanceModes);
+                real_updateAvailableValues(nameof(entity.supportedWhiteBalanceModes), entity.supportedWhiteBalanceModes);
             }
             if (entity.hasWhiteBalanceMode)
             {
-                SetValue<string>(nameof(entity.whiteBalanceMode), entity.whiteBalanceMode);
+                real_update<string>(nameof(entity.whiteBalanceMode), entity.whiteBalanceMode);
             }
         }
         private void HandleRequestCapability(SOLNOTECImageFocus entity)
@@ -137,7 +137,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasLevel || entity.hasSetLevel)
             {
-                Publish(nameof(entity.levelRange), entity.levelRange);
+                allocateRelativeProperty(nameof(entity.levelRange), entity.levelRange);
             }
             if (entity.hasAutoFocusMode || entity.hasSetAutoFocusMode)
             {
@@ -157,44 +157,44 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasLevel)
             {
-                RegisterProperty<double>(nameof(entity.level), null, nameof(entity.levelRange), null, null, null, CreateRange(new double?(0d), 1d));
+                RegisterProperty<double>(nameof(entity.level), null, nameof(entity.levelRange), null, null, null, CreateRange(0d, 1d));
             }
             if (entity.hasCloser)
             {
-                void onCloser(SOLNOTECAction im) => im.AddParameter<bool>("bump");
-                RegisterAction("closer", onCloser, (ActionIndex me) => entity.IncreaseFocus(me["bump"].BoolValue));
+                void onCloser(SOLNOTECAction action) => action.AddParameter<bool>("bump");
+                RegisterAction("closer", onCloser, (ActionIndex args) => entity.IncreaseFocus(args["bump"].BoolValue));
             }
             if (entity.hasDisableAutoAdjust)
             {
-                RegisterAction("disableAutoAdjust", null, (ActionIndex me) => entity.DisableFocusAutoAdjust());
+                RegisterAction("disableAutoAdjust", null, (ActionIndex args) => entity.DisableFocusAutoAdjust());
             }
             if (entity.hasEnableAutoAdjust)
             {
-                RegisterAction("enableAutoAdjust", null, (ActionIndex me) => entity.EnableFocusAutoAdjust());
+                RegisterAction("enableAutoAdjust", null, (ActionIndex args) => entity.EnableFocusAutoAdjust());
             }
             if (entity.hasFarther)
             {
-                void onFarther(SOLNOTECAction im) => im.AddParameter<bool>("bump");
-                RegisterAction("farther", onFarther, (ActionIndex me) => entity.DecreaseFocus(me["bump"].BoolValue));
+                void onFarther(SOLNOTECAction action) => action.AddParameter<bool>("bump");
+                RegisterAction("farther", onFarther, (ActionIndex args) => entity.DecreaseFocus(args["bump"].BoolValue));
             }
             if (entity.hasSetAutoFocusMode)
             {
-                void onAutoFocusMode(SOLNOTECAction im) => im.AddParameter<ushort>("mode");
-                RegisterAction("setAutoFocusMode", onAutoFocusMode, (ActionIndex me) => entity.SetFocusAutoMode((uint)me["mode"].UShortValue));
+                void onAutoFocusMode(SOLNOTECAction action) => action.AddParameter<ushort>("mode");
+                RegisterAction("setAutoFocusMode", onAutoFocusMode, (ActionIndex args) => entity.SetFocusAutoMode((uint)args["mode"].UShortValue));
             }
             if (entity.hasSetAutoFocusSensitivity)
             {
-                void onAutoFocusSensitivity(SOLNOTECAction im) => im.AddParameter<ushort>("sensitivity");
-                RegisterAction("setAutoFocusSensitivity", onAutoFocusSensitivity, (ActionIndex me) => entity.SetFocusAutoSensitivity((uint)me["sensitivity"].UShortValue));
+                void onAutoFocusSensitivity(SOLNOTECAction action) => action.AddParameter<ushort>("sensitivity");
+                RegisterAction("setAutoFocusSensitivity", onAutoFocusSensitivity, (ActionIndex args) => entity.SetFocusAutoSensitivity((uint)args["sensitivity"].UShortValue));
             }
             if (entity.hasSetLevel)
             {
-                void onLevel(SOLNOTECAction im) => im.AddParameter<decimal>("level");
-                RegisterAction("setLevel", onLevel, (ActionIndex me) => entity.SetFocusLevel(me["level"].DecimalValue));
+                void onLevel(SOLNOTECAction action) => action.AddParameter<decimal>("level");
+                RegisterAction("setLevel", onLevel, (ActionIndex args) => entity.SetFocusLevel(args["level"].DecimalValue));
             }
             if (entity.hasTrigger)
             {
-                RegisterAction("trigger", null, (ActionIndex me) => entity.TriggerFocus());
+                RegisterAction("trigger", null, (ActionIndex args) => entity.TriggerFocus());
             }
         }
         private void HandleResponseCapability(SOLNOTECImageFocus entity)
@@ -202,31 +202,31 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECImageFocus));
             if (entity.hasAutoFocusMode)
             {
-                SetValue<string>(nameof(entity.autoFocusMode), entity.autoFocusMode);
+                real_update<string>(nameof(entity.autoFocusMode), entity.autoFocusMode);
             }
             if (entity.hasAutoFocusSensitivity)
             {
-                SetValue<long>(nameof(entity.autoFocusSensitivity), entity.autoFocusSensitivity);
+                real_update<long>(nameof(entity.autoFocusSensitivity), entity.autoFocusSensitivity);
             }
             if (entity.hasAutoFocusSensitivity || entity.hasSetAutoFocusSensitivity)
             {
-                SetValue(nameof(entity.autoFocusSensitivityRange), entity.autoFocusSensitivityRange);
+                real_updateRange(nameof(entity.autoFocusSensitivityRange), entity.autoFocusSensitivityRange);
             }
             if (entity.hasIsAutoAdjustEnabled)
             {
-                SetValue<bool>(nameof(entity.isAutoAdjustEnabled), entity.isAutoAdjustEnabled);
+                real_update<bool>(nameof(entity.isAutoAdjustEnabled), entity.isAutoAdjustEnabled);
             }
             if (entity.hasLevel)
             {
-                SetValue<double>(nameof(entity.level), entity.level);
+                real_update<double>(nameof(entity.level), entity.level);
             }
             if (entity.hasLevel || entity.hasSetLevel)
             {
-                SetRange(nameof(entity.levelRange), entity.levelRange);
+                real_updateRelativeRange(nameof(entity.levelRange), entity.levelRange);
             }
             if (entity.hasAutoFocusMode || entity.hasSetAutoFocusMode)
             {
-                Publish(nameof(entity.supportedAutoFocusModes), entity.supportedAutoFocusModes);
+                real_updateAvailableValues(nameof(entity.supportedAutoFocusModes), entity.supportedAutoFocusModes);
             }
         }
         private void HandleRequestCapability(SOLNOTECImageZoom entity)
@@ -242,15 +242,15 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasIn || entity.hasOut || entity.hasSetFieldOfView || entity.hasSetLevel)
             {
-                Publish(nameof(entity.speedRange), entity.speedRange);
+                allocateRelativeProperty(nameof(entity.speedRange), entity.speedRange);
             }
             if (entity.hasFieldOfView)
             {
-                RegisterProperty<double>(nameof(entity.fieldOfView), nameof(entity.fieldOfViewRange), null, null, "dc0", null, CreateRange(new double?(0d), null));
+                RegisterProperty<double>(nameof(entity.fieldOfView), nameof(entity.fieldOfViewRange), null, null, "dc0", null, CreateRange(0d, null));
             }
             if (entity.hasLevel)
             {
-                RegisterProperty<double>(nameof(entity.level), nameof(entity.levelRange), null, null, null, null, CreateRange(new double?(0d), null));
+                RegisterProperty<double>(nameof(entity.level), nameof(entity.levelRange), null, null, null, null, CreateRange(0d, null));
             }
             if (entity.hasMode)
             {
@@ -262,28 +262,28 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasIn)
             {
-                void onIn(SOLNOTECAction im) => im.AddParameter<bool>("bump");
-                RegisterAction("in", onIn, (ActionIndex me) => entity.ZoomIn(me["bump"].BoolValue));
+                void onIn(SOLNOTECAction action) => action.AddParameter<bool>("bump");
+                RegisterAction("in", onIn, (ActionIndex args) => entity.ZoomIn(args["bump"].BoolValue));
             }
             if (entity.hasOut)
             {
-                void onOut(SOLNOTECAction im) => im.AddParameter<bool>("bump");
-                RegisterAction("out", onOut, (ActionIndex me) => entity.ZoomOut(me["bump"].BoolValue));
+                void onOut(SOLNOTECAction action) => action.AddParameter<bool>("bump");
+                RegisterAction("out", onOut, (ActionIndex args) => entity.ZoomOut(args["bump"].BoolValue));
             }
             if (entity.hasSetFieldOfView)
             {
-                void onFieldOfView(SOLNOTECAction im) => im.AddParameter<decimal>("fieldOfView");
-                RegisterAction("setFieldOfView", onFieldOfView, (ActionIndex me) => entity.SetFieldOfView(me["fieldOfView"].DecimalValue));
+                void onFieldOfView(SOLNOTECAction action) => action.AddParameter<decimal>("fieldOfView");
+                RegisterAction("setFieldOfView", onFieldOfView, (ActionIndex args) => entity.SetFieldOfView(args["fieldOfView"].DecimalValue));
             }
             if (entity.hasSetLevel)
             {
-                void onLevel(SOLNOTECAction im) => im.AddParameter<decimal>("level");
-                RegisterAction("setLevel", onLevel, (ActionIndex me) => entity.SetZoomLevel(me["level"].DecimalValue));
+                void onLevel(SOLNOTECAction action) => action.AddParameter<decimal>("level");
+                RegisterAction("setLevel", onLevel, (ActionIndex args) => entity.SetZoomLevel(args["level"].DecimalValue));
             }
             if (entity.hasSetMode)
             {
-                void onMode(SOLNOTECAction im) => im.AddParameter<SOLNOTECImageZoomZoomMode>("mode");
-                RegisterAction("setMode", onMode, (ActionIndex me) => entity.SetZoomMode(Utilities.GenericEnumUtilities.ConvertEnumPropertyValueToEnum<SOLNOTECImageZoomZoomMode>(me["mode"])));
+                void onMode(SOLNOTECAction action) => action.AddParameter<SOLNOTECImageZoomZoomMode>("mode");
+                RegisterAction("setMode", onMode, (ActionIndex args) => entity.SetZoomMode(Utilities.GenericEnumUtilities.ConvertEnumPropertyValueToEnum<SOLNOTECImageZoomZoomMode>(args["mode"])));
             }
         }
         private void HandleResponseCapability(SOLNOTECImageZoom entity)
@@ -291,31 +291,31 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECImageZoom));
             if (entity.hasFieldOfView)
             {
-                SetValue<double>(nameof(entity.fieldOfView), entity.fieldOfView);
+                real_update<double>(nameof(entity.fieldOfView), entity.fieldOfView);
             }
             if (entity.hasFieldOfView || entity.hasSetFieldOfView)
             {
-                SetValue(nameof(entity.fieldOfViewRange), entity.fieldOfViewRange);
+                real_updateRange(nameof(entity.fieldOfViewRange), entity.fieldOfViewRange);
             }
             if (entity.hasLevel)
             {
-                SetValue<double>(nameof(entity.level), entity.level);
+                real_update<double>(nameof(entity.level), entity.level);
             }
             if (entity.hasLevel || entity.hasSetLevel)
             {
-                SetValue(nameof(entity.levelRange), entity.levelRange);
+                real_updateRange(nameof(entity.levelRange), entity.levelRange);
             }
             if (entity.hasMode)
             {
-                SetValue<SOLNOTECImageZoomZoomMode>(nameof(entity.mode), entity.mode);
+                real_update<SOLNOTECImageZoomZoomMode>(nameof(entity.mode), entity.mode);
             }
             if (entity.hasIn || entity.hasOut || entity.hasSetFieldOfView || entity.hasSetLevel)
             {
-                SetRange(nameof(entity.speedRange), entity.speedRange);
+                real_updateRelativeRange(nameof(entity.speedRange), entity.speedRange);
             }
             if (entity.hasSupportedModes)
             {
-                SetValue<List<SOLNOTECImageZoomZoomMode>>(nameof(entity.supportedModes), entity.supportedModes);
+                real_update<List<SOLNOTECImageZoomZoomMode>>(nameof(entity.supportedModes), entity.supportedModes);
             }
         }
         private void HandleRequestCapability(SOLNOTECMediaContentContext entity)
@@ -343,19 +343,19 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECMediaContentContext));
             if (entity.hasMicrophone)
             {
-                SetValue<SOLNOTECMediaContentContextSuitability>(nameof(entity.microphone), entity.microphone);
+                real_update<SOLNOTECMediaContentContextSuitability>(nameof(entity.microphone), entity.microphone);
             }
             if (entity.hasSpeaker)
             {
-                SetValue<SOLNOTECMediaContentContextSuitability>(nameof(entity.speaker), entity.speaker);
+                real_update<SOLNOTECMediaContentContextSuitability>(nameof(entity.speaker), entity.speaker);
             }
             if (entity.hasVideoCamera)
             {
-                SetValue<SOLNOTECMediaContentContextSuitability>(nameof(entity.videoCamera), entity.videoCamera);
+                real_update<SOLNOTECMediaContentContextSuitability>(nameof(entity.videoCamera), entity.videoCamera);
             }
             if (entity.hasVideoDisplay)
             {
-                SetValue<SOLNOTECMediaContentContextSuitability>(nameof(entity.videoDisplay), entity.videoDisplay);
+                real_update<SOLNOTECMediaContentContextSuitability>(nameof(entity.videoDisplay), entity.videoDisplay);
             }
         }
         private void HandleRequestCapability(SOLNOTECMediaDevice entity)
@@ -383,8 +383,8 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasRoute)
             {
-                void onRoute(SOLNOTECAction im) { im.AddParameter<ushort>("channel"); im.AddParameter<string>("connectorId"); im.AddParameter<SOLNOTECMediaDeviceNodeSelectorType>("nodeSelectorType"); im.AddParameter<string>("nodeId"); im.AddParameter<bool>("subscribe"); }
-                RegisterAction("route", onRoute, (ActionIndex me) => entity.Route(me["channel"].UShortValue, me["connectorId"].StringValue, Utilities.GenericEnumUtilities.ConvertEnumPropertyValueToEnum<SOLNOTECMediaDeviceNodeSelectorType>(me["nodeSelectorType"]), me["nodeId"].StringValue, me["subscribe"].BoolValue));
+                void onRoute(SOLNOTECAction action) { action.AddParameter<ushort>("channel"); action.AddParameter<string>("connectorId"); action.AddParameter<SOLNOTECMediaDeviceNodeSelectorType>("nodeSelectorType"); action.AddParameter<string>("nodeId"); action.AddParameter<bool>("subscribe"); }
+                RegisterAction("route", onRoute, (ActionIndex args) => entity.Route(args["channel"].UShortValue, args["connectorId"].StringValue, Utilities.GenericEnumUtilities.ConvertEnumPropertyValueToEnum<SOLNOTECMediaDeviceNodeSelectorType>(args["nodeSelectorType"]), args["nodeId"].StringValue, args["subscribe"].BoolValue));
             }
         }
         private void HandleResponseCapability(SOLNOTECMediaDevice entity)
@@ -392,23 +392,23 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECMediaDevice));
             if (entity.hasActiveRoutes)
             {
-                SetValue<Dictionary<string, SOLNOTECMediaDeviceActiveRoute>>(nameof(entity.activeRoutes), entity.activeRoutes);
+                real_update<Dictionary<string, SOLNOTECMediaDeviceActiveRoute>>(nameof(entity.activeRoutes), entity.activeRoutes);
             }
             if (entity.hasAvailableRoutes)
             {
-                SetValue<Dictionary<string, SOLNOTECMediaDeviceAvailableRoute>>(nameof(entity.availableRoutes), entity.availableRoutes);
+                real_update<Dictionary<string, SOLNOTECMediaDeviceAvailableRoute>>(nameof(entity.availableRoutes), entity.availableRoutes);
             }
             if (entity.hasConnectors)
             {
-                SetValue<Dictionary<string, SOLNOTECMediaDeviceConnector>>(nameof(entity.connectors), entity.connectors);
+                real_update<Dictionary<string, SOLNOTECMediaDeviceConnector>>(nameof(entity.connectors), entity.connectors);
             }
             if (entity.hasNodeSubContainers)
             {
-                SetValue<Dictionary<string, SOLNOTECMediaDeviceNodeSubContainer>>(nameof(entity.nodeSubContainers), entity.nodeSubContainers);
+                real_update<Dictionary<string, SOLNOTECMediaDeviceNodeSubContainer>>(nameof(entity.nodeSubContainers), entity.nodeSubContainers);
             }
             if (entity.hasNodes)
             {
-                SetValue<Dictionary<string, SOLNOTECMediaDeviceNode>>(nameof(entity.nodes), entity.nodes);
+                real_update<Dictionary<string, SOLNOTECMediaDeviceNode>>(nameof(entity.nodes), entity.nodes);
             }
         }
         private void HandleRequestCapability(SOLNOTECMediaSignal entity)
@@ -465,85 +465,85 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (entity.hasDisableAudioSignalLevel)
             {
-                RegisterAction("disableAudioSignalLevel", null, (ActionIndex me) => entity.SetAudioSignalLevelEnabled(false));
+                RegisterAction("disableAudioSignalLevel", null, (ActionIndex args) => entity.SetAudioSignalLevelEnabled(false));
             }
             if (entity.hasDisableIsAudioActive)
             {
-                RegisterAction("disableIsAudioActive", null, (ActionIndex me) => entity.SetIsAudioActiveEnabled(false));
+                RegisterAction("disableIsAudioActive", null, (ActionIndex args) => entity.SetIsAudioActiveEnabled(false));
             }
             if (entity.hasDisableIsAudioClipping)
             {
-                RegisterAction("disableIsAudioClipping", null, (ActionIndex me) => entity.SetIsAudioClippingEnabled(false));
+                RegisterAction("disableIsAudioClipping", null, (ActionIndex args) => entity.SetIsAudioClippingEnabled(false));
             }
             if (entity.hasEnableAudioSignalLevel)
             {
-                RegisterAction("enableAudioSignalLevel", null, (ActionIndex me) => entity.SetAudioSignalLevelEnabled(true));
+                RegisterAction("enableAudioSignalLevel", null, (ActionIndex args) => entity.SetAudioSignalLevelEnabled(true));
             }
             if (entity.hasEnableIsAudioActive)
             {
-                RegisterAction("enableIsAudioActive", null, (ActionIndex me) => entity.SetIsAudioActiveEnabled(true));
+                RegisterAction("enableIsAudioActive", null, (ActionIndex args) => entity.SetIsAudioActiveEnabled(true));
             }
             if (entity.hasEnableIsAudioClipping)
             {
-                RegisterAction("enableIsAudioClipping", null, (ActionIndex me) => entity.SetIsAudioClippingEnabled(true));
+                RegisterAction("enableIsAudioClipping", null, (ActionIndex args) => entity.SetIsAudioClippingEnabled(true));
             }
             if (entity.hasSetAudioActiveThreshold)
             {
-                void onAudioActiveThreshold(SOLNOTECAction im) => im.AddParameter<decimal>("audioActiveThreshold");
-                RegisterAction("setAudioActiveThreshold", onAudioActiveThreshold, (ActionIndex me) => entity.SetAudioActiveThreshold(me["audioActiveThreshold"].DecimalValue));
+                void onAudioActiveThreshold(SOLNOTECAction action) => action.AddParameter<decimal>("audioActiveThreshold");
+                RegisterAction("setAudioActiveThreshold", onAudioActiveThreshold, (ActionIndex args) => entity.SetAudioActiveThreshold(args["audioActiveThreshold"].DecimalValue));
             }
         }
         private void HandleResponseCapability(SOLNOTECMediaSignal entity)
         {
             onConsole?.Invoke(nameof(entity) + Name + nameof(SOLNOTECMediaSignal));
-            SetValue<string>(nameof(entity.audioActiveThresholdUnits), entity.audioActiveThresholdUnits);
+            real_update<string>(nameof(entity.audioActiveThresholdUnits), entity.audioActiveThresholdUnits);
             if (entity.hasAudioActiveThreshold)
             {
-                SetValue<double>(nameof(entity.audioActiveThreshold), entity.audioActiveThreshold);
+                real_update<double>(nameof(entity.audioActiveThreshold), entity.audioActiveThreshold);
             }
             if (entity.hasAudioActiveThreshold || entity.hasSetAudioActiveThreshold)
             {
-                SetValue(nameof(entity.audioActiveThresholdRange), entity.audioActiveThresholdRange);
+                real_updateRange(nameof(entity.audioActiveThresholdRange), entity.audioActiveThresholdRange);
             }
             if (entity.hasAudioSignalLevelDecibels)
             {
-                SetValue<double>(nameof(entity.audioSignalLevelDecibels), entity.audioSignalLevelDecibels);
+                real_update<double>(nameof(entity.audioSignalLevelDecibels), entity.audioSignalLevelDecibels);
             }
             if (entity.hasAudioSignalLevelRelative)
             {
-                SetValue<double>(nameof(entity.audioSignalLevelRelative), entity.audioSignalLevelRelative);
+                real_update<double>(nameof(entity.audioSignalLevelRelative), entity.audioSignalLevelRelative);
             }
             if (entity.hasIsAudioActive)
             {
-                SetValue<bool>(nameof(entity.isAudioActive), entity.isAudioActive);
+                real_update<bool>(nameof(entity.isAudioActive), entity.isAudioActive);
             }
             if (entity.hasIsAudioActiveEnabled)
             {
-                SetValue<bool>(nameof(entity.isAudioActiveEnabled), entity.isAudioActiveEnabled);
+                real_update<bool>(nameof(entity.isAudioActiveEnabled), entity.isAudioActiveEnabled);
             }
             if (entity.hasIsAudioClipping)
             {
-                SetValue<bool>(nameof(entity.isAudioClipping), entity.isAudioClipping);
+                real_update<bool>(nameof(entity.isAudioClipping), entity.isAudioClipping);
             }
             if (entity.hasIsAudioClippingEnabled)
             {
-                SetValue<bool>(nameof(entity.isAudioClippingEnabled), entity.isAudioClippingEnabled);
+                real_update<bool>(nameof(entity.isAudioClippingEnabled), entity.isAudioClippingEnabled);
             }
             if (entity.hasIsAudioPresent)
             {
-                SetValue<bool>(nameof(entity.isAudioPresent), entity.isAudioPresent);
+                real_update<bool>(nameof(entity.isAudioPresent), entity.isAudioPresent);
             }
             if (entity.hasIsAudioSignalLevelEnabled)
             {
-                SetValue<bool>(nameof(entity.isAudioSignalLevelEnabled), entity.isAudioSignalLevelEnabled);
+                real_update<bool>(nameof(entity.isAudioSignalLevelEnabled), entity.isAudioSignalLevelEnabled);
             }
             if (entity.hasIsHdcp)
             {
-                SetValue<bool>(nameof(entity.isHdcp), entity.isHdcp);
+                real_update<bool>(nameof(entity.isHdcp), entity.isHdcp);
             }
             if (entity.hasIsVideoPresent)
             {
-                SetValue<bool>(nameof(entity.isVideoPresent), entity.isVideoPresent);
+                real_update<bool>(nameof(entity.isVideoPresent), entity.isVideoPresent);
             }
         }
     }
