@@ -13,181 +13,155 @@ namespace SOLNOTEC.SDK.EntityModel
     /// </summary>
     internal static class DriverEntityValueExtensions
     {
-        public static Func<Action, object> toSOLNOTECShadeLimitJogJogRate(this DriverEntityValue value, out Action<SOLNOTECShadeLimitJog> handler)
+        public static Func<Action, object> toSOLNOTECShadeLimitJogJogRate(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeLimitJogJogRate>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeLimitSettingsClearCloseLimitAdjustmentDirection(this DriverEntityValue value, out Action<SOLNOTECShadeLimitSettings> handler)
+        public static Func<Action, object> toSOLNOTECShadeLimitSettingsClearCloseLimitAdjustmentDirection(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeLimitSettingsAdjustmentDirection>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeLimitSettingsClearOpenLimitAdjustmentDirection(this DriverEntityValue value, out Action<SOLNOTECShadeLimitSettings> handler)
+        public static Func<Action, object> toSOLNOTECShadeLimitSettingsClearOpenLimitAdjustmentDirection(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeLimitSettingsAdjustmentDirection>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeLimitSettingsCloseIgnoringLimitStopTiltButton(this DriverEntityValue value, out Action<SOLNOTECShadeLimitSettings> handler)
+        public static Func<Action, object> toSOLNOTECShadeLimitSettingsCloseIgnoringLimitStopTiltButton(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeLimitSettingsStopTiltButton>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeLimitSettingsOpenIgnoringLimitStopTiltButton(this DriverEntityValue value, out Action<SOLNOTECShadeLimitSettings> handler)
+        public static Func<Action, object> toSOLNOTECShadeLimitSettingsOpenIgnoringLimitStopTiltButton(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeLimitSettingsStopTiltButton>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeLimitSettingsSetCloseLimitAdjustmentDirection(this DriverEntityValue value, out Action<SOLNOTECShadeLimitSettings> handler)
+        public static Func<Action, object> toSOLNOTECShadeLimitSettingsSetCloseLimitAdjustmentDirection(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeLimitSettingsAdjustmentDirection>(value);
             return run();
         }
 
-        public static Func<Action<SOLNOTECShadeLimitSettingsDirection>, object> toSOLNOTECShadeLimitSettingsSetOpenDirection(this DriverEntityValue value, out Action<SOLNOTECShadeLimitSettings> handler)
+        public static Func<Action<SOLNOTECShadeLimitSettingsDirection>, object> toSOLNOTECShadeLimitSettingsSetOpenDirection(this DriverEntityValue value)
         {
-            handler = null;
             return runWith(convert<SOLNOTECShadeLimitSettingsDirection>(value));
         }
 
-        public static Func<Action, object> toSOLNOTECShadeLimitSettingsSetOpenLimitAdjustmentDirection(this DriverEntityValue value, out Action<SOLNOTECShadeLimitSettings> handler)
+        public static Func<Action, object> toSOLNOTECShadeLimitSettingsSetOpenLimitAdjustmentDirection(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeLimitSettingsAdjustmentDirection>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeLimitSettingsStopLimitLimitType(this DriverEntityValue value, out Action<SOLNOTECShadeLimitSettings> handler)
+        public static Func<Action, object> toSOLNOTECShadeLimitSettingsStopLimitLimitType(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeLimitSettingsLimitType>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltLimitJogTiltButtonState(this DriverEntityValue value, out Action<SOLNOTECShadeTiltLimitJog> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltLimitJogTiltButtonState(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltLimitJogTiltButtonState>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltLimitSettingsClearUpperLimitAdjustmentDirection(this DriverEntityValue value, out Action<SOLNOTECShadeTiltLimitSettings> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltLimitSettingsClearUpperLimitAdjustmentDirection(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltLimitSettingsAdjustmentDirection>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltLimitSettingsSetUpperLimitAdjustmentDirection(this DriverEntityValue value, out Action<SOLNOTECShadeTiltLimitSettings> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltLimitSettingsSetUpperLimitAdjustmentDirection(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltLimitSettingsAdjustmentDirection>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltLimitSettingsStartTiltDownJogType(this DriverEntityValue value, out Action<SOLNOTECShadeTiltLimitSettings> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltLimitSettingsStartTiltDownJogType(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltLimitSettingsJogType>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltLimitSettingsStartTiltUpJogType(this DriverEntityValue value, out Action<SOLNOTECShadeTiltLimitSettings> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltLimitSettingsStartTiltUpJogType(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltLimitSettingsJogType>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltLimitSettingsStopTiltLimitType(this DriverEntityValue value, out Action<SOLNOTECShadeTiltLimitSettings> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltLimitSettingsStopTiltLimitType(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltLimitSettingsLimitType>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltPositionClosePositionLockOption(this DriverEntityValue value, out Action<SOLNOTECShadeTiltPosition> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltPositionClosePositionLockOption(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltPositionPositionLockOption>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltPositionJogClosedJogTiltWithClose(this DriverEntityValue value, out Action<SOLNOTECShadeTiltPosition> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltPositionJogClosedJogTiltWithClose(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltPositionJogTiltWithClose>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltPositionJogDownJogTiltState(this DriverEntityValue value, out Action<SOLNOTECShadeTiltPosition> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltPositionJogDownJogTiltState(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltPositionJogTiltState>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltPositionJogOpenJogTiltWithOpen(this DriverEntityValue value, out Action<SOLNOTECShadeTiltPosition> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltPositionJogOpenJogTiltWithOpen(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltPositionJogTiltWithOpen>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltPositionJogUpJogTiltState(this DriverEntityValue value, out Action<SOLNOTECShadeTiltPosition> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltPositionJogUpJogTiltState(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltPositionJogTiltState>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltPositionOpenPositionLockOption(this DriverEntityValue value, out Action<SOLNOTECShadeTiltPosition> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltPositionOpenPositionLockOption(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltPositionPositionLockOption>(value);
             return run();
         }
 
-        public static Func<Action<SOLNOTECShadeTiltPositionSetPositionOptions>, object> toSOLNOTECShadeTiltPositionSetPositionSetPositionOptions(this DriverEntityValue value, out Action<SOLNOTECShadeTiltPosition> handler)
+        public static Func<Action<SOLNOTECShadeTiltPositionSetPositionOptions>, object> toSOLNOTECShadeTiltPositionSetPositionSetPositionOptions(this DriverEntityValue value)
         {
-            handler = null;
             return runWith(convert<SOLNOTECShadeTiltPositionSetPositionOptions>(value));
         }
 
-        public static Func<Action<SOLNOTECShadeTiltPositionSetTiltOptions>, object> toSOLNOTECShadeTiltPositionSetTiltAmountSetTiltOptions(this DriverEntityValue value, out Action<SOLNOTECShadeTiltPosition> handler)
+        public static Func<Action<SOLNOTECShadeTiltPositionSetTiltOptions>, object> toSOLNOTECShadeTiltPositionSetTiltAmountSetTiltOptions(this DriverEntityValue value)
         {
-            handler = null;
             return runWith(convert<SOLNOTECShadeTiltPositionSetTiltOptions>(value));
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltPositionStopPositionLock(this DriverEntityValue value, out Action<SOLNOTECShadeTiltPosition> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltPositionStopPositionLock(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltPositionPositionLock>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltPositionTiltDownSetTiltOptions(this DriverEntityValue value, out Action<SOLNOTECShadeTiltPosition> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltPositionTiltDownSetTiltOptions(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltPositionSetTiltOptions>(value);
             return run();
         }
 
-        public static Func<Action, object> toSOLNOTECShadeTiltPositionTiltUpSetTiltOptions(this DriverEntityValue value, out Action<SOLNOTECShadeTiltPosition> handler)
+        public static Func<Action, object> toSOLNOTECShadeTiltPositionTiltUpSetTiltOptions(this DriverEntityValue value)
         {
-            handler = null;
             convert<SOLNOTECShadeTiltPositionSetTiltOptions>(value);
             return run();
         }

@@ -100,10 +100,10 @@ namespace SOLNOTEC.Tests
 
             var kitchen = new Dictionary<string, DriverEntityValue> { { "name", new DriverEntityValue("Kitchen") } };
             Assert.Null(owner.ExecuteCommand("deviceName/setName", kitchen));
-            Assert.Equal("Kitchen", device.Capabilities.deviceName.deviceName);
+            Assert.Equal("Kitchen", device.Capabilities.deviceName.name);
 
             Assert.Null(owner.ExecuteCommand("deviceName/setName", kitchen));
-            Assert.Equal("Kitchen", device.Capabilities.deviceName.deviceName);
+            Assert.Equal("Kitchen", device.Capabilities.deviceName.name);
         }
 
         [Fact]

@@ -79,7 +79,7 @@ namespace SOLNOTEC.SDK.EntityModel
                     var tempDeviceName = (string)x[SOLNOTECDeviceNameArguments.NAME];
                     while (!isValidDeviceName)
                     {
-                        match = Device.DeviceMap.Any(d => d.Value != baseDevice && ((SOLNOTECBaseDevice)d.Value).Capabilities.deviceName?.deviceName == tempDeviceName);
+                        match = Device.DeviceMap.Any(d => d.Value != baseDevice && d.Value.Capabilities.deviceName?.name == tempDeviceName);
                         if (!match)
                         {
                             isValidDeviceName = true;
@@ -90,7 +90,7 @@ namespace SOLNOTEC.SDK.EntityModel
                         }
                     }
 
-                    deviceName.deviceName = tempDeviceName;
+                    deviceName.name = tempDeviceName;
                     Device.UpdateEntity(deviceName);
                 });
 

@@ -16,11 +16,11 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(EncodedStrings.Get(397347443) + Name + EncodedStrings.Get(397362024));
             if (capability.hasClose) this.RegisterCommand(EncodedStrings.Get(397361929), null, x =>
             {
-                return x[EncodedStrings.Get(397361863)].toSOLNOTECShadeLimitJogJogRate(out _)(capability.onClose);
+                return x[EncodedStrings.Get(397361863)].toSOLNOTECShadeLimitJogJogRate()(capability.onClose);
             });
             if (capability.hasOpen) this.RegisterCommand(EncodedStrings.Get(397361939), null, x =>
             {
-                return x[EncodedStrings.Get(397361863)].toSOLNOTECShadeLimitJogJogRate(out _)(capability.onOpen);
+                return x[EncodedStrings.Get(397361863)].toSOLNOTECShadeLimitJogJogRate()(capability.onOpen);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitJog capability)
@@ -36,35 +36,35 @@ namespace SOLNOTEC.SDK.EntityModel
             if (capability.hasOpenDirection) this.RegisterProperty<SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettingsDirection>(EncodedStrings.Get(397361741));
             if (capability.hasClearCloseLimit) this.RegisterCommand(EncodedStrings.Get(397361762), null, x =>
             {
-                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsClearCloseLimitAdjustmentDirection(out _)(capability.onClearCloseLimit);
+                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsClearCloseLimitAdjustmentDirection()(capability.onClearCloseLimit);
             });
             if (capability.hasClearOpenLimit) this.RegisterCommand(EncodedStrings.Get(397361693), null, x =>
             {
-                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsClearOpenLimitAdjustmentDirection(out _)(capability.onClearOpenLimit);
+                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsClearOpenLimitAdjustmentDirection()(capability.onClearOpenLimit);
             });
             if (capability.hasCloseIgnoringLimit) this.RegisterCommand(EncodedStrings.Get(397361717), null, x =>
             {
-                return x[EncodedStrings.Get(397361688)].toSOLNOTECShadeLimitSettingsCloseIgnoringLimitStopTiltButton(out _)(capability.onCloseIgnoringLimit);
+                return x[EncodedStrings.Get(397361688)].toSOLNOTECShadeLimitSettingsCloseIgnoringLimitStopTiltButton()(capability.onCloseIgnoringLimit);
             });
             if (capability.hasOpenIgnoringLimit) this.RegisterCommand(EncodedStrings.Get(397361889), null, x =>
             {
-                return x[EncodedStrings.Get(397361904)].toSOLNOTECShadeLimitSettingsOpenIgnoringLimitStopTiltButton(out _)(capability.onOpenIgnoringLimit);
+                return x[EncodedStrings.Get(397361904)].toSOLNOTECShadeLimitSettingsOpenIgnoringLimitStopTiltButton()(capability.onOpenIgnoringLimit);
             });
             if (capability.hasSetCloseLimit) this.RegisterCommand(EncodedStrings.Get(397361818), null, x =>
             {
-                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetCloseLimitAdjustmentDirection(out _)(capability.onSetCloseLimit);
+                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetCloseLimitAdjustmentDirection()(capability.onSetCloseLimit);
             });
             if (capability.hasSetOpenDirection) this.RegisterCommand(EncodedStrings.Get(397361843), action => { }, x =>
             {
-                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetOpenDirection(out _)(capability.onSetOpenDirection);
+                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetOpenDirection()(capability.onSetOpenDirection);
             });
             if (capability.hasSetOpenLimit) this.RegisterCommand(EncodedStrings.Get(397361517), null, x =>
             {
-                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetOpenLimitAdjustmentDirection(out _)(capability.onSetOpenLimit);
+                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeLimitSettingsSetOpenLimitAdjustmentDirection()(capability.onSetOpenLimit);
             });
             if (capability.hasStopLimit) this.RegisterCommand(EncodedStrings.Get(397361411), null, x =>
             {
-                return x[EncodedStrings.Get(397361437)].toSOLNOTECShadeLimitSettingsStopLimitLimitType(out _)(capability.onStopLimit);
+                return x[EncodedStrings.Get(397361437)].toSOLNOTECShadeLimitSettingsStopLimitLimitType()(capability.onStopLimit);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeLimitSettings capability)
@@ -80,11 +80,11 @@ namespace SOLNOTEC.SDK.EntityModel
             onConsole?.Invoke(EncodedStrings.Get(397347443) + Name + EncodedStrings.Get(397361607));
             if (capability.hasTiltDown) this.RegisterCommand(EncodedStrings.Get(397361656), null, x =>
             {
-                return x[EncodedStrings.Get(397361572)].toSOLNOTECShadeTiltLimitJogTiltButtonState(out _)(capability.onTiltDown);
+                return x[EncodedStrings.Get(397361572)].toSOLNOTECShadeTiltLimitJogTiltButtonState()(capability.onTiltDown);
             });
             if (capability.hasTiltUp) this.RegisterCommand(EncodedStrings.Get(397361563), null, x =>
             {
-                return x[EncodedStrings.Get(397361572)].toSOLNOTECShadeTiltLimitJogTiltButtonState(out _)(capability.onTiltUp);
+                return x[EncodedStrings.Get(397361572)].toSOLNOTECShadeTiltLimitJogTiltButtonState()(capability.onTiltUp);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitJog capability)
@@ -98,23 +98,23 @@ namespace SOLNOTEC.SDK.EntityModel
             if (capability.hasIsUpperLimitSet) this.RegisterProperty<bool>(EncodedStrings.Get(397361264));
             if (capability.hasClearUpperLimit) this.RegisterCommand(EncodedStrings.Get(397361199), null, x =>
             {
-                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeTiltLimitSettingsClearUpperLimitAdjustmentDirection(out _)(capability.onClearUpperLimit);
+                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeTiltLimitSettingsClearUpperLimitAdjustmentDirection()(capability.onClearUpperLimit);
             });
             if (capability.hasSetUpperLimit) this.RegisterCommand(EncodedStrings.Get(397361370), null, x =>
             {
-                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeTiltLimitSettingsSetUpperLimitAdjustmentDirection(out _)(capability.onSetUpperLimit);
+                return x[EncodedStrings.Get(397361668)].toSOLNOTECShadeTiltLimitSettingsSetUpperLimitAdjustmentDirection()(capability.onSetUpperLimit);
             });
             if (capability.hasStartTiltDown) this.RegisterCommand(EncodedStrings.Get(397361399), null, x =>
             {
-                return x[EncodedStrings.Get(397361325)].toSOLNOTECShadeTiltLimitSettingsStartTiltDownJogType(out _)(capability.onStartTiltDown);
+                return x[EncodedStrings.Get(397361325)].toSOLNOTECShadeTiltLimitSettingsStartTiltDownJogType()(capability.onStartTiltDown);
             });
             if (capability.hasStartTiltUp) this.RegisterCommand(EncodedStrings.Get(397361312), null, x =>
             {
-                return x[EncodedStrings.Get(397361325)].toSOLNOTECShadeTiltLimitSettingsStartTiltUpJogType(out _)(capability.onStartTiltUp);
+                return x[EncodedStrings.Get(397361325)].toSOLNOTECShadeTiltLimitSettingsStartTiltUpJogType()(capability.onStartTiltUp);
             });
             if (capability.hasStopTilt) this.RegisterCommand(EncodedStrings.Get(397377371), null, x =>
             {
-                return x[EncodedStrings.Get(397361437)].toSOLNOTECShadeTiltLimitSettingsStopTiltLimitType(out _)(capability.onStopTilt);
+                return x[EncodedStrings.Get(397361437)].toSOLNOTECShadeTiltLimitSettingsStopTiltLimitType()(capability.onStopTilt);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltLimitSettings capability)
@@ -137,47 +137,47 @@ namespace SOLNOTEC.SDK.EntityModel
             if (capability.hasTiltAmount) this.RegisterProperty<double>(EncodedStrings.Get(397377080), null, EncodedStrings.Get(397348766), null, null, null, CreateRange(0d, 1d));
             if (capability.hasClose) this.RegisterCommand(EncodedStrings.Get(397402146), null, x =>
             {
-                return x[EncodedStrings.Get(397377134)].toSOLNOTECShadeTiltPositionClosePositionLockOption(out _)(capability.onClose);
+                return x[EncodedStrings.Get(397377134)].toSOLNOTECShadeTiltPositionClosePositionLockOption()(capability.onClose);
             });
             if (capability.hasJogClosed) this.RegisterCommand(EncodedStrings.Get(397377245), null, x =>
             {
-                return x[EncodedStrings.Get(397377283)].toSOLNOTECShadeTiltPositionJogClosedJogTiltWithClose(out _)(capability.onJogClosed);
+                return x[EncodedStrings.Get(397377283)].toSOLNOTECShadeTiltPositionJogClosedJogTiltWithClose()(capability.onJogClosed);
             });
             if (capability.hasJogDown) this.RegisterCommand(EncodedStrings.Get(397377279), null, x =>
             {
-                return x[EncodedStrings.Get(397377203)].toSOLNOTECShadeTiltPositionJogDownJogTiltState(out _)(capability.onJogDown);
+                return x[EncodedStrings.Get(397377203)].toSOLNOTECShadeTiltPositionJogDownJogTiltState()(capability.onJogDown);
             });
             if (capability.hasJogOpen) this.RegisterCommand(EncodedStrings.Get(397377183), null, x =>
             {
-                return x[EncodedStrings.Get(397377269)].toSOLNOTECShadeTiltPositionJogOpenJogTiltWithOpen(out _)(capability.onJogOpen);
+                return x[EncodedStrings.Get(397377269)].toSOLNOTECShadeTiltPositionJogOpenJogTiltWithOpen()(capability.onJogOpen);
             });
             if (capability.hasJogUp) this.RegisterCommand(EncodedStrings.Get(397377215), null, x =>
             {
-                return x[EncodedStrings.Get(397377190)].toSOLNOTECShadeTiltPositionJogUpJogTiltState(out _)(capability.onJogUp);
+                return x[EncodedStrings.Get(397377190)].toSOLNOTECShadeTiltPositionJogUpJogTiltState()(capability.onJogUp);
             });
             if (capability.hasOpen) this.RegisterCommand(EncodedStrings.Get(397402119), null, x =>
             {
-                return x[EncodedStrings.Get(397377134)].toSOLNOTECShadeTiltPositionOpenPositionLockOption(out _)(capability.onOpen);
+                return x[EncodedStrings.Get(397377134)].toSOLNOTECShadeTiltPositionOpenPositionLockOption()(capability.onOpen);
             });
             if (capability.hasSetPosition) this.RegisterCommand(EncodedStrings.Get(397376861), action => { }, x =>
             {
-                return x[EncodedStrings.Get(397377163)].toSOLNOTECShadeTiltPositionSetPositionSetPositionOptions(out _)(capability.onSetPosition);
+                return x[EncodedStrings.Get(397377163)].toSOLNOTECShadeTiltPositionSetPositionSetPositionOptions()(capability.onSetPosition);
             });
             if (capability.hasSetTiltAmount) this.RegisterCommand(EncodedStrings.Get(397376881), action => { }, x =>
             {
-                return x[EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionSetTiltAmountSetTiltOptions(out _)(capability.onSetTiltAmount);
+                return x[EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionSetTiltAmountSetTiltOptions()(capability.onSetTiltAmount);
             });
             if (capability.hasStop) this.RegisterCommand(EncodedStrings.Get(397402304), null, x =>
             {
-                return x[EncodedStrings.Get(397377123)].toSOLNOTECShadeTiltPositionStopPositionLock(out _)(capability.onStop);
+                return x[EncodedStrings.Get(397377123)].toSOLNOTECShadeTiltPositionStopPositionLock()(capability.onStop);
             });
             if (capability.hasTiltDown) this.RegisterCommand(EncodedStrings.Get(397376791), null, x =>
             {
-                return x[EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionTiltDownSetTiltOptions(out _)(capability.onTiltDown);
+                return x[EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionTiltDownSetTiltOptions()(capability.onTiltDown);
             });
             if (capability.hasTiltUp) this.RegisterCommand(EncodedStrings.Get(397376822), null, x =>
             {
-                return x[EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionTiltUpSetTiltOptions(out _)(capability.onTiltUp);
+                return x[EncodedStrings.Get(397377184)].toSOLNOTECShadeTiltPositionTiltUpSetTiltOptions()(capability.onTiltUp);
             });
         }
         void HandleResponseCapability(SOLNOTEC.BaseClass.EntityModel.SOLNOTECShadeTiltPosition capability)

@@ -10,7 +10,6 @@ namespace SOLNOTEC.BaseClass.EntityModel
         public event PropertyChangedEventHandler PropertyChanged;
         public Action<SOLNOTECAction> onSave { get; set; }
         public string name { get; set; }
-        public string deviceName { get { return name; } set { name = value; } }
         public bool hasName { get; set; }
         public bool hasSetName { get; set; }
         #endregion
