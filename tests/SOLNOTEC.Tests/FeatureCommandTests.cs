@@ -10,7 +10,7 @@ using Xunit;
 
 namespace SOLNOTEC.Tests
 {
-    // The "feature/command" table of SOLNOTEC.SDK.Virtual.AVReceiver/EntityModel/CPLLCSDKCapabilities.cs,
+    // The "feature/command" table of CPLLCSDKCapabilities+CommandTable.cs,
     // registered when the device links and executed as the host does. No test sets the licence.
     public class FeatureCommandTests
     {

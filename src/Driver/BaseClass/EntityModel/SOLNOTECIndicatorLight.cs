@@ -49,7 +49,7 @@ namespace SOLNOTEC.BaseClass.EntityModel
 
     /// <summary>
     /// The names of the range and allowed-values properties the actions take their arguments from;
-    /// the update step (SDK/EntityModel/CPLLCSDKCapabilities.cs) pushes them under the same names.
+    /// the update step (CPLLCSDKCapabilities+SystemCamera.cs) pushes them under the same names.
     /// </summary>
     public static class SOLNOTECIndicatorLightArguments
     {
