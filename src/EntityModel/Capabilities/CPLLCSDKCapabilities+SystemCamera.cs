@@ -69,7 +69,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (capability.hasReboot)
             {
-                ActionsAdd("reboot", null, Reboot); ;
+                ActionsAdd("reboot", null, Reboot);
             }
         }
         private void HandleResponseCapability(SOLNOTECRebootController capability)
@@ -108,7 +108,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (capability.hasConfigureProperty)
             {
-                ActionsAdd("configureProperty", (actionObject => DescribeConfigureProperty(actionObject)), ConfigureProperty); ;
+                ActionsAdd("configureProperty", (actionObject => DescribeConfigureProperty(actionObject)), ConfigureProperty);
             }
         }
         private void HandleResponseCapability(SOLNOTECReporting capability)
@@ -149,7 +149,7 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (capability.hasNumberedScenes)
             {
-                ObjectsAdd("numberedScenes", capability.numberedScenes); ;
+                ObjectsAdd("numberedScenes", capability.numberedScenes);
             }
             if (capability.hasNumberedScenesApplicableTypes)
             {
@@ -161,19 +161,19 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (capability.hasRecallScene)
             {
-                ActionsAdd("recallScene", (actionObject => DescribeRecallScene(actionObject)), RecallScene); ;
+                ActionsAdd("recallScene", (actionObject => DescribeRecallScene(actionObject)), RecallScene);
             }
             if (capability.hasSaveScene)
             {
-                ActionsAdd("saveScene", (actionObject => DescribeSaveScene(actionObject)), SaveScene); ;
+                ActionsAdd("saveScene", (actionObject => DescribeSaveScene(actionObject)), SaveScene);
             }
             if (capability.hasStartCycling)
             {
-                ActionsAdd("startCycling", null, StartCycling); ;
+                ActionsAdd("startCycling", null, StartCycling);
             }
             if (capability.hasStopCycling)
             {
-                ActionsAdd("stopCycling", null, StopCycling); ;
+                ActionsAdd("stopCycling", null, StopCycling);
             }
         }
         private void HandleResponseCapability(SOLNOTECSceneController capability)
@@ -301,11 +301,11 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (capability.hasDisableAutoUpdate)
             {
-                ActionsAdd("disableAutoUpdate", null, DisableAutoUpdate); ;
+                ActionsAdd("disableAutoUpdate", null, DisableAutoUpdate);
             }
             if (capability.hasEnableAutoUpdate)
             {
-                ActionsAdd("enableAutoUpdate", null, EnableAutoUpdate); ;
+                ActionsAdd("enableAutoUpdate", null, EnableAutoUpdate);
             }
         }
         private void HandleResponseCapability(SOLNOTECSoftwareUpdate capability)
@@ -437,23 +437,23 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (capability.hasDisableAutoAdjust)
             {
-                ActionsAdd("disableAutoAdjust", null, DisableAutoAdjust); ;
+                ActionsAdd("disableAutoAdjust", null, DisableAutoAdjust);
             }
             if (capability.hasEnableAutoAdjust)
             {
-                ActionsAdd("enableAutoAdjust", null, EnableAutoAdjust); ;
+                ActionsAdd("enableAutoAdjust", null, EnableAutoAdjust);
             }
             if (capability.hasLower)
             {
-                ActionsAdd("lower", (actionObject => DescribeBrightnessLower(actionObject)), Lower); ;
+                ActionsAdd("lower", (actionObject => DescribeBrightnessLower(actionObject)), Lower);
             }
             if (capability.hasRaise)
             {
-                ActionsAdd("raise", (actionObject => DescribeBrightnessRaise(actionObject)), Raise); ;
+                ActionsAdd("raise", (actionObject => DescribeBrightnessRaise(actionObject)), Raise);
             }
             if (capability.hasSet)
             {
-                ActionsAdd("set", (actionObject => DescribeBrightnessSet(actionObject)), SetBrightness); ;
+                ActionsAdd("set", (actionObject => DescribeBrightnessSet(actionObject)), SetBrightness);
             }
         }
         private void HandleResponseCapability(SOLNOTECCameraBrightness capability)
@@ -577,63 +577,63 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (capability.hasDisableExposureCompensation)
             {
-                ActionsAdd("disableExposureCompensation", null, DisableExposureCompensation); ;
+                ActionsAdd("disableExposureCompensation", null, DisableExposureCompensation);
             }
             if (capability.hasEnableExposureCompensation)
             {
-                ActionsAdd("enableExposureCompensation", null, EnableExposureCompensation); ;
+                ActionsAdd("enableExposureCompensation", null, EnableExposureCompensation);
             }
             if (capability.hasLowerExposureCompensation)
             {
-                ActionsAdd("lowerExposureCompensation", (actionObject => DescribeLowerExposureCompensation(actionObject)), LowerExposureCompensation); ;
+                ActionsAdd("lowerExposureCompensation", (actionObject => DescribeLowerExposureCompensation(actionObject)), LowerExposureCompensation);
             }
             if (capability.hasLowerGain)
             {
-                ActionsAdd("lowerGain", (actionObject => DescribeLowerGain(actionObject)), LowerGain); ;
+                ActionsAdd("lowerGain", (actionObject => DescribeLowerGain(actionObject)), LowerGain);
             }
             if (capability.hasLowerIris)
             {
-                ActionsAdd("lowerIris", (actionObject => DescribeLowerIris(actionObject)), LowerIris); ;
+                ActionsAdd("lowerIris", (actionObject => DescribeLowerIris(actionObject)), LowerIris);
             }
             if (capability.hasLowerShutterSpeed)
             {
-                ActionsAdd("lowerShutterSpeed", (actionObject => DescribeLowerShutterSpeed(actionObject)), LowerShutterSpeed); ;
+                ActionsAdd("lowerShutterSpeed", (actionObject => DescribeLowerShutterSpeed(actionObject)), LowerShutterSpeed);
             }
             if (capability.hasRaiseExposureCompensation)
             {
-                ActionsAdd("raiseExposureCompensation", (actionObject => DescribeRaiseExposureCompensation(actionObject)), RaiseExposureCompensation); ;
+                ActionsAdd("raiseExposureCompensation", (actionObject => DescribeRaiseExposureCompensation(actionObject)), RaiseExposureCompensation);
             }
             if (capability.hasRaiseGain)
             {
-                ActionsAdd("raiseGain", (actionObject => DescribeRaiseGain(actionObject)), RaiseGain); ;
+                ActionsAdd("raiseGain", (actionObject => DescribeRaiseGain(actionObject)), RaiseGain);
             }
             if (capability.hasRaiseIris)
             {
-                ActionsAdd("raiseIris", (actionObject => DescribeRaiseIris(actionObject)), RaiseIris); ;
+                ActionsAdd("raiseIris", (actionObject => DescribeRaiseIris(actionObject)), RaiseIris);
             }
             if (capability.hasRaiseShutterSpeed)
             {
-                ActionsAdd("raiseShutterSpeed", (actionObject => DescribeRaiseShutterSpeed(actionObject)), RaiseShutterSpeed); ;
+                ActionsAdd("raiseShutterSpeed", (actionObject => DescribeRaiseShutterSpeed(actionObject)), RaiseShutterSpeed);
             }
             if (capability.hasSetExposureCompensation)
             {
-                ActionsAdd("setExposureCompensation", (actionObject => DescribeSetExposureCompensation(actionObject)), SetExposureCompensation); ;
+                ActionsAdd("setExposureCompensation", (actionObject => DescribeSetExposureCompensation(actionObject)), SetExposureCompensation);
             }
             if (capability.hasSetExposureMode)
             {
-                ActionsAdd("setExposureMode", (actionObject => DescribeSetExposureMode(actionObject)), SetExposureMode); ;
+                ActionsAdd("setExposureMode", (actionObject => DescribeSetExposureMode(actionObject)), SetExposureMode);
             }
             if (capability.hasSetGain)
             {
-                ActionsAdd("setGain", (actionObject => DescribeSetGain(actionObject)), SetGain); ;
+                ActionsAdd("setGain", (actionObject => DescribeSetGain(actionObject)), SetGain);
             }
             if (capability.hasSetIris)
             {
-                ActionsAdd("setIris", (actionObject => DescribeSetIris(actionObject)), SetIris); ;
+                ActionsAdd("setIris", (actionObject => DescribeSetIris(actionObject)), SetIris);
             }
             if (capability.hasSetShutterSpeed)
             {
-                ActionsAdd("setShutterSpeed", (actionObject => DescribeSetShutterSpeed(actionObject)), SetShutterSpeed); ;
+                ActionsAdd("setShutterSpeed", (actionObject => DescribeSetShutterSpeed(actionObject)), SetShutterSpeed);
             }
         }
         private void HandleResponseCapability(SOLNOTECCameraExposure capability)
@@ -863,19 +863,19 @@ namespace SOLNOTEC.SDK.EntityModel
             }
             if (capability.hasDisable)
             {
-                ActionsAdd("disable", null, Disable); ;
+                ActionsAdd("disable", null, Disable);
             }
             if (capability.hasDisableAutoMode)
             {
-                ActionsAdd("disableAutoMode", null, DisableAutoMode); ;
+                ActionsAdd("disableAutoMode", null, DisableAutoMode);
             }
             if (capability.hasEnable)
             {
-                ActionsAdd("enable", null, Enable); ;
+                ActionsAdd("enable", null, Enable);
             }
             if (capability.hasEnableAutoMode)
             {
-                ActionsAdd("enableAutoMode", null, EnableAutoMode); ;
+                ActionsAdd("enableAutoMode", null, EnableAutoMode);
             }
         }
         private object Disable(IDictionary<string, DriverEntityValue> parameters)
