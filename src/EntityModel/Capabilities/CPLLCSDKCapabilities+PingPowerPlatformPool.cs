@@ -88,7 +88,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasClearPingTargets)
             {
-                this.registerAction("clearPingTargets", delta => invokeCallback(baseClass.onClearPingTargets), valuesCropper: dynamic => new
+                this.registerAction("clearPingTargets", values => invokeCallback(baseClass.onClearPingTargets), valuesCropper: parameters => new
                 {
 
                 });
@@ -96,7 +96,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasDisable)
             {
-                this.registerAction("disable", delta => invokeCallback(baseClass.onDisable), valuesCropper: dynamic => new
+                this.registerAction("disable", values => invokeCallback(baseClass.onDisable), valuesCropper: parameters => new
                 {
 
                 });
@@ -104,7 +104,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasEnable)
             {
-                this.registerAction("enable", delta => invokeCallback(baseClass.onEnable), valuesCropper: dynamic => new
+                this.registerAction("enable", values => invokeCallback(baseClass.onEnable), valuesCropper: parameters => new
                 {
 
                 });
@@ -112,78 +112,78 @@ namespace SOLNOTEC.SDK.EntityModel
             
             if (baseClass.hasSetPingDelay)
             {
-                this.registerAction("setPingDelay", action: delta =>
+                this.registerAction("setPingDelay", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetPingDelay, (long)delta.pingDelay);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetPingDelay, (long)values.pingDelay);
+                }, valuesCropper: parameters => new
                 {
-                    pingDelay = (long)dynamic["arg0"].values.value,
+                    pingDelay = (long)parameters["arg0"].values.value,
                 });
             }
             
             if (baseClass.hasSetPingInterval)
             {
-                this.registerAction("setPingInterval", action: delta =>
+                this.registerAction("setPingInterval", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetPingInterval, (long)delta.pingInterval);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetPingInterval, (long)values.pingInterval);
+                }, valuesCropper: parameters => new
                 {
-                    pingInterval = (long)dynamic["arg0"].values.value,
+                    pingInterval = (long)parameters["arg0"].values.value,
                 });
             }
             
             if (baseClass.hasSetPingRetries)
             {
-                this.registerAction("setPingRetries", action: delta =>
+                this.registerAction("setPingRetries", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetPingRetries, (long)delta.pingRetries);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetPingRetries, (long)values.pingRetries);
+                }, valuesCropper: parameters => new
                 {
-                    pingRetries = (long)dynamic["arg0"].values.value,
+                    pingRetries = (long)parameters["arg0"].values.value,
                 });
             }
             
             if (baseClass.hasSetPingTargets)
             {
-                this.registerAction("setPingTargets", action: delta =>
+                this.registerAction("setPingTargets", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetPingTargets, (string)delta.pingTargets);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetPingTargets, (string)values.pingTargets);
+                }, valuesCropper: parameters => new
                 {
-                    pingTargets = (string)dynamic["arg0"].values.value,
+                    pingTargets = (string)parameters["arg0"].values.value,
                 });
             }
             
             if (baseClass.hasSetPingTimeout)
             {
-                this.registerAction("setPingTimeout", action: delta =>
+                this.registerAction("setPingTimeout", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetPingTimeout, (long)delta.pingTimeout);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetPingTimeout, (long)values.pingTimeout);
+                }, valuesCropper: parameters => new
                 {
-                    pingTimeout = (long)dynamic["arg0"].values.value,
+                    pingTimeout = (long)parameters["arg0"].values.value,
                 });
             }
             
             if (baseClass.hasSetRebootAttempts)
             {
-                this.registerAction("setRebootAttempts", action: delta =>
+                this.registerAction("setRebootAttempts", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetRebootAttempts, (long)delta.rebootAttempts);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetRebootAttempts, (long)values.rebootAttempts);
+                }, valuesCropper: parameters => new
                 {
-                    rebootAttempts = (long)dynamic["arg0"].values.value,
+                    rebootAttempts = (long)parameters["arg0"].values.value,
                 });
             }
             
             if (baseClass.hasSetRebootMode)
             {
-                this.registerAction("setRebootMode", action: delta =>
+                this.registerAction("setRebootMode", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetRebootMode, (string)delta.rebootMode);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetRebootMode, (string)values.rebootMode);
+                }, valuesCropper: parameters => new
                 {
-                    rebootMode = (string)dynamic["arg0"].values.value,
+                    rebootMode = (string)parameters["arg0"].values.value,
                 });
             }
         }
@@ -293,7 +293,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasCyclePower)
             {
-                this.registerAction("cyclePower", delta => invokeCallback(baseClass.onCyclePower), valuesCropper: dynamic => new
+                this.registerAction("cyclePower", values => invokeCallback(baseClass.onCyclePower), valuesCropper: parameters => new
                 {
 
                 });
@@ -301,7 +301,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasOff)
             {
-                this.registerAction("off", delta => invokeCallback(baseClass.onOff), valuesCropper: dynamic => new
+                this.registerAction("off", values => invokeCallback(baseClass.onOff), valuesCropper: parameters => new
                 {
 
                 });
@@ -309,7 +309,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasOn)
             {
-                this.registerAction("on", delta => invokeCallback(baseClass.onOn), valuesCropper: dynamic => new
+                this.registerAction("on", values => invokeCallback(baseClass.onOn), valuesCropper: parameters => new
                 {
 
                 });
@@ -317,29 +317,29 @@ namespace SOLNOTEC.SDK.EntityModel
             
             if (baseClass.hasSetControlMode)
             {
-                this.registerAction("setControlMode", action: delta =>
+                this.registerAction("setControlMode", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetControlMode, (string)delta.controlMode);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetControlMode, (string)values.controlMode);
+                }, valuesCropper: parameters => new
                 {
-                    controlMode = (string)dynamic["arg0"].values.value,
+                    controlMode = (string)parameters["arg0"].values.value,
                 });
             }
             
             if (baseClass.hasSetCyclePowerDelay)
             {
-                this.registerAction("setCyclePowerDelay", action: delta =>
+                this.registerAction("setCyclePowerDelay", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetCyclePowerDelay, (double)delta.cyclePowerDelay);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetCyclePowerDelay, (double)values.cyclePowerDelay);
+                }, valuesCropper: parameters => new
                 {
-                    cyclePowerDelay = (double)dynamic["arg0"].values.value,
+                    cyclePowerDelay = (double)parameters["arg0"].values.value,
                 });
             }
 
             if (baseClass.hasToggle)
             {
-                this.registerAction("toggle", delta => invokeCallback(baseClass.onToggle), valuesCropper: dynamic => new
+                this.registerAction("toggle", values => invokeCallback(baseClass.onToggle), valuesCropper: parameters => new
                 {
 
                 });
@@ -390,12 +390,12 @@ namespace SOLNOTEC.SDK.EntityModel
             
             if (baseClass.hasSetPowerOnSequence)
             {
-                this.registerAction("setPowerOnSequence", action: delta =>
+                this.registerAction("setPowerOnSequence", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetPowerOnSequence, (string)delta.powerOnSequence);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetPowerOnSequence, (string)values.powerOnSequence);
+                }, valuesCropper: parameters => new
                 {
-                    powerOnSequence = (string)dynamic["arg0"].values.value,
+                    powerOnSequence = (string)parameters["arg0"].values.value,
                 });
             }
         }
@@ -480,56 +480,56 @@ namespace SOLNOTEC.SDK.EntityModel
             
             if (baseClass.hasSetOverCurrentThreshold)
             {
-                this.registerAction("setOverCurrentThreshold", action: delta =>
+                this.registerAction("setOverCurrentThreshold", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetOverCurrentThreshold, (double)delta.overCurrentThreshold);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetOverCurrentThreshold, (double)values.overCurrentThreshold);
+                }, valuesCropper: parameters => new
                 {
-                    overCurrentThreshold = (double)dynamic["arg0"].values.value,
+                    overCurrentThreshold = (double)parameters["arg0"].values.value,
                 });
             }
             
             if (baseClass.hasSetOverHumidityThreshold)
             {
-                this.registerAction("setOverHumidityThreshold", action: delta =>
+                this.registerAction("setOverHumidityThreshold", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetOverHumidityThreshold, (double)delta.overHumidityThreshold);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetOverHumidityThreshold, (double)values.overHumidityThreshold);
+                }, valuesCropper: parameters => new
                 {
-                    overHumidityThreshold = (double)dynamic["arg0"].values.value,
+                    overHumidityThreshold = (double)parameters["arg0"].values.value,
                 });
             }
             
             if (baseClass.hasSetOverTemperatureThreshold)
             {
-                this.registerAction("setOverTemperatureThreshold", action: delta =>
+                this.registerAction("setOverTemperatureThreshold", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetOverTemperatureThreshold, (double)delta.overTemperatureThreshold);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetOverTemperatureThreshold, (double)values.overTemperatureThreshold);
+                }, valuesCropper: parameters => new
                 {
-                    overTemperatureThreshold = (double)dynamic["arg0"].values.value,
+                    overTemperatureThreshold = (double)parameters["arg0"].values.value,
                 });
             }
             
             if (baseClass.hasSetOverVoltageThreshold)
             {
-                this.registerAction("setOverVoltageThreshold", action: delta =>
+                this.registerAction("setOverVoltageThreshold", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetOverVoltageThreshold, (double)delta.overVoltageThreshold);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetOverVoltageThreshold, (double)values.overVoltageThreshold);
+                }, valuesCropper: parameters => new
                 {
-                    overVoltageThreshold = (double)dynamic["arg0"].values.value,
+                    overVoltageThreshold = (double)parameters["arg0"].values.value,
                 });
             }
             
             if (baseClass.hasSetUnderVoltageThreshold)
             {
-                this.registerAction("setUnderVoltageThreshold", action: delta =>
+                this.registerAction("setUnderVoltageThreshold", action: values =>
                 {
-                    return invokeCallback(baseClass.onSetUnderVoltageThreshold, (double)delta.underVoltageThreshold);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onSetUnderVoltageThreshold, (double)values.underVoltageThreshold);
+                }, valuesCropper: parameters => new
                 {
-                    underVoltageThreshold = (double)dynamic["arg0"].values.value,
+                    underVoltageThreshold = (double)parameters["arg0"].values.value,
                 });
             }
         }
@@ -643,24 +643,24 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasAddDevice)
             {
-                this.registerAction("addDevice", action: delta =>
+                this.registerAction("addDevice", action: values =>
                 {
-                    return invokeCallback(baseClass.onAddDevice, (string)delta.deviceTypeId, (string)delta.serialNumber);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onAddDevice, (string)values.deviceTypeId, (string)values.serialNumber);
+                }, valuesCropper: parameters => new
                 {
-                    deviceTypeId = (string)dynamic["arg0"].values.value,
-                    serialNumber = (string)dynamic["arg1"].values.value,
+                    deviceTypeId = (string)parameters["arg0"].values.value,
+                    serialNumber = (string)parameters["arg1"].values.value,
                 });
             }
             
             if (baseClass.hasRemoveDevice)
             {
-                this.registerAction("removeDevice", action: delta =>
+                this.registerAction("removeDevice", action: values =>
                 {
-                    return invokeCallback(baseClass.onRemoveDevice, (string)delta.serialNumber);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onRemoveDevice, (string)values.serialNumber);
+                }, valuesCropper: parameters => new
                 {
-                    serialNumber = (string)dynamic["arg0"].values.value,
+                    serialNumber = (string)parameters["arg0"].values.value,
                 });
             }
         }
@@ -680,7 +680,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasDisablePairing)
             {
-                this.registerAction("disablePairing", delta => invokeCallback(baseClass.onDisablePairing), valuesCropper: dynamic => new
+                this.registerAction("disablePairing", values => invokeCallback(baseClass.onDisablePairing), valuesCropper: parameters => new
                 {
 
                 });
@@ -688,7 +688,7 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasEnablePairing)
             {
-                this.registerAction("enablePairing", delta => invokeCallback(baseClass.onEnablePairing), valuesCropper: dynamic => new
+                this.registerAction("enablePairing", values => invokeCallback(baseClass.onEnablePairing), valuesCropper: parameters => new
                 {
 
                 });
@@ -710,12 +710,12 @@ namespace SOLNOTEC.SDK.EntityModel
 
             if (baseClass.hasRemoveDevice)
             {
-                this.registerAction("removeDevice", action: delta =>
+                this.registerAction("removeDevice", action: values =>
                 {
-                    return invokeCallback(baseClass.onRemoveDevice, (string)delta.serialNumber);
-                }, valuesCropper: dynamic => new
+                    return invokeCallback(baseClass.onRemoveDevice, (string)values.serialNumber);
+                }, valuesCropper: parameters => new
                 {
-                    serialNumber = (string)dynamic["arg0"].values.value,
+                    serialNumber = (string)parameters["arg0"].values.value,
                 });
             }
         }
