@@ -316,7 +316,7 @@ namespace SOLNOTEC.SDK.Device
             };
             Owner.Properties["PresetState"] = new SOLNOTECProperty<string>(Owner, "PresetState", null, "Preset");
             Owner.Actions["SetPreset"] = new SOLNOTECAction(Owner, "SetPreset");
-            Owner.Actions["SetPreset"].AddParameter<string>("Value", default(string), default(string), "Preset");
+            Owner.Actions["SetPreset"].AddParameter<string>("Value", null, null, "Preset");
             Owner.Actions["SetPreset"].Create();
             Owner.Actions["SetPreset"].onExecuted += onActionSetPreset;
         }
